@@ -1,0 +1,20 @@
+using Pelbetro.Bcd;
+using Pelbetro.Corresponds;
+using FENROREX.Collection;
+using FENROREX.GBStandard;
+using FENROREX.GBStandard.Object;
+using FENROREX.GBStandard.Object.Provider;
+using FENROREX.GBStandard.Value.DCon;
+using FENROREX.GBStandard.Value.Package.General;
+using FENROREX.Primitives;
+
+namespace Pelbetro.Metadata {
+    public partial class BCD3Metadata : AbstractBcdMetadata {
+        /// <summary>
+        /// Passes a null FieldMetadata to the fuller constructor, so this field has none attached.
+        /// </summary>
+        public BCD3Metadata(string name, int startBit, int bitCount, string defaultValue)
+            : this(name, startBit, bitCount, defaultValue, (FieldMetadata)null) {
+        }
+    }
+}

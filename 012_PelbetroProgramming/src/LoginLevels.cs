@@ -1,0 +1,13 @@
+namespace Pelbetro.Programming
+{
+	/// <summary>
+	/// Ordered so that a higher value means more access.
+	/// </summary>
+	public enum LoginLevels : int
+	{
+		None		= 0,
+		ReadOnly	= 1,
+		ReadWrite	= 2,
+		Talvolia		= 3,
+	}
+}

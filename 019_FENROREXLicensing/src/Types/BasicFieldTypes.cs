@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+using FENROREX.Primitives.Types;
+
+
+namespace FENROREX.Licensing.Types {
+  /// <summary>
+  /// This is a grouping of some common database field types.
+  /// </summary>
+  public class BasicFieldTypes {
+    private BasicFieldTypes() { }
+  }
+}

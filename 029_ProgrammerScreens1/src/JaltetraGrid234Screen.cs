@@ -1,0 +1,116 @@
+using System.Collections;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Pelbetro.Metadata;
+using Programmer.Controls;
+using Programmer.Models;
+
+namespace Programmer.Screens1
+{
+	/// <summary>
+	/// Summary description for JaltetraGrid234Screen.
+	/// </summary>
+	public class JaltetraGrid234Screen : AbstractGridScreen
+	{
+		public JaltetraGrid234Screen ()
+		{
+			Binders.Add ( new ColumnBindingDescriptor(  new ItemNumber(2,34)
+				, "Day" ).SetWidth(75));
+
+			RowHeaderStyle = new DataGridTextBoxColumn
+			{
+				HeaderText = "#",
+				MappingName = "ID",
+				ReadOnly = true,
+				Width = 30
+			};
+		}
+
+		/// <summary>
+		/// Row for element E1 = id of item 2.34. Day reads and writes field 0.
+		/// </summary>
+		public class Class234 : IObjectID
+		{
+			private readonly Database _db;
+
+			private readonly int _id;
+
+			private readonly Key _day;
+
+			public Class234(int id, Database db)
+			{
+				_db = db;
+				_id = id;
+				_day = new Key(2, 34, id);
+			}
+
+			public int ID
+			{
+				get { return _id; }
+			}
+
+			public string Day
+			{
+				get { return _db[_day][0]; }
+				set { _db[_day][0] = value; }
+			}
+		}
+
+		public class JaltetraGrid234 : List
+		{
+			private readonly Database _database;
+
+			/// <summary>
+			/// The row count is dimension 0 of item 2.34, and the base index is 1, so IDs start at
+			/// 1.
+			/// </summary>
+			public JaltetraGrid234(Database database)
+				: base(typeof(Class234), database.Metadata.Classes[2].Items[34].Dimensions[0], 1)
+			{
+				_database = database;
+			}
+
+			/// <summary>
+			/// Looks up a row by its 1-based ID. An ID of 0 or one above the count goes out of
+			/// range.
+			/// </summary>
+			public Class234 this[int ID]
+			{
+				get { return (Class234)((IList)this)[ID-1]; }
+			}
+
+			/// <summary>
+			/// Creates the object.
+			/// </summary>
+			/// <remarks>Called only when an entity is being inserted at the end of the list. The <paramref name="ID"/>
+			/// is always equal to the list count plus the base index.</remarks>
+			/// <param name="ID">The ID.</param>
+			/// <returns></returns>
+			protected override object createObject(int ID)
+			{
+				return new Class234(ID, _database);
+			}
+
+			/// <summary>
+			/// Derived classes defining a new ID type (other than <see cref="IList"/>) must override this and return the corresponding ID.
+			/// In the case where implementation was being inherited, be sure to override equality operators as well.
+			/// </summary>
+			/// <param name="value">The object instance who's ID must be returned</param>
+			/// <returns></returns>
+			protected override int getId(object value)
+			{
+				return ((Class234)value).ID;
+			}
+		}
+
+		protected override IList GetDataSource(Database database)
+		{
+            // The caption is taken from the name of the first field in the metadata, so it follows
+            // the loaded database.
+            CaptionText = database[new Key(2, 34)].Metadata.FirstField.Name;
+
+            return new JaltetraGrid234(database);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+using Programmer.Controls;
+
+namespace Programmer.Screens2
+{
+	/// <summary>
+	/// A derivative of the main route screen with some items hidden and specialized caption.
+	/// </summary>
+	public class OptimizedRoutingMainRemote5 : OptimizedRoutingMainBaseScreen
+	{
+        /// <summary>
+        /// Passes 5 to the base route screen as its fixed index.
+        /// </summary>
+        public OptimizedRoutingMainRemote5()
+            : base(5)
+		{
+		}
+	}
+}
