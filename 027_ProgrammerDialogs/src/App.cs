@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using System.Threading;
+
+using FENROREX.Configuring;
+using FENROREX.Logging;
+using FENROREX.Win32;
+using Programmer.Branding;
+using Programmer.Utilities;
+
+namespace Programmer.Dialogs
+{
+	/// <summary>
+	/// The start of the programmer: loads the preferences, starts the trace log and runs MainForm.
+	/// </summary>
+	public sealed class App
+	{
+		/// <summary>
+		/// Private constructor: App holds only static members.
+		/// </summary>
+		private App() { }
+
+		[STAThread]
+		static void Main(string[] args)
+		{
+			try
+			{
+				Application.ThreadException += new ThreadExceptionEventHandler(onGuiThreadException);
+				AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(onBackgroundThreadException);
+				Application.EnableVisualStyles();
+
+				BrandingManager bm = BrandingManager.GetInstance();
+				PreferencesFactory.ManufacturerName = bm.ManufacturerName;
+				PreferencesFactory.ApplicationName = bm.ApplicationName;
+				PreferencesFactory.SetFactory(typeof(Preferences));
+				Preferences preferences = (Preferences)PreferencesFactory.Load();
+
+				TraceLogger logger = new TraceLogger();
+				Trace.Listeners.Add(logger);
+				Tapi2App.Initialize();
+
+				Application.Run(new MainForm(preferences, logger, args.Length > 0 ? args[0] : null));
+				PreferencesFactory.Persist(preferences);
+			}
+			catch (Exception ex)
+			{
+				handleUnexpectedException(ex);
+			}
+		}
+
+		static private void onGuiThreadException(object sender, ThreadExceptionEventArgs e)
+		{
+			handleUnexpectedException(e.Exception);
+		}
+
+		static private void onBackgroundThreadException(object sender, UnhandledExceptionEventArgs e)
+		{
+			handleUnexpectedException(e.ExceptionObject);
+		}
+
+		static private void handleUnexpectedException(object o)
+		{
+			try
+			{
+				string msg = ((o as Exception) != null) ? ((Exception)o).Message : o.GetType().FullName + "\r\n" + o.ToString();
+				Trace.WriteLine(o.ToString());
+				MessageBox.Show("The requested action was blocked by an unexpected problem:   \"" + msg + "\"");
+			}
+			catch (Exception)
+			{
+				Application.Exit();
+			}
+		}
+	}
+}
