@@ -1,11 +1,3 @@
-using Pelbetro.Bcd;
-using Pelbetro.Corresponds;
-using FENROREX.Collection;
-using FENROREX.GBStandard;
-using FENROREX.GBStandard.Object;
-using FENROREX.GBStandard.Object.Provider;
-using FENROREX.GBStandard.Value.DCon;
-using FENROREX.GBStandard.Value.Package.General;
 using FENROREX.Primitives;
 
 namespace Pelbetro.Metadata {
