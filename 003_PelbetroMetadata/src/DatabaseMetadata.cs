@@ -217,6 +217,8 @@ namespace Pelbetro.Metadata
 			ID = id;
 			CardCheck = cardCheck;
 			Circuits = new List<CircuitMetadata>(circuits);
+			foreach (CircuitMetadata c in circuits)
+				c.Owner = this;
 		}
 
 		public readonly int ID;
@@ -230,10 +232,13 @@ namespace Pelbetro.Metadata
 		{
 			ID = id;
 			ComponentTypes = new List<ComponentTypeMetadata>(componentTypes);
+			foreach (ComponentTypeMetadata t in componentTypes)
+				t.Owner = this;
 		}
 
 		public readonly int ID;
 		public readonly List<ComponentTypeMetadata> ComponentTypes;
+		public CardCircuitMetadata Owner;
 	}
 
 	/// <summary>
@@ -251,6 +256,7 @@ namespace Pelbetro.Metadata
 
 		public readonly int Card;
 		public readonly List<ComponentMetadata> Components;
+		public CircuitMetadata Owner;
 	}
 
 	/// <summary>
