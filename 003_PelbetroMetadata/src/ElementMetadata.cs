@@ -145,10 +145,13 @@ namespace Pelbetro.Metadata
 			e[level] = 0;
 		}
 
+		/// <summary>
+		/// "48", "1-5", or empty for the range of a default element.
+		/// </summary>
 		public override string ToString()
 		{
 			if (_to == int.MaxValue)
-				return _from + "-";
+				return string.Empty;
 			return _from == _to ? _from.ToString() : _from + "-" + _to;
 		}
 	}
