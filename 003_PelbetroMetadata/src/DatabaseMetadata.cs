@@ -278,12 +278,4 @@ namespace Pelbetro.Metadata
 		public readonly int Logical;
 		public ComponentTypeMetadata Owner;
 	}
-
-	/// <summary>
-	/// Something numbered, such as a row of a screen.
-	/// </summary>
-	public interface IObjectID
-	{
-		int ID { get; }
-	}
 }

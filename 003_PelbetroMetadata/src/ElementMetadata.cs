@@ -69,18 +69,6 @@ namespace Pelbetro.Metadata
 	}
 
 	/// <summary>
-	/// How the elements of an item are addressed: one element without indices, or a list or table
-	/// of them. Two sets of names stand for the same three kinds.
-	/// </summary>
-	public enum SubItemType
-	{
-		Bit, Array1D, Array2D,
-		Define = Bit, Data = Array1D, Entry = Array2D
-	}
-
-	public delegate void VisitElementCallback(ItemMetadata owner, int e1, int e2, int e3, int e4);
-
-	/// <summary>
 	/// The numbers From to To of an item's last index.
 	/// </summary>
 	public class ElementNumberRange
@@ -118,8 +106,9 @@ namespace Pelbetro.Metadata
 		}
 
 		/// <summary>
-		/// Calls back once for each index combination within dimensions whose last index lies in
-		/// this range; an item without dimensions gets one call with no indices.
+		/// Calls back once for each index combination within dimensions whose last index this
+		/// range's element describes (a default element skips the numbers others claim); an item
+		/// without dimensions gets one call with no indices.
 		/// </summary>
 		public void VisitElements(VisitElementCallback callback, ItemMetadata owner, int[] dimensions)
 		{
@@ -137,7 +126,7 @@ namespace Pelbetro.Metadata
 			bool last = level == dimensions.Length - 1;
 			for (int i = 1; i <= dimensions[level]; i++)
 			{
-				if (last && !Contains(i))
+				if (last && !(Owner == null ? Contains(i) : owner.Elements.Find(i) == Owner))
 					continue;
 				e[level] = i;
 				visit(callback, owner, dimensions, e, level + 1);

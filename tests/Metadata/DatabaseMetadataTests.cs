@@ -40,6 +40,15 @@ namespace Programmer.Tests.Metadata
 			Assert.Null(dm[10][99]);
 			Assert.Same(dm, dm[new Key(10, 75, 1, 1)].Owner.Owner.Owner);
 
+			// each element number is visited once, by the element that describes it
+			ItemMetadata codes = dm[7][6];
+			System.Collections.Generic.List<int> visited = new System.Collections.Generic.List<int>();
+			foreach (ElementMetadata em in codes.Elements)
+				em.ID.VisitElements(delegate(ItemMetadata o, int e1, int e2, int e3, int e4) { visited.Add(e1); }, codes, codes.GetActualDimensions(0, 0, 0));
+			Assert.Equal(60, visited.Count);
+			Assert.Equal(48, visited[59]);
+			Assert.Equal(SubItemType.Array1D, codes.Elements.Find(1).ID.Type);
+
 			ItemMetadata im = dm[10][75];
 			Assert.Equal(new int[] { 3, 4 }, im.GetActualDimensions(0, 3, 5));
 			Assert.True(im.ContainsElement(3, 1, 0, 0, 0, 3, 5));
