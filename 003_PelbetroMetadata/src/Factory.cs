@@ -6,7 +6,7 @@ using Pelbetro.Data;
 namespace Pelbetro.Metadata
 {
 	/// <summary>
-	/// Finds the metadata of a database version: the class Pelbetro.Metadata + version +
+	/// Finds the metadata of a database version: the class Pelbetro.Metadata.{version}
 	/// .DatabaseMetadataFactory builds it in GetInstance(); each version is built once.
 	/// </summary>
 	public static class Factory
@@ -21,7 +21,7 @@ namespace Pelbetro.Metadata
 				DatabaseMetadata result;
 				if (_versions.TryGetValue(name, out result))
 					return result;
-				Type factory = typeof(Factory).Assembly.GetType("Pelbetro.Metadata" + name + ".DatabaseMetadataFactory");
+				Type factory = typeof(Factory).Assembly.GetType("Pelbetro.Metadata." + name + ".DatabaseMetadataFactory");
 				MethodInfo getInstance = factory == null ? null : factory.GetMethod("GetInstance", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
 				if (getInstance == null)
 					throw new VersionException(version);
