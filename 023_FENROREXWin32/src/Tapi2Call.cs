@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using FENROREX.Primitives.ByteArrays;
+using FENROREX.Primitives;
 
 namespace FENROREX.Win32
 {
