@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO.Ports;
 
 namespace FENROREX.Win32 {
 	public class SerialPortSettings {
@@ -30,7 +31,8 @@ namespace FENROREX.Win32 {
 
 		// Stop bits(StopBits 'CM_ONESTOPBIT', 'CM_ONE5STOPBITS' & 'CM_TWOSTOPBITS' )
 		// BYTE StopBits;
-		public StopBits StopBits { get {return (StopBits)this.dcb.StopBits; } set {this.dcb.StopBits = (byte)value; } }
+		// DCB counts 0, 1, 2 for one, one and a half and two stop bits; System.IO.Ports.StopBits does not.
+		public StopBits StopBits { get {return this.dcb.StopBits == 0 ? StopBits.One : this.dcb.StopBits == 1 ? StopBits.OnePointFive : StopBits.Two; } set {this.dcb.StopBits = (byte)(value == StopBits.One ? 0 : value == StopBits.OnePointFive ? 1 : 2); } }
 
 			// Handshaking parameters
 
