@@ -3,15 +3,7 @@ namespace lorrivio
     using System;
     using System.Windows.Forms;
 
-    using FENROREX.ANX.WebSpider;
-    using SysADmin;
-    using Pelbetro.Data.MDB;
-    using Pelbetro.DBCode;
-    using Pelbetro.Data.MDB.ADOX;
-    using PPTLib;
     using System.Data.SqlClient;
-    using FENROREX.Data;
-    using SMOApp;
 
     using System.Security.Cryptography.X509Certificates;
 
