@@ -29,6 +29,22 @@ public sealed class ClassID : IComparable
 		/// </summary>
 		/// <param name="evdosClassNumber">分類NO</param>
 		public ClassID(int evdosClassNumber) : this(PelbetroBlock.EVDOS, 0, evdosClassNumber) {}
+
+		/// <summary>
+		/// Classes known by a fixed pattern; the value packs block, file and class as computeID does.
+		/// </summary>
+		public enum Patterns
+		{
+			IP_2_GLOBAL = 0x02010002
+		}
+
+		public ClassID(Patterns pattern)
+			: this((PelbetroBlock)computeBlockNoFromID((int)pattern), computeFileNoFromID((int)pattern), computeClassNoFromID((int)pattern)) {}
+
+		/// <summary>
+		/// The fourth argument carries nothing; the class is block, file and class number.
+		/// </summary>
+		public ClassID(PelbetroBlock block, int fileNumber, int classNo, char unused) : this(block, fileNumber, classNo) {}
 	
 		private int computeID()
 		{
@@ -79,7 +95,7 @@ public sealed class ClassID : IComparable
 			get { return _classNo; }
 		}
 	
-		int IComparable.CompareTo(object o)
+		public int CompareTo(object o)
 		{
 			if (!(o is ClassID)) throw new System.ArgumentException("Type mismatch","o");
 			ClassID id						= (ClassID)o;

@@ -63,6 +63,11 @@ namespace Pelbetro.DB
 						dataPosition += item.BufferSize;
 					}
 				}
+
+				// The reader expects a block text section after the item buffers; a new file
+				// starts it with one comment line.
+				stream.Position = dataPosition;
+				stream.WriteByte((byte)'#');
 			}
 			finally
 			{

@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Resources;
 using Pelbetro.Data;
 using Pelbetro.DB;
-using Pelbetro.Metadata._00000002_00000002_00000002;
-using Pelbetro.Metadata._00000002_00000200_00000002.Resources;
 
 namespace Pelbetro.Metadata._00000002_00000200_00000002
 {
@@ -15,7 +13,7 @@ namespace Pelbetro.Metadata._00000002_00000200_00000002
         /// Describes the card type field and, for each card type, the extra option fields that
         /// apply to it.
         /// </summary>
-        private static FieldMetadata newCardConfiguration()
+        internal static FieldMetadata newCardConfiguration()
         {
             // Option fields are placed by bit offset and width within the card's configuration
             // word; cards that share a position reuse it with different meanings.
@@ -168,6 +166,57 @@ namespace Pelbetro.Metadata._00000002_00000200_00000002
                         new EnumItem(48, "DTI-N", type1),
                         new EnumItem(49, "4ICOTB"),
                     });
+        }
+
+        /// <summary>
+        /// Describes one port record of class 1 item 3: the device class in bits 0-6 (9 is None,
+        /// the value Translation gives an all-zero record), its logical number in bits 7-15, then
+        /// the device function, the device definition and six parameters in the upper half.
+        /// </summary>
+        internal static FieldMetadata newPortConfiguration()
+        {
+            FieldMetadata number = new IntegerMetadata("Logical Number", 7, 9, 0, 511, 0,
+                new IntegerMetadata("Device Function", 16, 4, 0, 15, 0,
+                new IntegerMetadata("Device Definition", 20, 4, 0, 15, 0,
+                new IntegerMetadata("Parameter 1", 24, 2, 0, 3, 0,
+                new IntegerMetadata("Parameter 2", 26, 2, 0, 3, 0,
+                new IntegerMetadata("Parameter 3", 28, 1, 0, 1, 0,
+                new IntegerMetadata("Parameter 4", 29, 1, 0, 1, 0,
+                new IntegerMetadata("Parameter 5", 30, 1, 0, 1, 0,
+                new IntegerMetadata("Parameter 6", 31, 1, 0, 1, 0)))))))));
+            return new EnumMetadata("Port Device Class", 0, 7, new EnumItem[]
+                {
+                    new EnumItem(9, "None"),
+                    new EnumItem(0, "Station", number),
+                    new EnumItem(1, "Trunk", number),
+                    new EnumItem(2, "Misc", number),
+                });
+        }
+
+        /// <summary>
+        /// The 4-bit DTMF speed codes of class 11 item 9 (dial and pause halves).
+        /// </summary>
+        internal static EnumItem[] new1109()
+        {
+            return newSpeedItems();
+        }
+
+        /// <summary>
+        /// The 4-bit DTMF speed codes of class 11 item 10, the altered speed.
+        /// </summary>
+        internal static EnumItem[] new1110()
+        {
+            return newSpeedItems();
+        }
+
+        private static EnumItem[] newSpeedItems()
+        {
+            EnumItem[] enumItems = new EnumItem[16];
+            for (int i = 0; i < enumItems.Length; i++)
+            {
+                enumItems[i] = new EnumItem(i, i.ToString());
+            }
+            return enumItems;
         }
 
         private static EnumItem newKeyItem(
@@ -1070,13 +1119,13 @@ namespace Pelbetro.Metadata._00000002_00000200_00000002
 
         private static Stream openDefaultDataStream()
         {
-            // The default data is read from a resource embedded in this assembly, named after the
-            // assembly with a ".defaults.sdt" suffix.
+            // The default data is read from a resource embedded in this assembly, named after this
+            // version's namespace with a ".defaults.sdt" suffix.
             Assembly callingAssembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null when no resource of that name exists, so
             // callers receive null rather than an exception if the defaults are not embedded.
             return callingAssembly.GetManifestResourceStream(
-                callingAssembly.GetName().Name + ".defaults.sdt"
+                typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt"
                 );
         }
     }

@@ -58,7 +58,7 @@ namespace Pelbetro.Metadata._00000a01_00000200_00000002 {
 		
 		private static System.IO.Stream openDefaultDataStream() {
 			System.Reflection.Assembly Asm = System.Reflection.Assembly.GetExecutingAssembly();
-			return Asm.GetManifestResourceStream(Asm.GetName().Name +".defaults.sdt");
+			return Asm.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace +".defaults.sdt");
 		}
 	}
 }

@@ -164,10 +164,9 @@ namespace Pelbetro.Metadata._00000a03_00000000_00000002
 			// Uses the assembly that contains this code, not the caller's assembly. The resource
 			// must therefore be embedded in this assembly.
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
-			// The manifest name is the assembly's simple name followed by ".defaults.sdt". For an
-			// assembly named "Foo", this looks up "Foo.defaults.sdt". Renaming the assembly
-			// changes the name looked up, and the lookup is case-sensitive.
-			return assembly.GetManifestResourceStream(assembly.GetName().Name + ".defaults.sdt");
+			// The manifest name is this version's namespace followed by ".defaults.sdt", so every
+			// version in the assembly finds its own file. The lookup is case-sensitive.
+			return assembly.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt");
 		}
 	}
 }

@@ -1,33 +1,5 @@
 using Pelbetro.Data;
-using Pelbetro.Data._10000001;
-using Pelbetro.Data._10000002;
-using Pelbetro.Data._40000001;
-using Pelbetro.Data._40000003;
-using Pelbetro.Data._40001001;
-using Pelbetro.Data._40100005;
-using Pelbetro.Data._40101005;
-using Pelbetro.Data._40101007;
-using Pelbetro.Data._40101008;
-using Pelbetro.Data._40102005;
-using Pelbetro.Data._40102007;
-using Pelbetro.Data._40110006;
-using Pelbetro.Data._40110007;
-using Pelbetro.Data._40111003;
-using Pelbetro.Data._40111004;
-using Pelbetro.Data._40112004;
-using Pelbetro.Data._40112005;
-using Pelbetro.Data._40112011;
-using Pelbetro.Data._10000004;
 
-using Pelbetro.Data._20001001;
-
-using Pelbetro.Metadata._30000003;
-
-using Pelbetro.Metadata._00000002;
-using Pelbetro.Metadata._00000003;
-using Pelbetro.Metadata._00000004;
-using Pelbetro.Metadata._00000006;
-using Pelbetro.Metadata._30000001;
 
 namespace Pelbetro.Metadata._00000b01_00000000_00000002
 {
@@ -45,5 +17,16 @@ namespace Pelbetro.Metadata._00000b01_00000000_00000002
         }
 
         #endregion Constructors and destructor
+
+        /// <summary>
+        /// This release keeps the layout, cabinets and default data of the b05 release under its own
+        /// version.
+        /// </summary>
+        public static DatabaseMetadata GetInstance()
+        {
+            DatabaseMetadata dm = (DatabaseMetadata)Factory.GetDatabaseVersion(new DbVersion(0xb05, 0, CountryCode.DEFAULT)).Clone();
+            dm.Version = new DbVersion(0xb01, 0, CountryCode.DEFAULT);
+            return dm;
+        }
     }
 }

@@ -13,5 +13,16 @@ namespace Pelbetro.Metadata._00000b03_00000000_00000002
         { }
 
         #endregion
+
+        /// <summary>
+        /// This release keeps the layout, cabinets and default data of the b05 release under its own
+        /// version.
+        /// </summary>
+        public static DatabaseMetadata GetInstance()
+        {
+            DatabaseMetadata dm = (DatabaseMetadata)Factory.GetDatabaseVersion(new DbVersion(0xb05, 0, CountryCode.DEFAULT)).Clone();
+            dm.Version = new DbVersion(0xb03, 0, CountryCode.DEFAULT);
+            return dm;
+        }
     }
 }

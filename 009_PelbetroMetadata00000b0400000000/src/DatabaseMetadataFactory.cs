@@ -10,5 +10,16 @@ namespace Pelbetro.Metadata._00000b04_00000000_00000002
         private DatabaseMetadataFactory()
         {
         }
+
+        /// <summary>
+        /// This release keeps the layout, cabinets and default data of the b05 release under its own
+        /// version.
+        /// </summary>
+        public static DatabaseMetadata GetInstance()
+        {
+            DatabaseMetadata dm = (DatabaseMetadata)Factory.GetDatabaseVersion(new DbVersion(0xb05, 0, CountryCode.DEFAULT)).Clone();
+            dm.Version = new DbVersion(0xb04, 0, CountryCode.DEFAULT);
+            return dm;
+        }
     }
 }

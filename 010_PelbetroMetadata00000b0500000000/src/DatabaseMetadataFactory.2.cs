@@ -9,7 +9,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002
 {
 	public partial class DatabaseMetadataFactory
 	{
-		private static FieldMetadata newSequenceTableConfiguration(Capacity c)
+		internal static FieldMetadata newSequenceTableConfiguration(Capacity c)
 		{
 			// Bin numbers start at zero, so the top bin is SpeedDials - 1. With 1000 speed dials
 			// that gives bins 0 to 999. A capacity of zero would leave the maximum at -1, below
@@ -152,7 +152,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002
 		/// This list offers only a few key types, and the page group and trunk group lists are
 		/// sized from the same capacity as the full list.
 		/// </summary>
-		private static FieldMetadata newClass16KeyConfiguration(Capacity c, ResourceManager rm)
+		internal static FieldMetadata newClass16KeyConfiguration(Capacity c, ResourceManager rm)
 		{
 			return new EnumMetadata("Key Type", 0, 16,
 				newKeyItem(0, "None", "NONE", "Features", rm),
@@ -165,7 +165,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002
 		/// Here Group Park Key takes a trunk group number from 1 to TrunkGroups. In the full list
 		/// the same key takes a park orbit instead.
 		/// </summary>
-		private static FieldMetadata newClass33KeyConfiguration(Capacity c, ResourceManager rm)
+		internal static FieldMetadata newClass33KeyConfiguration(Capacity c, ResourceManager rm)
 		{
 			return new EnumMetadata("Key Type", 0, 16,
 				newKeyItem(0, "None", "NONE", "Features", rm),
@@ -174,7 +174,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002
 				newKeyItem(3, "Trunk Group Key", "FLT", "CO Calls", new EnumMetadata("Trunk Group", 16, 16, newTrunkGroupItems(c)), rm));
 		}
 
-		private static FieldMetadata newClass14KeyConfiguration(Capacity c, ResourceManager rm)
+		internal static FieldMetadata newClass14KeyConfiguration(Capacity c, ResourceManager rm)
 		{
 			// The full key list is rebuilt on every call and then trimmed in place, so removing
 			// items here never alters the list another caller receives.
@@ -198,7 +198,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002
 		/// newClass14KeyConfiguration removes items by code. Gaps in the sequence are intentional
 		/// and fine, since each code is listed explicitly.
 		/// </summary>
-		private static FieldMetadata newKeyConfiguration(Capacity c, ResourceManager rm)
+		internal static FieldMetadata newKeyConfiguration(Capacity c, ResourceManager rm)
 		{
 			// Speed dial bins are zero-based, so the highest bin is one less than the capacity
 			// count.

@@ -1,7 +1,6 @@
 namespace Pelbetro.Metadata._00000b05_00000000_00000002 {
 	using FENROREX.Primitives;
 
-	using Pelbetro.Data.Classes;
 	using Pelbetro.DB;
 
     public partial class DatabaseMetadataFactory
@@ -298,9 +297,8 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002 {
 
         /// <summary>
         /// Opens the default data embedded in this component's own assembly. The resource name is
-        /// the assembly's simple name followed by ".defaults.pbx". For an assembly named
-        /// "Pelbetro.Metadata", that gives "Pelbetro.Metadata.defaults.pbx". Renaming the assembly or
-        /// the embedded file therefore breaks the lookup. If no resource has that name, the result
+        /// this version's namespace followed by ".defaults.pbx", so renaming the namespace or the
+        /// embedded file breaks the lookup. If no resource has that name, the result
         /// is null rather than an exception, so callers must check it. The caller owns the returned
         /// stream and must dispose of it.
         /// </summary>
@@ -309,7 +307,7 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002 {
             // resource must be embedded here.
             System.Reflection.Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
 
-            return a.GetManifestResourceStream( a.GetName().Name + ".defaults.pbx" );
+            return a.GetManifestResourceStream( typeof(DatabaseMetadataFactory).Namespace + ".defaults.pbx" );
         }
     }
 }

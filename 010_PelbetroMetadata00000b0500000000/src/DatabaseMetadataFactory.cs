@@ -1,3 +1,5 @@
+using Pelbetro.Data;
+
 namespace Pelbetro.Metadata._00000b05_00000000_00000002 {
 	public partial class DatabaseMetadataFactory {
 		
@@ -5,6 +7,19 @@ namespace Pelbetro.Metadata._00000b05_00000000_00000002 {
 		/// Private constructor blocks instantiation outside this partial class.
 		/// </summary>
 		private DatabaseMetadataFactory() {
+		}
+
+		/// <summary>
+		/// The b05 release takes the class layout and capacity of 2563.0, whose key and call
+		/// sequence tables are the ones in this folder, with its own cabinets, little-endian fields
+		/// and .pbx default data.
+		/// </summary>
+		public static DatabaseMetadata GetInstance() {
+			DatabaseMetadata source = (DatabaseMetadata)Factory.GetDatabaseVersion(new DbVersion(2563, 0, CountryCode.KOREA_NORTH)).Clone();
+			DatabaseMetadata dm = new DatabaseMetadata(source.Name, new DbVersion(0xb05, 0, CountryCode.DEFAULT), source.Capacity,
+				newCabinetSets(), openDefaultDataStream(), Pelbetro.DB.PbxFile.UseStream(openDefaultDataStream()), source.Classes.ToArray());
+			setLittleEndian(dm);
+			return dm;
 		}
 
 	}

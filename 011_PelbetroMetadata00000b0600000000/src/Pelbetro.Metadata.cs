@@ -760,10 +760,9 @@ namespace Pelbetro.Metadata._00000b06_00000000_00000002
 			// GetExecutingAssembly returns the assembly containing this code, not the caller's, so
 			// the lookup stays the same whichever assembly calls in.
 			var asm = System.Reflection.Assembly.GetExecutingAssembly();
-			// The resource name is the assembly's simple name plus ".defaults.pbx". For an
-			// assembly named "A.B", that is "A.B.defaults.pbx". Renaming the assembly without also
-			// renaming the embedded resource makes this return null.
-			return asm.GetManifestResourceStream(asm.GetName().Name
+			// The resource name is this version's namespace plus ".defaults.pbx". Renaming the
+			// namespace without also renaming the embedded resource makes this return null.
+			return asm.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace
 				+ ".defaults.pbx");
 		}
 	}

@@ -40,7 +40,7 @@ namespace Pelbetro.Metadata._00000a02_00000200_00000002
 		static Stream openDefaultDataStream()
 		{
 			var asm = System.Reflection.Assembly.GetExecutingAssembly();
-			return asm.GetManifestResourceStream(asm.GetName().Name + ".defaults.sdt");
+			return asm.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt");
 		}
 
 		#endregion

@@ -30,7 +30,7 @@ namespace Pelbetro.Metadata._00000a02_00000000_00000002
         private static Stream OpenDefaultDataStream()
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
-            return assembly.GetManifestResourceStream(assembly.GetName().Name + ".defaults.sdt");
+            return assembly.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt");
         }
 
     }

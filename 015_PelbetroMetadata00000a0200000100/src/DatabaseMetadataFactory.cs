@@ -32,9 +32,9 @@ namespace Pelbetro.Metadata._00000a02_00000100_00000002
         private static Stream openDefaultDataStream()
         {
             Assembly ass = Assembly.GetExecutingAssembly();
-            // The resource name follows the assembly name; renaming the assembly makes this return
+            // The resource name follows this version's namespace; renaming it makes this return
             // null.
-            return ass.GetManifestResourceStream(ass.GetName().Name + ".defaults.sdt");
+            return ass.GetManifestResourceStream(typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt");
         }
 	}
 }
