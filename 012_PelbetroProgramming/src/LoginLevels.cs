@@ -9,5 +9,11 @@ namespace Pelbetro.Programming
 		ReadOnly	= 1,
 		ReadWrite	= 2,
 		Talvolia		= 3,
+		Canceled		= -1,
+		EvdosOnly		= None,
+		NormalUser		= ReadOnly,
+		Configurator	= ReadWrite,
+		SecurityAdmin	= Talvolia,
+		LEVEL_3			= Talvolia,
 	}
 }

@@ -10,5 +10,8 @@ namespace Pelbetro.Programming
 		SA,
 		CC,
 		SC,
+		SAP = SA,
+		CCP = CC,
+		SCP = SC,
 	}
 }

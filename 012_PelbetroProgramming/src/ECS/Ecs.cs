@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using System.Diagnostics;
-using Pelbetro.Data.Library;
 using System.Threading;
 using System.IO;
 using Pelbetro.Programming.Packets;

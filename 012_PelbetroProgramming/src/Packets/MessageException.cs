@@ -16,5 +16,9 @@ namespace Pelbetro.Programming.Packets
             : base(msg, inner)
         {
         }
+        internal MessageException(Exception inner)
+            : base(inner.Message, inner)
+        {
+        }
     }
 }
