@@ -19,18 +19,19 @@ namespace Programmer.Utilities
 		/// <summary>
 		/// The BaudRates enumerator specifies the serial port baud rate.
 		/// </summary>
-		public enum BaudRates { br9600 = 9600, br2400 = 2400 }
+		public enum BaudRates { br9600 = 9600, br2400 = 2400, Baud9600 = br9600 }
 
 		/// <summary>
 		/// The ConnectionTypes enumerator specifies the method of connection.
 		/// </summary>
-		public enum ConnectionTypes { Network = 0, Modem = 1, Serial = 2 }
+		public enum ConnectionTypes { Network = 0, Modem = 1, Serial = 2, Ethernet = Network, ComPort = Serial }
 
 		/// <summary>
 		/// The SystemTypes enumerator specifies the type of system being
 		/// connected.
 		/// </summary>
-		public enum SystemTypes { ECS = 0, APSorVS = 1  }
+		public enum SystemTypes { ECS = 0, APSorVS = 1, Mbu8 = 2, Secure = 3,
+			PELBETRO_ECS = ECS, APS = APSorVS, EVDOS = APSorVS, I64AndEx = APSorVS }
 
 		// + Fields ------------------------------------------------------------
 

@@ -141,7 +141,8 @@ namespace Programmer.Utilities
         /// Identification of the series so that proper download directories may be
         /// discovered.
         /// </summary>
-        public enum IXSystem { NONE, PELBETRO, ECS1_0, ECS1_5, ECS2_0, ANYECS, BEUMASTER, BEUSLAVE, ANYBEU }
+        public enum IXSystem { NONE, PELBETRO, ECS1_0, ECS1_5, ECS2_0, ANYECS, BEUMASTER, BEUSLAVE, ANYBEU,
+            XPort = ANYECS, GP40V3 = BEUMASTER, Slave = BEUSLAVE }
         /// <summary>
         /// NONE selects the ECS root and the /ata0a/ path until a system type is set.
         /// </summary>

@@ -1,0 +1,449 @@
+#!/usr/bin/env python3
+"""Stand-in for the PBX (the phone system that part 012, Pelbetro.Programming, programs).
+
+It holds one database image in memory, read from a database file at start:
+  - a .sdt file (classes in big-endian form): the EVDOS link of the APS systems;
+  - a .pbx file (zip with calctl05.dbf and _version.bin, classes in little-endian form): ECS.
+On --port it speaks, to one client at a time, either the EVDOS frames (ENQ/XON/START/ACK,
+hex frames with the rotating XOR checksum, MPU records) or the ECS "IW" packets (text commands,
+EVDOS records wrapped in EVC packets); the first byte a client sends tells which. --ftp-port is
+the ECS FTP server (PASV and PORT), --control-port answers the "ICM" control message that the
+reconnect of the program sends. All on 127.0.0.1.
+
+    python3 stubs/pbx/pbx.py DATABASE.sdt|DATABASE.pbx [--port 5001] [--ftp-port 2121]
+        [--control-port 4511] [--password PASSWORD] [--level3 PASSWORD] [--sw 1.2]
+"""
+import argparse, socket, socketserver, struct, threading, time, zipfile
+
+ENQ, XON, ACK, ERR, START, RESEND = 0x80, 0xD2, 0xC9, 0x83, 0xAD, 0xE4
+OK, REJECT = b'\x81', b'\x83'
+
+
+def crc(chars):
+    c = 0
+    for i, b in enumerate(chars):
+        t = b << (i % 8)
+        c ^= (t | t >> 8) & 0xFF
+    return c
+
+
+def frames(record, dc, order):
+    """The record as an MPU block (stored, not compressed) cut in hex frames of 120 bytes."""
+    block = struct.pack(order + 'ii', len(record), len(record)) + record
+    chunks = [block[i:i + 120] for i in range(0, len(block), 120)]
+    out = []
+    for n, chunk in enumerate(chunks):
+        rec = len(chunks) - 1 - n
+        text = (bytes([len(chunk) + 2, 0, dc, rec >> 8, rec & 0xFF]) + chunk).hex().upper().encode()
+        out.append(text + b'%02X' % crc(text))
+    return out
+
+
+def unblock(block, order):
+    """The record in an MPU block: stored, or runs (count, byte) and literals (0, count, bytes)."""
+    size, packed = struct.unpack_from(order + 'ii', block)
+    data = block[8:8 + packed]
+    if size == packed:
+        return data
+    out, i = bytearray(), 0
+    while i + 1 < len(data) and len(out) < size:
+        if data[i]:
+            out += bytes([data[i + 1]]) * data[i]
+            i += 2
+        else:
+            out += data[i + 2:i + 2 + data[i + 1]]
+            i += 2 + data[i + 1]
+    return bytes(out[:size])
+
+
+class Image:
+    """The database image: classes, versions, sizes, passwords, logs, memory, licences, files."""
+
+    def __init__(self, path, args):
+        self.classes, self.elements, self.info = {}, {}, {}
+        if zipfile.is_zipfile(path):
+            self.order = '<'
+            z = zipfile.ZipFile(path)
+            data, ptr = z.read('calctl05.dbf'), 0
+            while ptr + 4 <= len(data):
+                n = struct.unpack_from('<i', data, ptr)[0]
+                if n <= 0:
+                    break
+                self.classes[len(self.classes) + 1] = bytearray(data[ptr:ptr + n])
+                ptr += n
+            major, minor, country = struct.unpack('>iii', z.read('_version.bin')[:12])
+            self.size = [0, 0, 0, 0]
+        else:
+            self.order = '>'
+            data = open(path, 'rb').read()
+            self.size = list(struct.unpack_from('<4H', data, 48))
+            country, major, minor = struct.unpack_from('<I4xII', data, 56)
+            count = struct.unpack_from('<I', data, 128)[0]
+            ptr = 256 + 320
+            for i in range(count):
+                n = struct.unpack_from('<I', data, 256 + 8 * i + 4)[0]
+                if n:
+                    self.classes[i + 1] = bytearray(data[ptr:ptr + n])
+                    ptr += n
+        sw = [int(x, 16) for x in args.sw.split('.')]
+        o = self.order
+        self.info[0x1107] = struct.pack(o + 'i', major << 16 | minor << 4)
+        self.info[0x1103] = struct.pack(o + 'i', sw[0] << 16 | sw[1])
+        self.info[0x1101] = struct.pack(o + 'i', country - 1)
+        self.info[0x1104] = b'SN' + b'%08X' % (major << 16 | minor)
+        self.info[0x1105] = ('%x.%x' % tuple(sw)).encode()
+        self.info[0x1106] = ('MPU %x.%x' % tuple(sw)).encode()
+        self.info[0x2101] = struct.pack(o + 'i', 0)
+        self.info[0x2102] = bytes(8)
+        self.info[0x2103] = struct.pack(o + 'h', 0)
+        self.info[0x2201] = b''
+        self.password, self.level3 = args.password, args.level3
+        self.errorlog = b'0001 SYSTEM STARTED\r\n'
+        self.memory = bytearray(0x10000)
+        self.resets, self.files, self.lock = [], {'/': None}, threading.Lock()
+
+    def int(self, fmt, data, at):
+        return struct.unpack_from(self.order + fmt, data, at)[0]
+
+    def pack(self, fmt, *v):
+        return struct.pack(self.order + fmt, *v)
+
+    def answer(self, r):
+        """The reply record to one EVDOS request record, or None when the device says nothing."""
+        with self.lock:
+            c = r[0]
+            if c in (0x0B, 0x5E, 0x16, 0x13, 0x08, 0x04, 0x53, 0x61, 0x64, 0x11, 0x0F, 0x21,
+                     0x28, 0x25, 0x2B, 0x1A, 0x1E, 0x36):
+                return OK                                   # every start command
+            if c == 0x0C:                                   # class download
+                k = self.classes.get(r[1])
+                return bytes([0x0D, r[1]]) + bytes(k) + bytes(2) if k else REJECT
+            if c == 0x5F:                                   # class 1, first part
+                k = self.classes[1]
+                return b'\x60' + bytes(k[:len(k) // 2])
+            if c == 0x17:                                   # class 1, the rest
+                k = self.classes[1]
+                return b'\x18' + bytes(k[len(k) // 2:]) + bytes(4)
+            if c == 0x14:                                   # class 1 upload: the body after the header
+                body = r[1:-4]
+                k = self.classes[1]
+                self.classes[1] = bytearray(k[:len(k) - len(body)] + body)
+                return OK
+            if c == 0x09:                                   # class upload
+                k = r[2:-2]
+                if self.int('i', k, 0) != len(k):
+                    return REJECT
+                self.classes[r[1]] = bytearray(k)
+                return OK
+            if c == 0x05:                                   # element upload
+                self.elements[bytes(r[1:11])] = bytes(r[11:])
+                return OK
+            if c == 0x54:                                   # element download
+                v = self.elements.get(bytes(r[1:11]))
+                return b'\x55' + bytes(r[1:11]) + v if v is not None else REJECT
+            if c == 0x62:                                   # information download
+                v = self.info.get(self.int('H', r, 1))
+                return b'\x63' + bytes(r[1:11]) + v if v is not None else REJECT
+            if c == 0x65:                                   # information upload
+                n, v = self.int('H', r, 1), bytes(r[11:])
+                if n == 0x2201:
+                    self.info[n] += v.rstrip(b'\0') + b'\n'
+                elif n == 0x2202:
+                    self.info[0x2201] = b''
+                elif n in (0x2301, 0x2302, 0x2303):
+                    self.resets.append((n, v))
+                else:
+                    self.info[n] = v
+                return OK
+            if c == 0x12:                                   # system size download
+                return b'\x10' + self.pack('4h', *self.size)
+            if c == 0x10:                                   # system size upload
+                self.size = list(struct.unpack_from(self.order + '4h', r, 1))
+                return OK
+            if c == 0x22:                                   # error log
+                return b'\x23' + self.errorlog
+            if c == 0x24:                                   # error log clear
+                self.errorlog = b''
+                return OK
+            if c == 0x29:
+                return b'\x2a' + self.pack('4h', *self.size)
+            if c in (0x26, 0x2C):                           # management, traffic
+                return bytes([c + 1]) + bytes(16)
+            if c == 0x35:                                   # password check
+                p = bytes(r[1:9]).decode('ascii').rstrip()
+                return bytes([0x38, 0, 3 if p == self.level3 else 2 if p == self.password else 0])
+            if c == 0x37:                                   # password change
+                if bytes(r[1:9]).rstrip(b' \0').decode('ascii') != self.password:
+                    return b'\x38' + self.pack('h', 0)
+                self.password = bytes(r[9:17]).rstrip(b' \0').decode('ascii')
+                return b'\x38' + self.pack('h', 2)
+            if c == 0x1B:                                   # memory read
+                if r[1] == 3:
+                    return b'\x1c\x00' + self.pack('ih', self.int('h', r, 2), 2) + bytes(2)
+                a = self.int('i', r, 2) & 0xFFFF
+                return b'\x1c\x00' + self.pack('ih', a, 256) + bytes(self.memory[a:a + 256]).ljust(256, b'\0')
+            if c == 0x1F:                                   # memory write
+                a, n = self.int('i', r, 2) & 0xFFFF, self.int('h', r, 6)
+                self.memory[a:a + n] = r[8:8 + n]
+                return OK
+            if c == 0x5A:                                   # system reset
+                self.resets.append((c, b''))
+                return None
+            if c == 0x2E:                                   # reset of system, card or circuit
+                kind = self.int('h', r, 1)
+                self.resets.append((kind, self.int('h', r, 3)))
+                return OK if kind > 1 else None
+            return REJECT
+
+    def command(self, name, params):
+        """The reply parameters to one ECS text command."""
+        with self.lock:
+            if name == 'LGI':
+                return [] if params[-1:] == [self.password] else None
+            if name == 'SPW':
+                if params[0] != self.password:
+                    return None
+                self.password = params[1]
+                return []
+            if name == 'LOG':
+                return [self.errorlog.decode('ascii')]
+            if name == 'LFC':
+                self.errorlog = b''
+                return []
+            if name == 'MDP':
+                a, n = (int(x, 16) for x in params[1].split('^'))
+                return [bytes(self.memory[a & 0xFFFF:(a & 0xFFFF) + n]).hex().upper()]
+            if name == 'MLD':
+                a = int(params[1], 16) & 0xFFFF
+                v = bytes.fromhex(params[2])
+                self.memory[a:a + len(v)] = v
+                return []
+            if name == 'LIS':
+                self.info[0x2201] += params[-1].encode() + b'\n'
+                return []
+            if name == 'LID':
+                self.info[0x2201] = b''
+                return []
+            if name == 'FRR':
+                return [self.info.get(('FRS',) + tuple(params[:2]), '')]
+            if name == 'FRS':
+                self.info[('FRS',) + tuple(params[:2])] = params[-1]
+                return []
+            if name == 'MKD':
+                self.files['/'.join(params)] = None
+                return []
+            if name in ('LGO', 'RCG', 'SFB', 'DLS', 'PDW'):
+                self.resets.append((name, params))
+                return []
+            return None
+
+
+class Link(socketserver.BaseRequestHandler):
+    """One client on the main port: EVDOS frames or ECS packets."""
+
+    def setup(self):
+        self.buf = b''
+
+    def read(self, n=1):
+        while len(self.buf) < n:
+            b = self.request.recv(4096)
+            if not b:
+                raise EOFError
+            self.buf += b
+        out, self.buf = self.buf[:n], self.buf[n:]
+        return out
+
+    def handle(self):
+        img = self.server.image
+        try:
+            first = self.read()
+            self.buf = first + self.buf
+            if first == b'I':
+                self.ecs(img)
+            else:
+                while True:
+                    dc, record = self.receive(img.order)
+                    reply = img.answer(record)
+                    if reply is not None:
+                        time.sleep(0.05)
+                        self.send(reply, dc, img.order)
+        except (EOFError, OSError):
+            pass
+
+    # --- EVDOS ---
+    def receive(self, order):
+        """One record from the client: ENQ, XON, START and a frame, ACK; RESEND on a bad frame."""
+        data, rec, dc = b'', 1, 0x21
+        while rec:
+            while self.read()[0] != ENQ:
+                pass
+            self.request.sendall(bytes([XON]))
+            while self.read()[0] != START:
+                pass
+            head = self.read(2)
+            text = head + self.read(8 + (int(head, 16) - 2) * 2 + 2)
+            if crc(text[:-2]) != int(text[-2:], 16):
+                self.request.sendall(bytes([RESEND]))
+                continue
+            self.request.sendall(bytes([ACK]))
+            raw = bytes.fromhex(text[:-2].decode())
+            dc, rec = raw[2], raw[3] << 8 | raw[4]
+            data += raw[5:]
+        return dc, unblock(data, order)
+
+    def send(self, record, dc, order):
+        """One record to the client: ENQ, XON, START and a frame, ACK; a frame again on RESEND."""
+        for frame in frames(record, dc, order):
+            while True:
+                self.request.sendall(bytes([ENQ]))
+                if self.read()[0] != XON:
+                    continue
+                self.request.sendall(bytes([START]) + frame)
+                if self.read()[0] == ACK:
+                    break
+
+    # --- ECS ---
+    def packet(self):
+        head = self.read(14).decode('ascii')
+        body = self.read(int(head[2:6], 16) - 14).decode('ascii')
+        size = head[6:10].strip()
+        return head[10:13], int(size, 16) if size else -1, body
+
+    def put(self, name, body, size=None):
+        size = len(body) if size is None else size
+        self.request.sendall(('IW%04X%04X%s %s' % (14 + len(body), size, name, body)).encode('ascii'))
+
+    def ecs(self, img):
+        while True:
+            name, size, body = self.packet()
+            if name == 'EVC':
+                self.put(name, '25 ACK', 2)
+                hexes, dc = [body[14:]], int(body[8:10], 16)
+                for _ in range(int(body[12:14] + body[10:12], 16)):
+                    name, size, body = self.packet()
+                    self.put(name, '25 ACK', 2)
+                    hexes.append(body[14:])
+                reply = img.answer(unblock(bytes.fromhex(''.join(hexes)), '<'))
+                if reply is not None:
+                    self.evc(reply, dc)
+                continue
+            # a command comes in packets up to its announced size; later ones end in DATA or DEND
+            text = body
+            while len(text) < size:
+                self.put(name, '25 ACK', 2)
+                body = self.packet()[2]
+                text += body.rsplit(' ', 1)[0] if ' ' in body else ''
+            reply = img.command(name, text.split(',') if text else [])
+            self.put(name, '25' if reply is None else '25 ACK', 2)
+            if reply is not None:
+                self.put(name, ','.join(reply))
+                self.packet()                               # the client's ACK
+
+    def evc(self, record, dc):
+        block = struct.pack('<ii', len(record), len(record)) + record
+        chunks = [block[i:i + 505] for i in range(0, len(block), 505)]
+        for n, chunk in enumerate(chunks):
+            left = len(chunks) - 1 - n
+            body = '02%02X%04X%02X%02X%02X' % (0, 0, dc, left & 0xFF, left >> 8) + chunk.hex().upper()
+            self.put('EVC', body)
+            self.packet()
+
+
+class Ftp(socketserver.StreamRequestHandler):
+    """The ECS FTP server: USER, CWD, MKD, DELE, PASV, PORT, STOR, RETR, QUIT."""
+
+    def say(self, line):
+        self.wfile.write((line + '\r\n').encode('ascii'))
+
+    def handle(self):
+        files, data, cwd = self.server.image.files, None, '/'
+        self.say('220 PBX stand-in ready')
+        for line in self.rfile:
+            cmd, _, arg = line.decode('ascii').strip().partition(' ')
+            cmd = cmd.upper()
+            path = arg if arg.startswith('/') else cwd.rstrip('/') + '/' + arg
+            if cmd == 'USER':
+                self.say('230 Logged in')
+            elif cmd == 'CWD':
+                cwd = path
+                self.say('250 CWD done')
+            elif cmd == 'MKD':
+                files[path] = None
+                self.say('257 "%s" created' % path)
+            elif cmd == 'DELE':
+                self.say('250 Deleted' if files.pop(path, 0) != 0 else '550 No such file')
+            elif cmd == 'PASV':
+                listener = socket.create_server(('127.0.0.1', 0))
+                p = listener.getsockname()[1]
+                self.say('227 Entering Passive Mode (127,0,0,1,%d,%d)' % (p >> 8, p & 0xFF))
+                data = lambda l=listener: l.accept()[0]
+            elif cmd == 'PORT':
+                h = arg.split(',')
+                data = lambda a=('.'.join(h[:4]), int(h[4]) * 256 + int(h[5])): socket.create_connection(a)
+                self.say('200 PORT done')
+            elif cmd in ('STOR', 'RETR') and data:
+                if cmd == 'RETR' and not files.get(path):
+                    self.say('550 No such file')
+                    continue
+                self.say('150 Opening data connection')
+                s, got = data(), b''
+                if cmd == 'STOR':
+                    while True:
+                        b = s.recv(65536)
+                        if not b:
+                            break
+                        got += b
+                    files[path] = got
+                else:
+                    s.sendall(files[path])
+                s.close()
+                data = None
+                self.say('226 Transfer complete')
+            elif cmd == 'QUIT':
+                self.say('221 Bye')
+                break
+            else:
+                self.say('502 Not implemented')
+
+
+class Control(socketserver.BaseRequestHandler):
+    """The control port: one "ICM" message (16-byte header: ICM, 9-digit length, type) in,
+    an ACK message out."""
+
+    def handle(self):
+        head = self.request.recv(16)
+        if len(head) == 16 and head[:3] == b'ICM':
+            n = int(head[3:12])
+            while n > 0:
+                n -= len(self.request.recv(n))
+            self.request.sendall(b'ICM000000000ACK ')
+
+
+class Server(socketserver.ThreadingTCPServer):
+    daemon_threads = allow_reuse_address = True
+
+
+def main():
+    a = argparse.ArgumentParser(description=__doc__.splitlines()[0])
+    a.add_argument('database')
+    a.add_argument('--port', type=int, default=5001)
+    a.add_argument('--ftp-port', type=int, default=2121)
+    a.add_argument('--control-port', type=int, default=4511)
+    a.add_argument('--password', default='')
+    a.add_argument('--level3', default='LEVEL3')
+    a.add_argument('--sw', default='1.0')
+    args = a.parse_args()
+    image = Image(args.database, args)
+    servers = []
+    for port, handler in ((args.port, Link), (args.ftp_port, Ftp), (args.control_port, Control)):
+        s = Server(('127.0.0.1', port), handler)
+        s.image = image
+        servers.append(s)
+        threading.Thread(target=s.serve_forever, daemon=True).start()
+    print('PBX stand-in on 127.0.0.1:%d (ftp %d, control %d), %d classes'
+          % (servers[0].server_address[1], args.ftp_port, args.control_port, len(image.classes)), flush=True)
+    threading.Event().wait()
+
+
+if __name__ == '__main__':
+    main()
