@@ -566,7 +566,7 @@ namespace FENROREX.Licensing
 		{
 			// Common application data is used so every user on the machine shares one cache.
 			string dir = PathUtils.EndWithSeparator( Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) ) +
-				string.Format( "Fabrikam Telephony{0}Licenses{0}", Path.DirectorySeparatorChar );
+				string.Format( "Northwind Telephony{0}Licenses{0}", Path.DirectorySeparatorChar );
 
 			return dir;
 		}

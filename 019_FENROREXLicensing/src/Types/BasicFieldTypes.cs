@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using FENROREX.Primitives.Types;
 
 
 namespace FENROREX.Licensing.Types {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml.Serialization;
 
-using FENROREX.Primitives.Types;
 
 namespace FENROREX.Licensing.Types {
   public class DateType : AbstractFieldType {
