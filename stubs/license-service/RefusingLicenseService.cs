@@ -30,7 +30,7 @@ namespace LicenseServiceStandIn
 				catch (Exception) { return; }
 				byte[] body = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>"
 					+ "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>"
-					+ "<faultcode>soap:Server</faultcode><faultstring>" + Refusal + "</faultstring>"
+					+ "<faultcode>soap:Server</faultcode><faultstring>" + Refusal + "</faultstring><detail/>"
 					+ "</soap:Fault></soap:Body></soap:Envelope>");
 				ctx.Response.StatusCode = 500;
 				ctx.Response.ContentType = "text/xml; charset=utf-8";
