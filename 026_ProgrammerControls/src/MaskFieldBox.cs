@@ -19,7 +19,7 @@ namespace Programmer.Controls
 		private int fieldLength_;
 		private int numFields_;
 		private Regex regex_;
-		private FENROREX.Primitives.PelbetroFieldLabel _label;
+		private PelbetroFieldLabel _label;
 		private System.Windows.Forms.TextBox _box;
 
 		/// <summary>
@@ -178,7 +178,7 @@ namespace Programmer.Controls
 		private void InitializeComponent()
 		{
 			this._box = new System.Windows.Forms.TextBox();
-			this._label = new FENROREX.Primitives.PelbetroFieldLabel();
+			this._label = new PelbetroFieldLabel();
 			this.SuspendLayout();
 			// 
 			// _box

@@ -2,7 +2,7 @@ using System;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
-using FENROREX.Primitives.ByteArrays;
+using static FENROREX.Primitives.ByteArrays;
 
 namespace Programmer.Models {
 	#region BeginStationSOLRELORPayloadPool

@@ -3,7 +3,7 @@ namespace Programmer.Models
 	using Pelbetro.Data;
 	using Pelbetro.DB;
 	using Pelbetro.Metadata;
-	using FENROREX.Primitives.ByteArrays;
+	using static FENROREX.Primitives.ByteArrays;
 	using System;
 
 	public class EcsPortDefinition : IPortDefinition

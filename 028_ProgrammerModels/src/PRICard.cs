@@ -1,3 +1,4 @@
+using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
 

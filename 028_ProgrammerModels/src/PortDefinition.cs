@@ -3,7 +3,7 @@ namespace Programmer.Models
     using Pelbetro.DB;
     using Pelbetro.Data;
     using Pelbetro.Metadata;
-    using FENROREX.Primitives.ByteArrays;
+    using static FENROREX.Primitives.ByteArrays;
 
     /// <summary>
     /// Port definition that allows direct access to specific values by ordinal value.

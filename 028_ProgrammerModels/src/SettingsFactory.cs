@@ -5,7 +5,7 @@ namespace Programmer.Models {
 	using Pelbetro.Data;
 	using Pelbetro.DB;
 	using Pelbetro.Metadata;
-	using FENROREX.Primitives.ByteArrays;
+	using static FENROREX.Primitives.ByteArrays;
 
 	public class SettingsFactory {
 		/// <summary>

@@ -4,7 +4,7 @@ using System.Text;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
-using FENROREX.Primitives.ByteArrays;
+using static FENROREX.Primitives.ByteArrays;
 
 namespace Programmer.Models {
 	public class NumberingCheck {

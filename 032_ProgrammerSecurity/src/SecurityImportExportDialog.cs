@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Pelbetro.Data;
 using System.Windows.Forms;
 
-using Programmer.Utilities.Data;
 using Programmer.Branding;
 
 namespace Programmer.Security

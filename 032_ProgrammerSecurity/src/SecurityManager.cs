@@ -1413,7 +1413,7 @@ namespace Programmer.Security
 					if (!File.Exists(cfgPath))
 					{
 						cfgPath = Assembly.GetExecutingAssembly().Location;
-						cfgPath = cfgPath.Substring(0, cfgPath.LastIndexOf('\\')) + "\\" + brand.ConfigFileName;
+						cfgPath = Path.Combine(Path.GetDirectoryName(cfgPath), brand.ConfigFileName);
 					}
 
 					if (File.Exists(cfgPath))

@@ -84,7 +84,7 @@ namespace Programmer.Branding.TalvoliaElectric
 			get {return OpenEmbeddedFile("TalvoliaVoiceNetworks.talvolia-beta-software-license-agreement.rtf");}
 		}
 		
-		public override bool IsTelmageProgrammer
+		public override bool IsTelnotecProgrammer
 		{
 			get {return(true);}
 		}

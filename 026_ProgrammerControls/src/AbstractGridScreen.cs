@@ -1,0 +1,454 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+
+using Pelbetro.Metadata;
+using Pelbetro.Data;
+using Pelbetro.DB;
+
+namespace Programmer.Controls
+{
+	/// <summary>
+	/// A grid screen: one row per IObjectID of the list GetDataSource returns, the RowHeaderStyle
+	/// column first, then one column per binder (a repeated binder gives one column per index of
+	/// its property's indexer).
+	/// </summary>
+	public abstract class AbstractGridScreen : DataGrid, IScreen
+	{
+		#region Fields
+
+		private readonly ColumnBindingDescriptorList _binders = new ColumnBindingDescriptorList();
+		private readonly ToolTip _tip = new ToolTip();
+		private DataGridColumnStyle _rowHeaderStyle;
+		private ScreenChangeHandler f_screenChanged = null;
+		private bool _extensionMode;
+		private bool _showTips;
+		private DataGridCell _anchor;
+
+		#endregion
+
+		#region Construction
+
+		public AbstractGridScreen()
+		{
+			CaptionBackColor = SystemColors.ActiveCaption;
+			CaptionForeColor = SystemColors.ActiveCaptionText;
+			Dock = DockStyle.Fill;
+		}
+
+		public ColumnBindingDescriptorList Binders { get { return _binders; } }
+
+		public DataGridColumnStyle RowHeaderStyle { get { return _rowHeaderStyle; } set { _rowHeaderStyle = value; } }
+
+		#endregion
+
+		#region Subclasses
+
+		protected abstract IList GetDataSource(Database database);
+
+		/// <summary>
+		/// The cell's key: the column's key with the row's ID as E1.
+		/// </summary>
+		protected virtual Key KeyForCell(int row, int col, DataGridAbstractFieldColumn style)
+		{
+			Key k = style.ElementKeyMask;
+			return new Key(k.Class, k.Item, ((IObjectID) ListManager.List[row]).ID, k.E2, k.E3, k.E4);
+		}
+
+		/// <summary>
+		/// The row whose ID is the key's E1, or -1.
+		/// </summary>
+		protected virtual int RowForKey(Key key)
+		{
+			for (int row = 0; ListManager != null && row < ListManager.Count; row++) {
+				if (ListManager.List[row] is IObjectID && ((IObjectID) ListManager.List[row]).ID == key.E1)
+					return row;
+			}
+			return -1;
+		}
+
+		protected void FireScreenChangeEvent(Object obj)
+		{
+			if (f_screenChanged != null)
+				f_screenChanged(this, obj);
+		}
+
+		#endregion
+
+		#region IScreen Members
+
+		public void BindDatabase(Database database)
+		{
+			IList source = GetDataSource(database);
+			PelbetroDataGridTableStyle style = new PelbetroDataGridTableStyle(source);
+
+			// The style joins the grid before its columns, so that a column's own descriptor set
+			// after it is added stays (the grid drops descriptors when it takes a style).
+			TableStyles.Clear();
+			TableStyles.Add(style);
+			if (_rowHeaderStyle != null)
+				style.GridColumnStyles.Add(_rowHeaderStyle);
+
+			foreach (ColumnBindingDescriptor binder in _binders)
+				addColumns(style, binder, database, source);
+
+			DataSource = source;
+			ChangeExtensionMode(_extensionMode);
+		}
+
+		public void RefreshBinding(Database database)
+		{
+			BindDatabase(database);
+		}
+
+		public virtual Key[] GetElementKeys()
+		{
+			ArrayList keys = new ArrayList(_binders.Count);
+			foreach (ColumnBindingDescriptor binder in _binders) {
+				if (!keys.Contains(binder.ElementKey))
+					keys.Add(binder.ElementKey);
+			}
+			return (Key[]) keys.ToArray(typeof(Key));
+		}
+
+		public bool SelectElement(Key key)
+		{
+			foreach (DataGridAbstractFieldColumn column in fieldColumns()) {
+				if (key.Specializes(new Key(column.ElementKeyMask.ToItemNumber()))) {
+					int row = RowForKey(key);
+					if (row < 0 || row >= ListManager.Count)
+						return false;
+					CurrentCell = new DataGridCell(row, TableStyles[0].GridColumnStyles.IndexOf(column));
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The keys of the selected cells (of whole rows when rows are selected); null for a cell that
+		/// is not a field column.
+		/// </summary>
+		public virtual Key[] GetSelectKeys()
+		{
+			ArrayList keys = new ArrayList();
+			if (TableStyles.Count == 0 || ListManager == null)
+				return new Key[0];
+			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
+			if (CurrentCell.ColumnNumber < columns.Count)
+				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
+			foreach (DataGridCell cell in selectedCells(false)) {
+				DataGridAbstractFieldColumn column = columns[cell.ColumnNumber] as DataGridAbstractFieldColumn;
+				keys.Add(column == null ? null : KeyForCell(cell.RowNumber, cell.ColumnNumber - headerColumns(), column));
+			}
+			return (Key[]) keys.ToArray(typeof(Key));
+		}
+
+		public virtual void SetSelectedToDefault(Database database)
+		{
+			try {
+				database.DataSource.DeferWrites();
+				foreach (Key key in GetSelectKeys()) {
+					if (key != null)
+						database[key].SetToDefault();
+				}
+			}
+			finally {
+				database.DataSource.EndDeferWrites();
+			}
+			Invalidate();
+		}
+
+		public event ScreenChangeHandler ScreenChanged { add { f_screenChanged += value; } remove { f_screenChanged -= value; } }
+
+		#endregion
+
+		#region Selection
+
+		/// <summary>
+		/// A cell is selected when its row is, or when it lies in the block spanned from the anchor
+		/// cell to the current cell (extended with Shift).
+		/// </summary>
+		public bool IsSelected(DataGridCell cell)
+		{
+			if (IsSelected(cell.RowNumber))
+				return true;
+			DataGridCell c = CurrentCell;
+			return between(cell.RowNumber, _anchor.RowNumber, c.RowNumber) && between(cell.ColumnNumber, _anchor.ColumnNumber, c.ColumnNumber);
+		}
+
+		public void SelectRow(int row)
+		{
+			Select(row);
+		}
+
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			if ((Control.ModifierKeys & Keys.Shift) == 0)
+				_anchor = CurrentCell;
+			base.OnCurrentCellChanged(e);
+			Invalidate();
+		}
+
+		private static bool between(int value, int a, int b)
+		{
+			return value >= Math.Min(a, b) && value <= Math.Max(a, b);
+		}
+
+		private int headerColumns()
+		{
+			return _rowHeaderStyle != null && TableStyles.Count > 0 && TableStyles[0].GridColumnStyles.Contains(_rowHeaderStyle) ? 1 : 0;
+		}
+
+		private ArrayList fieldColumns()
+		{
+			ArrayList list = new ArrayList();
+			if (TableStyles.Count > 0) {
+				foreach (DataGridColumnStyle column in TableStyles[0].GridColumnStyles) {
+					if (column is DataGridAbstractFieldColumn)
+						list.Add(column);
+				}
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// Selected rows give all their columns but the row header; otherwise the selected block.
+		/// </summary>
+		private ArrayList selectedCells(bool fieldColumnsOnly)
+		{
+			ArrayList cells = new ArrayList();
+			int columns = TableStyles[0].GridColumnStyles.Count;
+			for (int row = 0; row < ListManager.Count; row++) {
+				for (int col = 0; col < columns; col++) {
+					bool rowSelected = IsSelected(row);
+					if (rowSelected && col < headerColumns())
+						continue;
+					if (fieldColumnsOnly && !(TableStyles[0].GridColumnStyles[col] is DataGridAbstractFieldColumn))
+						continue;
+					if (rowSelected || IsSelected(new DataGridCell(row, col)))
+						cells.Add(new DataGridCell(row, col));
+				}
+			}
+			return cells;
+		}
+
+		#endregion
+
+		#region Clipboardable Members
+
+		/// <summary>
+		/// Copies the selected cells as text: cells split by tabs, rows by line breaks.
+		/// </summary>
+		public virtual void CopyToClipboard()
+		{
+			if (TableStyles.Count == 0 || ListManager == null)
+				return;
+			StringBuilder sb = new StringBuilder();
+			int lastRow = -1;
+			foreach (DataGridCell cell in selectedCells(false)) {
+				if (lastRow >= 0)
+					sb.Append(cell.RowNumber == lastRow ? "\t" : "\r\n");
+				sb.Append(this[cell.RowNumber, cell.ColumnNumber]);
+				lastRow = cell.RowNumber;
+			}
+			Clipboard.SetDataObject(sb.ToString(), true);
+		}
+
+		public virtual void PasteFromClipboard()
+		{
+			PasteFromClipboard(false);
+		}
+
+		/// <summary>
+		/// Pastes the clipboard text at the current cell or, when rows are selected, over the
+		/// selected rows, repeating the clipboard rows as needed. A row paste leaves out the columns
+		/// set to IgnoreOnRowPaste unless pasteAllColumns is set, and adds the repeat count to the
+		/// numbers of AutoIncrementOnPaste columns.
+		/// </summary>
+		public void PasteFromClipboard(bool pasteAllColumns)
+		{
+			string[][] data = parseDataObject(Clipboard.GetDataObject());
+			if (data[0] == null || TableStyles.Count == 0 || ListManager == null)
+				return;
+
+			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
+			ArrayList rows = new ArrayList();
+			for (int row = 0; row < ListManager.Count; row++) {
+				if (IsSelected(row))
+					rows.Add(row);
+			}
+			bool rowPaste = rows.Count > 0;
+			int firstCol = rowPaste ? headerColumns() : CurrentCell.ColumnNumber;
+			if (!rowPaste) {
+				for (int i = 0; i < data.Length && CurrentCell.RowNumber + i < ListManager.Count; i++)
+					rows.Add(CurrentCell.RowNumber + i);
+			}
+
+			for (int i = 0; i < rows.Count; i++) {
+				string[] values = data[i % data.Length];
+				for (int j = 0; j < values.Length && firstCol + j < columns.Count; j++) {
+					DataGridAbstractFieldColumn column = columns[firstCol + j] as DataGridAbstractFieldColumn;
+					if (column == null || column.ReadOnly || column.PropertyDescriptor == null || (rowPaste && column.IgnoreOnRowPaste && !pasteAllColumns))
+						continue;
+					string value = values[j];
+					int number;
+					if (column.AutoIncrementOnPaste && i >= data.Length && int.TryParse(value, out number))
+						value = (number + i / data.Length).ToString();
+					try {
+						column.PropertyDescriptor.SetValue(ListManager.List[(int) rows[i]], value);
+					}
+					catch (Exception x) {
+						System.Diagnostics.Trace.WriteLine(x);
+					}
+				}
+			}
+			Invalidate();
+		}
+
+		/// <summary>
+		/// The clipboard text as rows of tab separated cells; one null row when it holds no text.
+		/// </summary>
+		protected static string[][] parseDataObject(IDataObject data)
+		{
+			if (data == null || !data.GetDataPresent(DataFormats.Text))
+				return new string[][] { null };
+			string text = ((string) data.GetData(DataFormats.Text)).TrimEnd('\r', '\n');
+			string[] lines = text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+			string[][] rows = new string[lines.Length][];
+			for (int i = 0; i < lines.Length; i++)
+				rows[i] = lines[i].Split('\t');
+			return rows;
+		}
+
+		#endregion
+
+		#region Searchable Members
+
+		/// <summary>
+		/// Finds the text (ignoring case) in the cells after the current one, or from the top.
+		/// </summary>
+		public bool FindData(string text, bool startFromTop)
+		{
+			if (TableStyles.Count == 0 || ListManager == null)
+				return false;
+			int columns = TableStyles[0].GridColumnStyles.Count;
+			int start = startFromTop ? 0 : CurrentCell.RowNumber * columns + CurrentCell.ColumnNumber + 1;
+			for (int i = start; i < ListManager.Count * columns; i++) {
+				object value = this[i / columns, i % columns];
+				if (value != null && value.ToString().ToLower().IndexOf(text.ToLower()) != -1) {
+					CurrentCell = new DataGridCell(i / columns, i % columns);
+					return true;
+				}
+			}
+			return false;
+		}
+
+		#endregion
+
+		#region Misc
+
+		public virtual void ChangeExtensionMode(bool extensionMode)
+		{
+			_extensionMode = extensionMode;
+			foreach (DataGridColumnStyle column in fieldColumns()) {
+				if (column is SupportsExtensionMode)
+					((SupportsExtensionMode) column).ChangeExtensionMode(extensionMode);
+			}
+			Invalidate();
+		}
+
+		public void ToggleToolTipText(bool toggle)
+		{
+			_showTips = toggle;
+			_tip.SetToolTip(this, null);
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			if (_showTips && TableStyles.Count > 0) {
+				HitTestInfo hit = HitTest(e.X, e.Y);
+				DataGridAbstractFieldColumn column = hit.Column >= 0 && hit.Column < TableStyles[0].GridColumnStyles.Count ? TableStyles[0].GridColumnStyles[hit.Column] as DataGridAbstractFieldColumn : null;
+				string text = column != null ? column.ToolTipText : null;
+				if (text != _tip.GetToolTip(this))
+					_tip.SetToolTip(this, text);
+			}
+			base.OnMouseMove(e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_tip.Dispose();
+			base.Dispose(disposing);
+		}
+
+		#endregion
+
+		#region Columns
+
+		private void addColumns(DataGridTableStyle style, ColumnBindingDescriptor binder, Database database, IList source)
+		{
+			PropertyInfo property = null;
+			int count = 1;
+			if (binder.Repeated != ColumnRepetition.None) {
+				property = source.Count > 0 ? source[0].GetType().GetProperty(binder.MappingName) : null;
+				object value = property != null ? property.GetValue(source[0], null) : null;
+				PropertyInfo countProperty = value != null ? value.GetType().GetProperty(value is Array ? "Length" : "Count") : null;
+				count = countProperty != null ? (int) countProperty.GetValue(value, null) : 0;
+			}
+
+			for (int i = 0; i < count; i++) {
+				DataGridAbstractFieldColumn column = createColumn(binder, database);
+				if (column == null)
+					return;
+				column.MappingName = property != null ? binder.MappingName + i : binder.MappingName;
+				if (binder.HeaderText != null)
+					column.HeaderText = binder.HeaderText;
+				if (property != null)
+					column.HeaderText += (i + 1);
+				if (binder.Width >= 0)
+					column.Width = binder.Width;
+				column.ReadOnly |= binder.ReadOnly;
+				column.Alignment = binder.Alignment;
+				column.ElementKeyMask = binder.ElementKey;
+				column.IgnoreOnRowPaste = binder.IgnoreOnRowPaste;
+				column.AutoIncrementOnPaste = binder.AutoIncrementOnPaste;
+				style.GridColumnStyles.Add(column);
+				if (property != null) {
+					column.ElementKeyMask = new Key(binder.ElementKey.Class, binder.ElementKey.Item, binder.ElementKey.E1, i + 1, binder.ElementKey.E3, binder.ElementKey.E4);
+					column.PropertyDescriptor = new PropertyWithIndexerDescriptor(property, i);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Builds the binder's column class; null when this database has no such field.
+		/// </summary>
+		private static DataGridAbstractFieldColumn createColumn(ColumnBindingDescriptor binder, Database database)
+		{
+			if (binder.Type == typeof(DataGridLateBindingFieldColumn))
+				return new DataGridLateBindingFieldColumn(binder.LateBinding);
+
+			ElementMetadata element = database.Metadata[binder.ElementKey];
+			FieldMetadata field = element != null ? element.FirstField : null;
+			for (int i = 0; i < binder.FieldNumber && field != null; i++)
+				field = field.Next;
+			if (field == null)
+				return null;
+
+			if (binder.Type == typeof(DataGridExtensionModeColumn))
+				return new DataGridExtensionModeColumn(DatabaseFieldBox.GetInstance(field),
+					DatabaseFieldBox.GetInstance(database.Metadata[new Key(10, 2)].FirstField), database);
+			if (binder.Type == typeof(DataGridBitFieldColumn))
+				return new DataGridBitFieldColumn(field);
+			return new DataGridFieldColumn(field);
+		}
+
+		#endregion
+	}
+}
