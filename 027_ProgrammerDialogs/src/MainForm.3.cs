@@ -11,10 +11,7 @@ using Pelbetro.Metadata;
 
 using Programmer.Branding;
 using Programmer.Controls;
-using Programmer.Licensing;
-using Programmer.Machines;
 using Programmer.Models;
-using Programmer.Screens.System;
 using Programmer.Security;
 using Programmer.Utilities;
 

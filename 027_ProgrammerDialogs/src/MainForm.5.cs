@@ -10,7 +10,6 @@ using System.Resources;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Programming;
-using Pelbetro.Programming.Protocols;
 using Programmer.Branding;
 
 namespace Programmer.Dialogs

@@ -22,7 +22,6 @@ using Programmer.Controls;
 using Programmer.Models;
 using Programmer.Utilities;
 using Programmer.Security;
-using FENROREX.Primitives.Reflection;
 namespace Programmer.Dialogs {
 	public sealed partial class MainForm : System.Windows.Forms.Form {
 

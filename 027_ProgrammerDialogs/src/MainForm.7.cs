@@ -19,7 +19,6 @@ using FENROREX.Win32;
 using FENROREX.Office;
 using FENROREX.Primitives;
 
-using StatusMessaging;
 
 using Programmer.Security;
 

@@ -24,13 +24,11 @@ using FENROREX.Licensing;
 using FENROREX.Logging;
 using FENROREX.Office;
 using FENROREX.Services;
-using FENROREX.Exceptions;
 
 using Programmer.Branding;
 using Programmer.Controls;
 using Programmer.Models;
 using Programmer.Security;
-using Programmer.Security.License;
 using Programmer.Utilities;
 
 using FENROREX.DataExchange;

@@ -144,7 +144,7 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens1.JaltetraClass8Item5Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid806_1_3Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass957Screen() );
-                map.Add( new Programmer.Screens1.COIncomingDIDMasterScreen() );
+                map.Add( new Programmer.Screens2.COIncomingDIDMasterScreen() );
                 map.Add( new Programmer.Screens1.JaltetraClass9Item4MasterScreen() );
                 map.Add( new Programmer.Screens1.Station1Screen() );
                 map.Add( new Programmer.Screens1.Station2Screen() );

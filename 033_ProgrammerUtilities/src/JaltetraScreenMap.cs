@@ -92,7 +92,7 @@ namespace Programmer.Utilities
 		{
 			ScreenTreeNode[] nodes = new ScreenTreeNode[8];
 
-			nodes[0] = new ScreenTreeNode("System", typeof(SystemMainScreen));
+			nodes[0] = new ScreenTreeNode("System", typeof(Programmer.Screens5.SystemMainScreen));
 				// The extra indentation shows the tree depth. The local variables node, vmail,
 				// grpmailbox and brdcasting are reused scratch nodes, so each must be attached to
 				// its parent before it is reassigned.
@@ -109,12 +109,12 @@ namespace Programmer.Utilities
 				node = new ScreenTreeNode("Serial Ports Setting", typeof(Programmer.Controls.DummyScreen));
 					node.Nodes.Add(new ScreenTreeNode("CCSU Serial Ports", typeof(CBBlockFile1SerialPortScreen)));
 				nodes[0].Nodes.Add(node);
-				node = new ScreenTreeNode("System Numbering", typeof(SystemNumberingMainScreen));
+				node = new ScreenTreeNode("System Numbering", typeof(Programmer.Screens5.SystemNumberingMainScreen));
 					node.Nodes.Add(new ScreenTreeNode("Station/Trunk/Group Numbering", typeof(StationTrunkGroupNumberingScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Park/Hunt/Page Numbering", typeof(ParkHuntPageNumberingScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Feat/Ntwk/AcdGrp Numbering", typeof(FeatNtwkAcdGrpNumberingScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Feat/Ntwk/AcdGrp Numbering", typeof(Programmer.Screens5.FeatNtwkAcdGrpNumberingScreen)));
 				nodes[0].Nodes.Add(node);
-				node = new ScreenTreeNode("System Speed Dial", typeof(SystemSpeedDialListScreen));
+				node = new ScreenTreeNode("System Speed Dial", typeof(Programmer.Screens5.SystemSpeedDialListScreen));
 					node.Nodes.Add(new ScreenTreeNode("Telephone Directory Category Name", typeof(SubSystemGrid5Screen)));
 					node.Nodes.Add(new ScreenTreeNode("ICM Speed Dial Group Station", typeof(StationICMSpeedDialGrpScreen)));
 				nodes[0].Nodes.Add(node);
@@ -165,14 +165,14 @@ namespace Programmer.Utilities
 					node.Nodes.Add(new ScreenTreeNode("CCV Covered Station", typeof(JaltetraGrid806_1_3Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Simulaneous Ringing", typeof(HuntGrpSimultRingingScreen)));
 				nodes[0].Nodes.Add(node);
-				node = new ScreenTreeNode("Features", typeof(SystemFeaturesScreen));
-					node.Nodes.Add(new ScreenTreeNode("VSS Recording Time", typeof(SystemVSSRecordTimeScreen)));
+				node = new ScreenTreeNode("Features", typeof(Programmer.Screens5.SystemFeaturesScreen));
+					node.Nodes.Add(new ScreenTreeNode("VSS Recording Time", typeof(Programmer.Screens5.SystemVSSRecordTimeScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Alarm/Tone Setting", typeof(SystemAlarmToneSettingScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Auto CO Answer Day", typeof(JaltetraGrid424Screen)));
 					node.Nodes.Add(new ScreenTreeNode("ICM Grp Speed Dial Bin No.", typeof(SubSystemGrid6Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Multiple Calls Setting", typeof(SystemMultipleCallsSettingScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Ports", typeof(SystemPortsScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Auto Repeat Dial", typeof(SystemAutoRepeatDialScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Auto Repeat Dial", typeof(Programmer.Screens5.SystemAutoRepeatDialScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Service Class Holiday", typeof(SubSystemGrid9Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Hotel Settings", typeof(SubSystemHotelSettingScreen)));
 					// vmail is reused here for subtrees that have nothing to do with voice mail.
@@ -188,7 +188,7 @@ namespace Programmer.Utilities
 					vmail = new ScreenTreeNode("More", typeof(SystemMore));
 						vmail.Nodes.Add(new ScreenTreeNode("CO Options", typeof(SystemCOOptionsScreen)));
 						vmail.Nodes.Add(new ScreenTreeNode("Diagnostics", typeof(SystemDiagnosticsScreen)));
-						vmail.Nodes.Add(new ScreenTreeNode("Remote CO Forward", typeof(SystemRemoteCOFwdScreen)));
+						vmail.Nodes.Add(new ScreenTreeNode("Remote CO Forward", typeof(Programmer.Screens5.SystemRemoteCOFwdScreen)));
 					node.Nodes.Add(vmail);
 				nodes[0].Nodes.Add(node);
 
@@ -203,57 +203,57 @@ namespace Programmer.Utilities
 				nodes[1].Nodes.Add(new ScreenTreeNode("Network Time Protocol Client", typeof(CBBlockFile1NTPClientScreen)));
 				nodes[1].Nodes.Add(new ScreenTreeNode("PPP Settings for Remote Maint.", typeof(CBBlockFile1PPPConfigScreen)));
 
-			nodes[2] = new ScreenTreeNode("Stations", typeof(StationIdScreen));
+			nodes[2] = new ScreenTreeNode("Stations", typeof(Programmer.Screens5.StationIdScreen));
 
-				node = new ScreenTreeNode("Key Patterns", typeof(KeyPatternScreen));
+				node = new ScreenTreeNode("Key Patterns", typeof(Programmer.Screens5.KeyPatternScreen));
 					node.Nodes.Add(new ScreenTreeNode("No Template Key", typeof(NoTemplate_14MasterScreen)));
 					node.Nodes.Add(new ScreenTreeNode("No Template Attendant", typeof(NoTemplate_15MasterScreen)));
 				nodes[2].Nodes.Add(node);
-				nodes[2].Nodes.Add(new ScreenTreeNode("OutDial(CO)", typeof(StationOutDialCOScreen)));
+				nodes[2].Nodes.Add(new ScreenTreeNode("OutDial(CO)", typeof(Programmer.Screens5.StationOutDialCOScreen)));
 				node = new ScreenTreeNode("GSM", typeof(SubSystemGSMScreen));
 					node.Nodes.Add(new ScreenTreeNode("Gateway Trunk Setting", typeof(TrunkGSMScreen)));
 					node.Nodes.Add(new ScreenTreeNode("GSM Station Setting", typeof(GSMClass33GridScreen)));
 					node.Nodes.Add(new ScreenTreeNode("GSM Station-O/g CO Grp Access", typeof(GSMStationItem4MasterScreen)));
 				nodes[2].Nodes.Add(node);
 
-				nodes[2].Nodes.Add(new ScreenTreeNode("Groups", typeof(StationGroupScreen)));
+				nodes[2].Nodes.Add(new ScreenTreeNode("Groups", typeof(Programmer.Screens5.StationGroupScreen)));
 				nodes[2].Nodes.Add(new ScreenTreeNode("SOLRELOR Payload Type", typeof(StationSOLRELORPayLoadMasterScreen)));
 				node = new ScreenTreeNode("Restriction", typeof(StationRestrictionScreen));
 					node.Nodes.Add(new ScreenTreeNode("Outgoing CO Line Grp", typeof(StationOutCOLineGrpMasterScreen)));
 				nodes[2].Nodes.Add(node);
 				nodes[2].Nodes.Add(new ScreenTreeNode("Virtual Station Setting", typeof(StationVirtualSetting)));
-				node = new ScreenTreeNode("Attendant", typeof(StationAttendantScreen));
+				node = new ScreenTreeNode("Attendant", typeof(Programmer.Screens5.StationAttendantScreen));
 					node.Nodes.Add(new ScreenTreeNode("Attendant Positions", typeof(JaltetraGrid464Screen)));
 					node.Nodes.Add(new ScreenTreeNode("System Settings", typeof(SystemAttendantScreen)));
 				nodes[2].Nodes.Add(node);
-				node = new ScreenTreeNode("SLT", typeof(StationSLTScreen));
-					node.Nodes.Add(new ScreenTreeNode("System SLT Features", typeof(SystemSLTFeaturesScreen)));
+				node = new ScreenTreeNode("SLT", typeof(Programmer.Screens5.StationSLTScreen));
+					node.Nodes.Add(new ScreenTreeNode("System SLT Features", typeof(Programmer.Screens5.SystemSLTFeaturesScreen)));
 				nodes[2].Nodes.Add(node);
 				node = new ScreenTreeNode("DoorPhone", typeof(StationDoorPhoneMasterScreen));
 					node.Nodes.Add(new ScreenTreeNode("DoorPhone Ringing Port", typeof(Station27Screen)));
 				nodes[2].Nodes.Add(node);
-				node = new ScreenTreeNode("Station Speed Dial", typeof(StationSpeedDialMasterScreen));
+				node = new ScreenTreeNode("Station Speed Dial", typeof(Programmer.Screens5.StationSpeedDialMasterScreen));
 					node.Nodes.Add(new ScreenTreeNode("Telephone Directory Category Name", typeof(SubSystemGrid5Screen)));
 				nodes[2].Nodes.Add(node);
-				nodes[2].Nodes.Add(new ScreenTreeNode("Call Forward", typeof(StationCallFwdScreen)));
+				nodes[2].Nodes.Add(new ScreenTreeNode("Call Forward", typeof(Programmer.Screens5.StationCallFwdScreen)));
 				node = new ScreenTreeNode("More", typeof(StationMoreScreen));
-					node.Nodes.Add(new ScreenTreeNode("Feature Access", typeof(StationFeatureAccessScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Queuing", typeof(StationQueuingScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Station Settings", typeof(StationSettingsScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Feature Access", typeof(Programmer.Screens5.StationFeatureAccessScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Queuing", typeof(Programmer.Screens5.StationQueuingScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Station Settings", typeof(Programmer.Screens5.StationSettingsScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Call Progress Message", typeof(SubSystemGrid3Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Outgoing/Incoming Call", typeof(StationOthers1Screen)));
 					vmail = new ScreenTreeNode("Attribution", typeof(StationOthers2Screen));
 						vmail.Nodes.Add(new ScreenTreeNode("More", typeof(StationOthers3Screen)));
 					node.Nodes.Add(vmail);
 					node.Nodes.Add(new ScreenTreeNode("Station Setting (ISDN/S-point/tandem)", typeof(StationISDNSpointTandemScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Off-Hook Param", typeof(StationOffHookParamScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Off-Hook Param", typeof(Programmer.Screens5.StationOffHookParamScreen)));
 				nodes[2].Nodes.Add(node);
 
-			nodes[3] = new ScreenTreeNode("Incoming Calls", typeof(SystemIncomingCallFeaturesScreen));
-				nodes[3].Nodes.Add(new ScreenTreeNode("Trunk Call Processing", typeof(TrunkCallProcessingScreen)));
+			nodes[3] = new ScreenTreeNode("Incoming Calls", typeof(Programmer.Screens5.SystemIncomingCallFeaturesScreen));
+				nodes[3].Nodes.Add(new ScreenTreeNode("Trunk Call Processing", typeof(Programmer.Screens5.TrunkCallProcessingScreen)));
 				nodes[3].Nodes.Add(new ScreenTreeNode("Ringing Stations", typeof(JaltetraTrunkRingingStationsMasterScreen)));
 				nodes[3].Nodes.Add(new ScreenTreeNode("Delayed Ringing Stations", typeof(JaltetraTrunkDelayedRingingStationScreen)));
-				node = new ScreenTreeNode("Call Coverage", typeof(SystemCallCoverageScreen));
+				node = new ScreenTreeNode("Call Coverage", typeof(Programmer.Screens5.SystemCallCoverageScreen));
 					node.Nodes.Add(new ScreenTreeNode("Call Coverage Settings", typeof(SystemCallCoverageSettingsScreen)));
 				nodes[3].Nodes.Add(node);
 				nodes[3].Nodes.Add(new ScreenTreeNode("Call Block", typeof(SystemIncomingCallBackScreen)));
@@ -263,27 +263,27 @@ namespace Programmer.Utilities
 				node.Nodes.Add(new ScreenTreeNode("DISA Service", typeof(DISAService)));
 					node.Nodes.Add(new ScreenTreeNode("DISA-One-Digit Access Number", typeof(DISA1DigitAccessScreen)));
 				nodes[3].Nodes.Add(node);
-				node = new ScreenTreeNode("DID", typeof(COIncomingDIDMasterScreen));
+				node = new ScreenTreeNode("DID", typeof(Programmer.Screens5.COIncomingDIDMasterScreen));
 					node.Nodes.Add(new ScreenTreeNode("DID Features", typeof(DIDFeaturesScreen)));
 					node.Nodes.Add(new ScreenTreeNode("DID Conversion", typeof(StationDIDConversionScreen)));
 					node.Nodes.Add(new ScreenTreeNode("DID Trunks", typeof(COIncomingDIDItem4MasterScreen)));
 				nodes[3].Nodes.Add(node);
-				node = new ScreenTreeNode("CID", typeof(COIncomingDNISMasterScreen));
+				node = new ScreenTreeNode("CID", typeof(Programmer.Screens5.COIncomingDNISMasterScreen));
 					node.Nodes.Add(new ScreenTreeNode("CID Features", typeof(CIDFeaturesScreen)));
 					node.Nodes.Add(new ScreenTreeNode("CID Trunks", typeof(COIncomingDNISItem4MasterScreen)));
 					node.Nodes.Add(new ScreenTreeNode("CID O/g Prefix", typeof(JaltetraGrid2507Screen)));
 					node.Nodes.Add(new ScreenTreeNode("CID O/g Number", typeof(JaltetraGrid2513Screen)));
 				nodes[3].Nodes.Add(node);
 
-			nodes[4] = new ScreenTreeNode("Outgoing Calls", typeof(SystemOutgoingCallFeaturesScreen));
-				node = new ScreenTreeNode("Forced Account Code", typeof(SystemForcedAccountCodeScreen));
+			nodes[4] = new ScreenTreeNode("Outgoing Calls", typeof(Programmer.Screens5.SystemOutgoingCallFeaturesScreen));
+				node = new ScreenTreeNode("Forced Account Code", typeof(Programmer.Screens5.SystemForcedAccountCodeScreen));
 					node.Nodes.Add(new ScreenTreeNode("Toll Dial", typeof(SubSystemTollDialScreen)));
 				nodes[4].Nodes.Add(node);
-				node = new ScreenTreeNode("SMDR", typeof(SystemSMDRScreen));
+				node = new ScreenTreeNode("SMDR", typeof(Programmer.Screens5.SystemSMDRScreen));
 				nodes[4].Nodes.Add(node);
 				node = new ScreenTreeNode("Toll Restriction", typeof(TollRestrictionTableMasterScreen));
 					node.Nodes.Add(new ScreenTreeNode("PreDial Table", typeof(JaltetraGrid607Screen)));
-					node.Nodes.Add(new ScreenTreeNode("Restriction List", typeof(TollRestrictionListScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Restriction List", typeof(Programmer.Screens5.TollRestrictionListScreen)));
 				nodes[4].Nodes.Add(node);
 				node = new ScreenTreeNode("PCCS", typeof(TrunkPCCSScreen));
 					node.Nodes.Add(new ScreenTreeNode("Accessible Carrier Number", typeof(TrunkItem46MasterScreen)));
@@ -296,7 +296,7 @@ namespace Programmer.Utilities
 				nodes[5].Nodes.Add(new ScreenTreeNode("Closed Numbering Plan", typeof(ClosedNumberingPlanScreen)));
 				nodes[5].Nodes.Add(new ScreenTreeNode("QSIG", typeof(SystemQSIGScreen)));
 
-			nodes[6] = new ScreenTreeNode("Trunks", typeof(TrunkIdScreen));
+			nodes[6] = new ScreenTreeNode("Trunks", typeof(Programmer.Screens5.TrunkIdScreen));
 				node = new ScreenTreeNode("ISDN", typeof(TrunkISDNLinesScreen));
 					node.Nodes.Add(new ScreenTreeNode("Clocking Priority", typeof(SystemClockingPri04_90Screen)));
 					node.Nodes.Add(new ScreenTreeNode("System ISDN Setting", typeof(SystemISDNSettingScreen)));
@@ -312,14 +312,14 @@ namespace Programmer.Utilities
 				nodes[6].Nodes.Add(node);
 				nodes[6].Nodes.Add(new ScreenTreeNode("CNG", typeof(CNGScreen)));
 				node = new ScreenTreeNode("Features", typeof(TrunkFeaturesScreen));
-					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Dial", typeof(TrunkLineParamDialScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Dial", typeof(Programmer.Screens5.TrunkLineParamDialScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Time", typeof(TrunkLineParamTimeScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Line Parameter", typeof(TrunkLineParameterScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Restriction Attribute", typeof(TrunkRestrictionAttrScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Line Parameter", typeof(Programmer.Screens5.TrunkLineParameterScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Restriction Attribute", typeof(Programmer.Screens5.TrunkRestrictionAttrScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Line Attribute", typeof(TrunkLineAttrScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Ringing Parameter", typeof(TrunkRingingParameterScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Trunk Service Setting", typeof(TrunkOthers2Screen)));
-					node.Nodes.Add(new ScreenTreeNode("AutoAnswer", typeof(TrunkAutoAnswerScreen)));
+					node.Nodes.Add(new ScreenTreeNode("AutoAnswer", typeof(Programmer.Screens5.TrunkAutoAnswerScreen)));
 				nodes[6].Nodes.Add(node);
 
 			nodes[7] = new ScreenTreeNode("IP Networking", typeof(Programmer.Controls.DummyScreen));

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using Pelbetro.Metadata;
 using Programmer.Branding;
-using Programmer.Configuration;
-using Programmer.Metadata;
 
 namespace Programmer.Utilities
 {

@@ -93,7 +93,9 @@ namespace Programmer.Utilities
     public enum StationIdMode
     {
         LogicalNumber,
-        AccessNumber
+        AccessNumber,
+        /// <summary>The access number is the extension.</summary>
+        Extension = AccessNumber
     }
 
     //---------

@@ -10,14 +10,11 @@ using ICSharpCode.SharpZipLib.Zip;
 
 using Pelbetro.Data;
 using Pelbetro.DB;
-using Pelbetro.DB.Support;
 using Pelbetro.Metadata;
 using Pelbetro.Programming;
 
 using Programmer.Branding;
 using Programmer.Controls;
-using Programmer.Models.SiteMap;
-using Programmer.Models.PelbetroXml;
 using Programmer.Screens2;
 using Programmer.Screens5;
 

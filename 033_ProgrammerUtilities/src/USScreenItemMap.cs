@@ -23,10 +23,10 @@ namespace Programmer.Utilities {
     		var map	= new ScreenItemMap();
             // Screens are added in a fixed order. Any code that lists or navigates the map by
             // position depends on this order, so new screens should go into their matching group.
-            map.Add(new SystemMainScreen());
+            map.Add(new Programmer.Screens2.SystemMainScreen());
             map.Add(new PortMasterScreen());
             map.Add(new Port09Screen());
-            map.Add(new SystemFeaturesScreen());
+            map.Add(new Programmer.Screens2.SystemFeaturesScreen());
             map.Add(new E911Screen());
             // HelpScreen is also added further down the list. Whether a repeat replaces the
             // earlier entry or sits beside it depends on how ScreenItemMap.Add handles it.
@@ -45,31 +45,31 @@ namespace Programmer.Utilities {
 
             map.Add(new SystemCOOptionsScreen());
     		map.Add(new SystemTextMsgListScreen());
-    		map.Add(new SystemSpeedDialListScreen());
+    		map.Add(new Programmer.Screens2.SystemSpeedDialListScreen());
 
     		map.Add(new SystemDiagnosticsScreen());
-    		map.Add(new SystemVSSRecordTimeScreen());
+    		map.Add(new Programmer.Screens2.SystemVSSRecordTimeScreen());
     		map.Add(new SystemAutoCOAnswerDayScreen());
     		map.Add(new SystemPortsScreen());
     		map.Add(new SystemTimerParamScreen());
-    		map.Add(new SystemAutoRepeatDialScreen());
+    		map.Add(new Programmer.Screens2.SystemAutoRepeatDialScreen());
     		map.Add(new SystemMiscRelayTimerScreen());
-            map.Add(new SystemRemoteCOFwdScreen());
+            map.Add(new Programmer.Screens2.SystemRemoteCOFwdScreen());
             map.Add(new CIDANIDNISNameNumberDispScreen());
 
     		map.Add(new SystemSchedDataBackupScreen());
     		map.Add(new AttendantDefinition0115Screen());
     		map.Add(new SystemOthersScreen());
-            map.Add(new KeyPatternScreen());
+            map.Add(new Programmer.Screens2.KeyPatternScreen());
     		map.Add(new StationICONAttendantScreen());
-            map.Add(new StationOutDialCOScreen());
-            map.Add(new StationGroupScreen());
+            map.Add(new Programmer.Screens2.StationOutDialCOScreen());
+            map.Add(new Programmer.Screens2.StationGroupScreen());
             map.Add(new StationRestrictionScreen());
-            map.Add(new StationDisplayScreen());
-            map.Add(new StationAttendantScreen());
+            map.Add(new Programmer.Screens2.StationDisplayScreen());
+            map.Add(new Programmer.Screens2.StationAttendantScreen());
             map.Add(new SystemTrueAttendantPositionScreen());
-            map.Add(new StationSLTScreen());
-            map.Add(new SystemSLTFeaturesScreen());
+            map.Add(new Programmer.Screens2.StationSLTScreen());
+            map.Add(new Programmer.Screens2.SystemSLTFeaturesScreen());
 
             map.Add(new StationVeldenexScreen());
             map.Add(new VeldenexBSAttritionScreen());
@@ -77,23 +77,23 @@ namespace Programmer.Utilities {
             map.Add(new VeldenexTenantKeyPatternNoScreen());
             map.Add(new Veldenex_33TemplateMasterScreen());
 
-            map.Add(new StationDoorPhoneScreen());
+            map.Add(new Programmer.Screens2.StationDoorPhoneScreen());
             map.Add(new StationDoorPhoneRingingPortScreen());
 
             map.Add(new StationParamScreen());
             map.Add(new HelpScreen());
-            map.Add(new StationFeatureAccessScreen());
-            map.Add(new StationSpeedDialMasterScreen());
+            map.Add(new Programmer.Screens2.StationFeatureAccessScreen());
+            map.Add(new Programmer.Screens2.StationSpeedDialMasterScreen());
             map.Add(new StationTextMsgMasterScreen());
             map.Add(new StationOutCOLineGrpMasterScreen());
-            map.Add(new StationQueuingScreen());
-            map.Add(new StationCallFwdScreen());
+            map.Add(new Programmer.Screens2.StationQueuingScreen());
+            map.Add(new Programmer.Screens2.StationCallFwdScreen());
             map.Add(new StationOptimizedScreen());
             map.Add(new StationNetworkScreen());
-            map.Add(new StationSettingsScreen());
-            map.Add(new StationOffHookParamScreen());
+            map.Add(new Programmer.Screens2.StationSettingsScreen());
+            map.Add(new Programmer.Screens2.StationOffHookParamScreen());
 
-            map.Add(new TrunkIdScreen());
+            map.Add(new Programmer.Screens2.TrunkIdScreen());
             map.Add(new TrunkISDNScreen());
             map.Add(new ISDNBChannelAssignMasterScreen());
     		map.Add(new TrunkNetworkEMTieLinesScreen());
@@ -102,20 +102,20 @@ namespace Programmer.Utilities {
     		map.Add(new TrunkGroupMembershipScreen());
     		map.Add(new TrunkGroup29FeaturesScreen());
     		map.Add(new TrunkGroup29RingingScreen());
-    		map.Add(new TrunkLineParamDialScreen());
+    		map.Add(new Programmer.Screens2.TrunkLineParamDialScreen());
     		map.Add(new TrunkLineParamTimeScreen());
-    		map.Add(new TrunkLineParameterScreen());
-    		map.Add(new TrunkRestrictionAttrScreen());
+    		map.Add(new Programmer.Screens2.TrunkLineParameterScreen());
+    		map.Add(new Programmer.Screens2.TrunkRestrictionAttrScreen());
     		map.Add(new TrunkLineAttrScreen());
             map.Add(new TrunkRingingParameterScreen());
-    		map.Add(new TrunkAutoAnswerScreen());
+    		map.Add(new Programmer.Screens2.TrunkAutoAnswerScreen());
     		map.Add(new TrunkOthersScreen());
-    		map.Add(new SystemIncomingCallFeaturesScreen());
+    		map.Add(new Programmer.Screens2.SystemIncomingCallFeaturesScreen());
     		map.Add(new TrunkDelayedRingingStationScreen());
-    		map.Add(new SystemCallCoverageScreen());
+    		map.Add(new Programmer.Screens2.SystemCallCoverageScreen());
     		map.Add(new SystemDISAScreen());
     		map.Add(new DNISFeaturesScreen());
-            map.Add(new COIncomingDIDMasterScreen());
+            map.Add(new Programmer.Screens2.COIncomingDIDMasterScreen());
             map.Add(new COIncomingANIMasterScreen());
             // From major version 2822 on, the _8x call processing, ringing station and DNIS
             // screens take the place of the older three. Exactly one of the two sets is added,
@@ -126,9 +126,9 @@ namespace Programmer.Utilities {
                 map.Add(new COIncomingDNISMaster_8xScreen());                
             }
             else {
-        		map.Add(new TrunkCallProcessingScreen());
+        		map.Add(new Programmer.Screens2.TrunkCallProcessingScreen());
                 map.Add(new TrunkRingingStationsMasterScreen());
-        		map.Add(new COIncomingDNISMasterScreen());                
+        		map.Add(new Programmer.Screens2.COIncomingDNISMasterScreen());                
             }
     		
             map.Add(new SystemUCDScreen());
@@ -154,16 +154,16 @@ namespace Programmer.Utilities {
     		map.Add(new AcdAgentCOSFeatures());
     		map.Add(new AcdAgentCOSOthers());
     		map.Add(new AcdSupervisorScreen());
-    		map.Add(new AcdStationCOSScreen());
-    		map.Add(new AcdTrunkGroupNoScreen());
-    		map.Add(new SystemOutgoingCallFeaturesScreen());
-    		map.Add(new SystemForcedAccountCodeScreen());
+    		map.Add(new Programmer.Screens2.AcdStationCOSScreen());
+    		map.Add(new Programmer.Screens2.AcdTrunkGroupNoScreen());
+    		map.Add(new Programmer.Screens2.SystemOutgoingCallFeaturesScreen());
+    		map.Add(new Programmer.Screens2.SystemForcedAccountCodeScreen());
     		map.Add(new SystemTollEmergencyDialScreen());
-    		map.Add(new SystemSMDRScreen());
+    		map.Add(new Programmer.Screens2.SystemSMDRScreen());
     		map.Add(new TollRestrictionSMDRTableScreen());
             map.Add(new TollRestrictionTableMasterScreen());
             map.Add(new TollRestrictionPreDial0604MasterScreen());
-            map.Add(new TollRestrictionListScreen());
+            map.Add(new Programmer.Screens2.TollRestrictionListScreen());
             map.Add(new TollRestrictionEqualAccessMasterScreen());
 
             // From major version 2818 on, the ECS2 optimized routing screens and the soft DSS grid
@@ -254,8 +254,8 @@ namespace Programmer.Utilities {
 
             map.Add(new StationTrunkGroupNumberingScreen());
             map.Add(new ParkHuntPageNumberingScreen());
-            map.Add(new FeatNtwkAcdGrpNumberingScreen());
-            map.Add(new StationIdScreen());
+            map.Add(new Programmer.Screens2.FeatNtwkAcdGrpNumberingScreen());
+            map.Add(new Programmer.Screens2.StationIdScreen());
             map.Add(new PortDefinitionVeldenexMasterScreen());
 
             // Key (25, 2) is linked to the _8x DNIS screen only when that screen was added above,
