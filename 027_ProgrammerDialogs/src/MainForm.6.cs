@@ -500,9 +500,9 @@ namespace Programmer.Dialogs {
                 // Get The full path to the SNMP Utility:
             string sPath = ".\\ECSSnmpUtility";
             // The utility is looked for next to the running assembly. The relative path is kept
-            // only when the location has no backslash past position 0.
+            // only when the location has no directory separator past position 0.
             string sLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            int iSlash = sLocation.LastIndexOf('\\');
+            int iSlash = sLocation.LastIndexOf(Path.DirectorySeparatorChar);
             if( iSlash > 0 ) {
                 sPath = sLocation.Substring(0, iSlash+1) + "ECSSnmpUtility";
             }
@@ -537,7 +537,7 @@ namespace Programmer.Dialogs {
                 // This resolves the tool path the same way as the SNMP tool, falling back to the
                 // relative path.
                 string executablePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                int indexOfLastBackSlash = executablePath.LastIndexOf('\\');
+                int indexOfLastBackSlash = executablePath.LastIndexOf(Path.DirectorySeparatorChar);
                 if( indexOfLastBackSlash > 0 ) 
                     {
                         configuratorNamePath = executablePath.Substring(0, indexOfLastBackSlash+1) + "lorrivio";
@@ -548,6 +548,11 @@ namespace Programmer.Dialogs {
                 configuratorProcess.StartInfo.RedirectStandardError = true;
                 configuratorProcess.StartInfo.CreateNoWindow = true;
                 configuratorProcess.StartInfo.FileName = configuratorNamePath; 
+                // Under Mono the program is run by the mono runtime.
+                if (Type.GetType("Mono.Runtime") != null) {
+                    configuratorProcess.StartInfo.FileName = "mono";
+                    configuratorProcess.StartInfo.Arguments = "\"" + configuratorNamePath + ".exe\"";
+                }
                 configuratorProcess.Start();
             }
             catch(Exception configuratorException) 

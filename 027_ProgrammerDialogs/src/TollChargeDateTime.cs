@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.Shared;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;

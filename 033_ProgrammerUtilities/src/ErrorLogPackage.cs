@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.Text;
 using System.IO;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.GZip;
 using Pelbetro.Programming;
-using Pelbetro.Programming.Classes;
-using Pelbetro.Programming.Methods;
 using Pelbetro.Data;
 
 namespace Programmer.Utilities

@@ -1,6 +1,6 @@
 using System;
 using FENROREX.Primitives;
-using FENROREX.Primitives.ByteArrays;
+using static FENROREX.Primitives.ByteArrays;
 using Pelbetro.Metadata;
 
 namespace Programmer.Utilities

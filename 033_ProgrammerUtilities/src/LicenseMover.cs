@@ -55,7 +55,7 @@ namespace Programmer.Utilities
 			
 			bool ignoreAll = false;
 			string path = target.FullName;
-			if(!path.EndsWith("\\")) path += "\\";
+			if(!path.EndsWith(Path.DirectorySeparatorChar.ToString())) path += Path.DirectorySeparatorChar;
 			bool cancel = false;
 			int transferCount = 0;
 

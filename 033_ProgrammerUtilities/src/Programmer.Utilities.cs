@@ -10,14 +10,11 @@ using ICSharpCode.SharpZipLib.Zip;
 
 using Pelbetro.Data;
 using Pelbetro.DB;
-using Pelbetro.DB.Support;
 using Pelbetro.Metadata;
 using Pelbetro.Programming;
 
 using Programmer.Branding;
 using Programmer.Controls;
-using Programmer.Models.SiteMap;
-using Programmer.Models.PelbetroXml;
 using Programmer.Screens2;
 using Programmer.Screens5;
 
@@ -141,7 +138,7 @@ namespace Programmer.Utilities
         /// Identification of the series so that proper download directories may be
         /// discovered.
         /// </summary>
-        public enum IXSystem { NONE, PELBETRO, ECS1_0, ECS1_5, ECS2_0, ANYECS, BEUMASTER, BEUSLAVE, ANYBEU }
+        public enum IXSystem { NONE, PELBETRO, ECS1_0, ECS1_5, ECS2_0, ANYECS, BEUMASTER, BEUSLAVE, ANYBEU, GP40V3 = BEUMASTER, XPort = ANYECS, Slave = BEUSLAVE }
         /// <summary>
         /// NONE selects the ECS root and the /ata0a/ path until a system type is set.
         /// </summary>

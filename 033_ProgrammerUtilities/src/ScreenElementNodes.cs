@@ -3,12 +3,7 @@ using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.Metadata;
 using Programmer.Branding;
-using Programmer.Configuration;
 using Programmer.Controls;
-using Programmer.GUI30;
-using Programmer.Metadata;
-using Programmer.Screens5.Policy;
-using Programmer.Screens5.Structure;
 
 namespace Programmer.Utilities
 {
