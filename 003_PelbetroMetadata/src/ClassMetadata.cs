@@ -38,13 +38,8 @@ namespace Pelbetro.Metadata
 	public class ClassMetadata
 	{
 		public ClassMetadata(int id, Element1Meaning element1Meaning, params ItemMetadata[] items)
-			: this(new ClassID(id), element1Meaning, items)
 		{
-		}
-
-		public ClassMetadata(ClassID id, Element1Meaning element1Meaning, params ItemMetadata[] items)
-		{
-			_id = id;
+			_id = new ClassID(id);
 			_element1Meaning = element1Meaning;
 			_items = new ItemMetadataList(this, items);
 		}

@@ -39,7 +39,7 @@ namespace Pelbetro.Metadata
 		/// <summary>
 		/// True for the element that covers the indices no other element claims.
 		/// </summary>
-		public bool IsDefault { get { return _isDefault; } }
+		internal bool IsDefault { get { return _isDefault; } }
 
 		public FieldMetadata FirstField
 		{
@@ -88,7 +88,7 @@ namespace Pelbetro.Metadata
 
 		internal ElementMetadata Owner;
 
-		public bool Contains(int number)
+		internal bool Contains(int number)
 		{
 			return _from <= number && number <= _to;
 		}
@@ -179,7 +179,7 @@ namespace Pelbetro.Metadata
 		/// The element claiming number n, else the default one, else null. Number 0 (the whole
 		/// item) gives the default element or the first one.
 		/// </summary>
-		public ElementMetadata Find(int n)
+		internal ElementMetadata Find(int n)
 		{
 			ElementMetadata fallback = null;
 			foreach (ElementMetadata e in _elements)
@@ -192,11 +192,6 @@ namespace Pelbetro.Metadata
 			if (fallback == null && n == 0 && _elements.Count > 0)
 				return _elements[0];
 			return fallback;
-		}
-
-		public ElementMetadata[] ToArray()
-		{
-			return _elements.ToArray();
 		}
 
 		public IEnumerator GetEnumerator()

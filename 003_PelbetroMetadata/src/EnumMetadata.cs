@@ -176,8 +176,6 @@ namespace Pelbetro.Metadata
 		readonly List<EnumItem>	_items = new List<EnumItem>();
 		int						_default;
 
-		public int Count { get { return _items.Count; } }
-
 		/// <summary>
 		/// The code of the default item.
 		/// </summary>

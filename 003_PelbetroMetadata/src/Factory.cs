@@ -46,12 +46,7 @@ namespace Pelbetro.Metadata
 			public VersionException(DbVersion version)
 				: base("Database version " + version + " is not supported")
 			{
-				_version = version;
 			}
-
-			readonly DbVersion _version;
-
-			public DbVersion Version { get { return _version; } }
 		}
 	}
 }

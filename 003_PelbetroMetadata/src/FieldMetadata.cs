@@ -87,7 +87,7 @@ namespace Pelbetro.Metadata
 			return getBits(elements, offset, _startBit, _bitCount);
 		}
 
-		public void InjectInteger(byte[] elements, int offset, long value)
+		protected void InjectInteger(byte[] elements, int offset, long value)
 		{
 			setBits(elements, offset, _startBit, _bitCount, value);
 		}

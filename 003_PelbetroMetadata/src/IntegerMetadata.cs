@@ -91,8 +91,6 @@ namespace Pelbetro.Metadata
 		readonly int		_typeStartBit;
 		readonly int		_typeBitCount;
 
-		public PortType PortType { get { return _portType; } }
-
 		public override void InjectText(byte[] elements, int offset, string value)
 		{
 			int n = parse(value);
@@ -123,8 +121,6 @@ namespace Pelbetro.Metadata
 		}
 
 		readonly int	_value;
-
-		public int Value { get { return _value; } }
 
 		public override string ExtractText(byte[] elements, int offset)
 		{

@@ -116,7 +116,7 @@ namespace Pelbetro.Metadata
 		/// <summary>
 		/// The key's last index, the one element descriptions are numbered by.
 		/// </summary>
-		public int GetElementNumber(Key k)
+		internal int GetElementNumber(Key k)
 		{
 			switch (GetActualDimensions(0, 0, 0).Length)
 			{

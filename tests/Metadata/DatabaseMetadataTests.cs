@@ -47,7 +47,7 @@ namespace Programmer.Tests.Metadata
 				em.ID.VisitElements(delegate(ItemMetadata o, int e1, int e2, int e3, int e4) { visited.Add(e1); }, codes, codes.GetActualDimensions(0, 0, 0));
 			Assert.Equal(60, visited.Count);
 			Assert.Equal(48, visited[59]);
-			Assert.Equal(SubItemType.Array1D, codes.Elements.Find(1).ID.Type);
+			Assert.Equal(SubItemType.Array1D, dm[new Key(7, 6, 1)].ID.Type);
 
 			ItemMetadata im = dm[10][75];
 			Assert.Equal(new int[] { 3, 4 }, im.GetActualDimensions(0, 3, 5));
