@@ -12,7 +12,7 @@ namespace Pelbetro.Programming {
     private EvdosMemory _response;
 
     public MemoryReadEvdos(EvdosMemoryType request)
-      : base(Command.PC_MRST, Command.PC_MRDM, Command.PC_DLST, DeviceClass.MaintenanceTerminal) {
+      : base(Command.PC_MRST, Command.PC_MRDM, Command.PC_MREX, DeviceClass.MaintenanceTerminal) {
       _request = request;
     }
 

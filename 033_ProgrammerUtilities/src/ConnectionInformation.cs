@@ -2,7 +2,6 @@ using System;
 using System.Net;
 
 using Pelbetro.Data;
-using FENROREX.Primitives.Encryption;
 using FENROREX.Win32;
 
 namespace Programmer.Utilities
