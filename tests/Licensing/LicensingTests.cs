@@ -32,6 +32,30 @@ namespace Programmer.Tests.Licensing
 		}
 
 		[Fact]
+		public void LicenseCacheStoresKeysOnceAndReadsThemBack()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+			try
+			{
+				LicenseCache cache = new LicenseCache("123456", dir);
+				cache.Add(new[] { Key, "0123456789abcdef0123456789abcdef", "not a key", "FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF" });
+				cache.Persist();
+				Assert.True(File.Exists(dir + "Licenses123456.xml"));
+
+				LicenseCache read = new LicenseCache("123456", dir);
+				read.Load();
+				Assert.Equal(new[] { "0123456789ABCDEF0123456789ABCDEF", "FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF" }, read.Keys());
+				LicenseCache other = new LicenseCache("654321", dir);
+				other.Load();
+				Assert.Empty(other.Keys());
+			}
+			finally
+			{
+				if (Directory.Exists(dir)) Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
 		public void LicenseServerRefusalReachesTheCaller()
 		{
 			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
