@@ -878,16 +878,16 @@ namespace Programmer.Dialogs
                 if (_database != null)
                 {
                     // International databases use their own conflict check. Either way the log
-                    // file is opened with its associated program.
+                    // file is opened in Notepad.
                     if (_database.Metadata.Version.Country == CountryCode.International)
                     {
                         string to = writeEUNumberingConflictsToLogFile();
-                        System.Diagnostics.Process.Start(to);
+                        System.Diagnostics.Process.Start("notepad.exe", "\"" + to + "\"");
                     }
                     else
                     {
                         string to = writeNumberingConflictsToLogFile();
-                        System.Diagnostics.Process.Start(to);
+                        System.Diagnostics.Process.Start("notepad.exe", "\"" + to + "\"");
                     }
                 }
             }

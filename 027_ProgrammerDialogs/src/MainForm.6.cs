@@ -800,7 +800,7 @@ namespace Programmer.Dialogs {
                 // Pending trace output is flushed first, so the opened log file includes the
                 // latest entries.
                 Trace.Flush();
-                System.Diagnostics.Process.Start(_logger.Filename);
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + _logger.Filename + "\"");
             }
             finally {
                 this.Cursor = Cursors.Default;
@@ -810,8 +810,8 @@ namespace Programmer.Dialogs {
         private void menuHelpChangeLog_Click(object sender, EventArgs e) {
             try {
                 this.Cursor = Cursors.WaitCursor;
-                System.Diagnostics.Process.Start(
-                    AppDomain.CurrentDomain.BaseDirectory + "changelog.txt");
+                System.Diagnostics.Process.Start("notepad.exe",
+                    "\"" + AppDomain.CurrentDomain.BaseDirectory + "changelog.txt\"");
             }
             finally {
                 this.Cursor = Cursors.Default;

@@ -26,8 +26,9 @@ namespace Programmer.Utilities
 		}
 
 		/// <summary>
-		/// mergeFields: field names usable as Word merge fields (letters and digits only), as the
-		/// Word and Crystal reports take them; otherwise the item names, for Excel.
+		/// mergeFields: fields named after the item numbers (Item2, Item7_1: usable as Word merge
+		/// fields and the same in every version), as the Word and Crystal reports take them;
+		/// otherwise after the item names, for Excel.
 		/// </summary>
 		public string GetHardwareData(bool mergeFields)
 		{
@@ -137,7 +138,7 @@ namespace Programmer.Utilities
 			{
 				foreach (Key k in _database.GenerateElementKeys(im))
 				{
-					string value = string.Join("\t", _database[k].Value);
+					string value = string.Join(", ", _database[k].Value);
 					if (value.Trim().Length > 0)
 						lines.AppendFormat("\r\n{0}\t{1}\t{2}", k, im.Name, value);
 				}
@@ -147,8 +148,8 @@ namespace Programmer.Utilities
 
 		/// <summary>
 		/// One line per station (trunk, port) 1 to count of a class held per station: each
-		/// element of the class becomes a column, named after its item (and its further element
-		/// numbers).
+		/// element of the class becomes a column, named after its item and its further element
+		/// numbers.
 		/// </summary>
 		private string table(int classNo, int count, bool mergeFields)
 		{
@@ -165,9 +166,9 @@ namespace Programmer.Utilities
 				{
 					if (k.E1 < 1 || k.E1 > count)
 						continue;
-					string column = im.Name + (k.E2 > 0 ? " " + k.E2 : string.Empty) + (k.E3 > 0 ? " " + k.E3 : string.Empty);
-					if (mergeFields)
-						column = System.Text.RegularExpressions.Regex.Replace(column, "[^A-Za-z0-9]", string.Empty);
+					string column = (mergeFields ? "Item" + im.ID : im.Name)
+						+ (k.E2 > 0 ? (mergeFields ? "_" : " ") + k.E2 : string.Empty)
+						+ (k.E3 > 0 ? (mergeFields ? "_" : " ") + k.E3 : string.Empty);
 					if (!columns.Contains(column))
 						columns.Add(column);
 					if (rows[k.E1] == null)
