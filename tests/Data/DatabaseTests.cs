@@ -66,10 +66,13 @@ namespace Programmer.Tests.Data
 			Key k = textKey(db);
 			string original = db[k][0];
 			db[k][0] = "ABC";
+			// the station count, which an .sdt file keeps in its header
+			db[new Key(1, 6)][0] = "5";
 			db.DataSource.Dispose();
 
 			db = open(path);
 			Assert.Equal("ABC", db[k][0].Trim());
+			Assert.Equal(5, db.StationCount);
 			db[k].SetToDefault();
 			Assert.Equal(original, db[k][0]);
 			db.DataSource.Dispose();
@@ -97,6 +100,36 @@ namespace Programmer.Tests.Data
 			db.DataSource.Dispose();
 			Assert.Equal("NEW", open(path)[k][0].Trim());
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void AnUnusedPortIsStoredAsZerosAndShownAsNone()
+		{
+			string path = create(new DbVersion(2, 0x200, CountryCode.DEFAULT), "sdt");
+			Database db = open(path);
+			Key port = new Key(1, 3, 5);
+			db[port][0] = "Station";
+			db[port][1] = "7";
+			Assert.NotEqual(new byte[4], db.DataSource.GetElement(db.ToRealKeys(new[] { port })[0]));
+			db[port][0] = "None";
+			Assert.Equal(new byte[4], db.DataSource.GetElement(db.ToRealKeys(new[] { port })[0]));
+			db.DataSource.Dispose();
+			Assert.Equal("None", open(path)[port][0]);
+			File.Delete(path);
+		}
+
+		[Fact]
+		public void CopyingFromAnotherVersionIsRefused()
+		{
+			string a = create(new DbVersion(0xa03, 0, CountryCode.DEFAULT), "sdt");
+			string b = create(new DbVersion(0xa02, 0x200, CountryCode.DEFAULT), "sdt");
+			Database db = open(a);
+			IElementStore other = SdtFile.Open(b);
+			Assert.Throws<IncompatibleVersionException>(() => db.CopyFrom(other, new Key(2, 0)));
+			other.Dispose();
+			db.DataSource.Dispose();
+			File.Delete(a);
+			File.Delete(b);
 		}
 
 		[Fact]
