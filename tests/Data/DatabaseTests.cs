@@ -18,6 +18,9 @@ namespace Programmer.Tests.Data
 			yield return new object[] { 0xa02, 0x100, "sdt" };
 			yield return new object[] { 0xa02, 0x200, "sdt" };
 			yield return new object[] { 0xa03, 0, "sdt" };
+			yield return new object[] { 0xb01, 0, "pbx" };
+			yield return new object[] { 0xb03, 0, "pbx" };
+			yield return new object[] { 0xb04, 0, "pbx" };
 			yield return new object[] { 0xb05, 0, "pbx" };
 			yield return new object[] { 0xb06, 0, "pbx" };
 		}
