@@ -441,7 +441,7 @@ def main():
         servers.append(s)
         threading.Thread(target=s.serve_forever, daemon=True).start()
     print('PBX stand-in on 127.0.0.1:%d (ftp %d, control %d), %d classes'
-          % (servers[0].server_address[1], args.ftp_port, args.control_port, len(image.classes)), flush=True)
+          % tuple([s.server_address[1] for s in servers] + [len(image.classes)]), flush=True)
     threading.Event().wait()
 
 
