@@ -83,7 +83,7 @@ namespace Programmer.Dialogs
 				}
 				else
 				{
-					connectionImpossible(c,e);
+					connectionImpossible(c,new ApplicationException(e.Message,e));
 				}
 			}
 		}

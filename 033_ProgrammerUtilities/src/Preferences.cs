@@ -84,7 +84,12 @@ namespace Programmer.Utilities
         /// Category is zero and is also the field default in Preferences.
         /// </summary>
         Category,
-        Item
+        Item,
+        /// <summary>The names the upload and download menus use.</summary>
+        ByCategory = Category,
+        Categories = Category,
+        ByClass = Item,
+        Classes = Item
     }
     //---------
 	// Enum StationIdMode
