@@ -529,17 +529,32 @@ namespace Programmer.Dialogs
 		{
 			ArrayList versions = BrandingManager.GetInstance().SupportedPbxVersions;
 			ArrayList metadata = new ArrayList();
+			string missing = string.Empty;
 			StringBuilder filter = new StringBuilder();
 			foreach (DbVersion v in versions)
 			{
-				DatabaseMetadata dm = Factory.GetDatabaseVersion(v);
+				DatabaseMetadata dm;
+				try
+				{
+					dm = Factory.GetDatabaseVersion(v);
+				}
+				catch (Factory.VersionException ex)
+				{
+					// A version the brand names but no metadata part describes is not offered.
+					Trace.WriteLine(ex.Message);
+					missing += ex.Message + "\n";
+					continue;
+				}
 				string ext = defaultDataExtension(dm);
 				if (filter.Length > 0) filter.Append('|');
-				filter.AppendFormat("{0} (*{1})|*{1}", dm.Name, ext);
+				filter.AppendFormat("{0} {2}.{3} (*{1})|*{1}", dm.Name, ext, v.Major, v.Minor);
 				metadata.Add(dm);
 			}
 			if (metadata.Count == 0)
+			{
+				new ModalBox(this, _baseTitle).ShowMessage(missing);
 				return;
+			}
 
 			newDatabaseFileDialog.Filter = filter.ToString();
 			newDatabaseFileDialog.FilterIndex = 1;
