@@ -441,7 +441,15 @@ namespace Programmer.Dialogs
 			if (_preferences == null)
 				return;
 
-			_preferences.MainFormLocation.SetWindowPlacement(this);
+			try
+			{
+				_preferences.MainFormLocation.SetWindowPlacement(this);
+			}
+			catch (EntryPointNotFoundException ex)
+			{
+				// No window placement API on this platform: the window keeps its default place.
+				Trace.WriteLine(ex.Message);
+			}
 
 			if (!string.IsNullOrEmpty(_argFilename))
 				setCurrentDatabaseFile(_argFilename);
@@ -468,7 +476,16 @@ namespace Programmer.Dialogs
 				}
 			}
 			if (_preferences != null)
-				_preferences.MainFormLocation.GetWindowPlacement(this);
+			{
+				try
+				{
+					_preferences.MainFormLocation.GetWindowPlacement(this);
+				}
+				catch (EntryPointNotFoundException ex)
+				{
+					Trace.WriteLine(ex.Message);
+				}
+			}
 		}
 
 		private void MainForm_Closed(object sender, EventArgs e)
