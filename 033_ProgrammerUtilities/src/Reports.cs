@@ -138,8 +138,9 @@ namespace Programmer.Utilities
 			{
 				foreach (Key k in _database.GenerateElementKeys(im))
 				{
-					string value = string.Join(", ", _database[k].Value);
-					if (value.Trim().Length > 0)
+					string[] fields = _database[k].Value;
+					string value = string.Join(", ", fields);
+					if (string.Concat(fields).Trim().Length > 0)
 						lines.AppendFormat("\r\n{0}\t{1}\t{2}", k, im.Name, value);
 				}
 			}

@@ -1,0 +1,94 @@
+using System.Collections;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Pelbetro.Metadata;
+using Programmer.Dialogs;
+using Programmer.Utilities;
+using Xunit;
+
+namespace Programmer.Tests.Dialogs
+{
+	public class DatabaseToolsTests
+	{
+		/// <summary>A database on a copy of a version's default data.</summary>
+		internal static Database DefaultDatabase(int major = 0xa02, int minor = 0x200)
+		{
+			MemoryStream copy = new MemoryStream();
+			Stream defaults = Factory.GetDatabaseVersion(new DbVersion(major, minor, CountryCode.DEFAULT)).DefaultDataStream;
+			defaults.Position = 0;
+			defaults.CopyTo(copy);
+			copy.Position = 0;
+			return new Database(SdtFile.UseStream(copy));
+		}
+
+		[Fact]
+		public void MergeRemoteCopiesMappedStationsOnly()
+		{
+			Database local = DefaultDatabase();
+			Database remote = DefaultDatabase();
+			remote[new Key(10, 2, 1)][0] = "301";
+			remote[new Key(10, 2, 2)][0] = "302";
+			Hashtable ports = new Hashtable();
+			ports[1] = 5;
+			StringBuilder errors = new DatabaseConverter(local).MergeRemote(remote.DataSource, 1, new Hashtable(), ports);
+			Assert.Equal(string.Empty, errors.ToString());
+			Assert.Equal("301", local[new Key(10, 2, 5)][0].Trim());
+			Assert.Equal(string.Empty, local[new Key(10, 2, 1)][0].Trim());
+			Assert.Equal(string.Empty, local[new Key(10, 2, 2)][0].Trim());
+		}
+
+		[Fact]
+		public void MergeRemoteOfAnotherVersionMergesNothing()
+		{
+			Database local = DefaultDatabase();
+			Database remote = DefaultDatabase(0xa02, 0x100);
+			remote[new Key(10, 2, 1)][0] = "301";
+			Hashtable ports = new Hashtable();
+			ports[1] = 1;
+			Assert.Contains("differs", new DatabaseConverter(local).MergeRemote(remote.DataSource, 2, new Hashtable(), ports).ToString());
+			Assert.Equal(string.Empty, local[new Key(10, 2, 1)][0].Trim());
+		}
+
+		[Fact]
+		public void DefaultValueCheckerFindsAChangedValue()
+		{
+			Database db = DefaultDatabase();
+			using (DefaultValueChecker dlg = new DefaultValueChecker(db))
+			{
+				ComboBox classes = (ComboBox)dlg.Controls[0];
+				classes.SelectedIndex = classes.FindString(new ClassID(7) + ".");
+				StringBuilder before = new StringBuilder();
+				db.CheckAgainstDefault(dlg.GetClazz(), dlg.GetE1(), before);
+				db[new Key(7, 2, 3)][0] = "501";
+				StringBuilder after = new StringBuilder();
+				db.CheckAgainstDefault(dlg.GetClazz(), dlg.GetE1(), after);
+				Assert.Equal(string.Empty, before.ToString());
+				Assert.StartsWith(new Key(7, 2, 3).ToString(), after.ToString());
+			}
+		}
+
+		[Fact]
+		public void FlipStationDataExchangesTheSettingsOfTwoStations()
+		{
+			Database db = DefaultDatabase();
+			db[new Key(10, 2, 1)][0] = "101";
+			db[new Key(10, 2, 2)][0] = "102";
+			db[new Key(10, 4, 2)][0] = "55";
+			string distance = db[new Key(10, 3, 1)][0];
+			using (FlipStationDataDialog dlg = new FlipStationDataDialog())
+			{
+				dlg.Controls["firstBox"].Text = "101";
+				dlg.Controls["secondBox"].Text = "102";
+				dlg.FlipStationData(db);
+			}
+			Assert.Equal("102", db[new Key(10, 2, 1)][0].Trim());
+			Assert.Equal("101", db[new Key(10, 2, 2)][0].Trim());
+			Assert.Equal("55", db[new Key(10, 4, 1)][0].Trim());
+			Assert.Equal(string.Empty, db[new Key(10, 4, 2)][0].Trim());
+			Assert.Equal(distance, db[new Key(10, 3, 2)][0]);
+		}
+	}
+}
