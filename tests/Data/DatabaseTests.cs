@@ -83,6 +83,30 @@ namespace Programmer.Tests.Data
 			File.Delete(path);
 		}
 
+		/// <summary>
+		/// The shipped default data holds, for every element, each field's metadata default.
+		/// </summary>
+		[Theory]
+		[InlineData(2, 0x200)]
+		[InlineData(0xb05, 0)]
+		public void DefaultDataHoldsTheMetadataDefaults(int major, int minor)
+		{
+			DatabaseMetadata dm = Factory.GetDatabaseVersion(new DbVersion(major, minor, CountryCode.DEFAULT));
+			Database db = new Database(dm.DefaultData);
+			Capacity c = dm.Capacity;
+			foreach (ClassMetadata cm in dm.Classes)
+				foreach (ItemMetadata im in cm.Items)
+					foreach (Key k in new ItemKeys(im, c.MaxPorts, c.MaxStations, c.MaxTrunks).Keys)
+					{
+						Element e = db[k];
+						string[] value = e.Value;
+						FieldMetadata f = e.Metadata.FirstField;
+						for (int i = 0; f != null; i++, e.getNextField(ref f))
+							if (value[i] != f.GetDefaultText())
+								Assert.Fail(k + " " + f.Name + ": " + value[i]);
+					}
+		}
+
 		[Fact]
 		public void UndoAndRedoRestoreValuesInTheStore()
 		{
