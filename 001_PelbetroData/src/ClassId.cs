@@ -45,6 +45,16 @@ public sealed class ClassID : IComparable
 		/// The fourth argument carries nothing; the class is block, file and class number.
 		/// </summary>
 		public ClassID(PelbetroBlock block, int fileNumber, int classNo, char unused) : this(block, fileNumber, classNo) {}
+
+		private static readonly string[] BlockNames = { "EVDOS", "CB", "IP", "Register", "VM", "OPT", "TDM", "ECSInfo" };
+
+		/// <summary>
+		/// The first name of a block; the enum holds several names for each of these values.
+		/// </summary>
+		internal static string BlockName(PelbetroBlock block)
+		{
+			return (int)block < BlockNames.Length ? BlockNames[(int)block] : block.ToString();
+		}
 	
 		private int computeID()
 		{
@@ -138,7 +148,7 @@ public sealed class ClassID : IComparable
 			if (_block == PelbetroBlock.EVDOS)
 				return s;
 			else
-				return _block + "." + FileNo.ToString() + "." + s;
+				return BlockName(_block) + "." + FileNo.ToString() + "." + s;
 		}
 	}
 }

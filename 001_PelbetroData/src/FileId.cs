@@ -75,7 +75,7 @@ public sealed class FileID : IComparable
 		{
 			// An EVDOS block prints as an empty string.
 			return Block != PelbetroBlock.EVDOS
-				? Block + "." + FileNo
+				? ClassID.BlockName(Block) + "." + FileNo
 				: string.Empty;
 		}
 	}

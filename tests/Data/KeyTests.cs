@@ -11,7 +11,7 @@ namespace Programmer.Tests.Data
 		{
 			ClassID c = new ClassID(ClassID.Patterns.IP_2_GLOBAL);
 			Assert.Equal(new ClassID(PelbetroBlock.IP, 1, 2), c);
-			Assert.EndsWith(".1.02", c.ToString());
+			Assert.Equal("IP.1.02", c.ToString());
 			Assert.Equal(new ClassID(PelbetroBlock.IP, 1, 6), new ClassID((PelbetroBlock)2, (short)1, (short)6, '\x0000'));
 		}
 
