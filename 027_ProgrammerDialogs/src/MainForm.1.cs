@@ -441,7 +441,15 @@ namespace Programmer.Dialogs
 			if (_preferences == null)
 				return;
 
-			_preferences.MainFormLocation.SetWindowPlacement(this);
+			try
+			{
+				_preferences.MainFormLocation.SetWindowPlacement(this);
+			}
+			catch (EntryPointNotFoundException ex)
+			{
+				// No window placement API on this platform: the window keeps its default place.
+				Trace.WriteLine(ex.Message);
+			}
 
 			if (!string.IsNullOrEmpty(_argFilename))
 				setCurrentDatabaseFile(_argFilename);
@@ -468,7 +476,16 @@ namespace Programmer.Dialogs
 				}
 			}
 			if (_preferences != null)
-				_preferences.MainFormLocation.GetWindowPlacement(this);
+			{
+				try
+				{
+					_preferences.MainFormLocation.GetWindowPlacement(this);
+				}
+				catch (EntryPointNotFoundException ex)
+				{
+					Trace.WriteLine(ex.Message);
+				}
+			}
 		}
 
 		private void MainForm_Closed(object sender, EventArgs e)
@@ -529,17 +546,32 @@ namespace Programmer.Dialogs
 		{
 			ArrayList versions = BrandingManager.GetInstance().SupportedPbxVersions;
 			ArrayList metadata = new ArrayList();
+			string missing = string.Empty;
 			StringBuilder filter = new StringBuilder();
 			foreach (DbVersion v in versions)
 			{
-				DatabaseMetadata dm = Factory.GetDatabaseVersion(v);
+				DatabaseMetadata dm;
+				try
+				{
+					dm = Factory.GetDatabaseVersion(v);
+				}
+				catch (Factory.VersionException ex)
+				{
+					// A version the brand names but no metadata part describes is not offered.
+					Trace.WriteLine(ex.Message);
+					missing += ex.Message + "\n";
+					continue;
+				}
 				string ext = defaultDataExtension(dm);
 				if (filter.Length > 0) filter.Append('|');
-				filter.AppendFormat("{0} (*{1})|*{1}", dm.Name, ext);
+				filter.AppendFormat("{0} {2}.{3} (*{1})|*{1}", dm.Name, ext, v.Major, v.Minor);
 				metadata.Add(dm);
 			}
 			if (metadata.Count == 0)
+			{
+				new ModalBox(this, _baseTitle).ShowMessage(missing);
 				return;
+			}
 
 			newDatabaseFileDialog.Filter = filter.ToString();
 			newDatabaseFileDialog.FilterIndex = 1;
