@@ -169,7 +169,7 @@ namespace Programmer.Models
 			get { return false; }
 		}
 
-		object IList.this[Int32 index]
+		public object this[Int32 index]
 		{
 			get {
 				// Creates the element on first access and caches it; an index out of range throws

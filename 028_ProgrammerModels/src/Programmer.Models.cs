@@ -120,7 +120,7 @@ namespace Programmer.Models
         public BeginCardDefinition(int cardNumber, Database db)
         {
             _0108 = new Pelbetro.Data.Key(1, 8, cardNumber);
-            var r78 = new ClassID(3, 1, 78);
+            var r78 = new ClassID((PelbetroBlock)3, 1, 78);
             // _r78 stays null when the metadata has no class 3 item 78, or when cardNumber is
             // beyond its first dimension. Every r78 path below checks for null first.
             _r78 = db.Metadata[r78] != null && cardNumber <= db.Metadata[r78][1].Dimensions[0]
