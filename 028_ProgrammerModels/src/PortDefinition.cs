@@ -212,16 +212,16 @@ namespace Programmer.Models
         {
             // The first 7 bits hold the port type and the next 9 the per-type number. Both are
             // captured before the write below changes them.
-            int curPortType = _db[_key].Binary.GetIntBits(0, 7);
-            int curPortValue = _db[_key].Binary.GetIntBits(7, 9);
+            int curPortType = BE.GetIntBits(_db[_key].Binary, 0, 7);
+            int curPortValue = BE.GetIntBits(_db[_key].Binary, 7, 9);
             
             _db[_key][0] = value; // RESET PORT
 
             // An unused port keeps whatever number the class write left and gets no new one.
-            if (_db[_key].Binary.GetIntBits(0, 7) == Unused) return; // EXIT IF PORT TYPE IS UNUSED
+            if (BE.GetIntBits(_db[_key].Binary, 0, 7) == Unused) return; // EXIT IF PORT TYPE IS UNUSED
 
             // Same type as before keeps the old number instead of taking a new one.
-            if (_db[_key].Binary.GetIntBits(0, 7) == curPortType) // BYPASS COMPUTATION OF LOGICAL NUMBER IF PORT WAS THE SAME
+            if (BE.GetIntBits(_db[_key].Binary, 0, 7) == curPortType) // BYPASS COMPUTATION OF LOGICAL NUMBER IF PORT WAS THE SAME
                 _db[_key][1] = curPortValue.ToString();
             else
             {
@@ -235,15 +235,15 @@ namespace Programmer.Models
                     {
                         Key key = new Key(1, 3, person);
 
-                        if (_db[_key].Binary.GetIntBits(0, 7) == _db[key].Binary.GetIntBits(0, 7))
+                        if (BE.GetIntBits(_db[_key].Binary, 0, 7) == BE.GetIntBits(_db[key].Binary, 0, 7))
                         {
-                            int personPortNo = _db[key].Binary.GetIntBits(7, 9);
+                            int personPortNo = BE.GetIntBits(_db[key].Binary, 7, 9);
                             if (maxPortNo < personPortNo) maxPortNo = personPortNo;
                         }
                     }
                 }
 
-                int maxValue = getMaxValue(_db[_key].Binary.GetIntBits(0, 7)); // GET NEW MAXIMUM DEFINITION TO HANDLE FULL DEFINITIONS
+                int maxValue = getMaxValue(BE.GetIntBits(_db[_key].Binary, 0, 7)); // GET NEW MAXIMUM DEFINITION TO HANDLE FULL DEFINITIONS
 
                 // For example, with 10 stations and the highest station number 10, the next would
                 // be 11 and throws. The class field has already been written when this happens.
