@@ -64,7 +64,6 @@ namespace Programmer.Dialogs
 			menuViewNavigateByItem.Checked = _preferences.NavigationMode == NavigationMode.Item;
 			menuViewNavigateByHistory.Checked = false;
 			menuSystemAutoUpload.Checked = _preferences.AutoUploadChanges;
-			menuItem9.Checked = sci.IsSecurityManagerEnabled();
 			updateFileState();
 		}
 
@@ -441,6 +440,7 @@ namespace Programmer.Dialogs
 			if (_preferences == null)
 				return;
 
+			menuItem9.Checked = sci.IsSecurityManagerEnabled();
 			try
 			{
 				_preferences.MainFormLocation.SetWindowPlacement(this);

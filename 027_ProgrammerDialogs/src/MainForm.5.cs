@@ -694,6 +694,10 @@ namespace Programmer.Dialogs
 
                 // Reverse the Menu State
                 menuItem9.Checked = !menuItem9.Checked;
+                if (menuItem9.Checked)
+                    sci.ActivateSecurityManager();
+                else
+                    sci.DeactivateSecurityManager();
 
                 // The "S" audit flag is set on both start and stop.
                 sci.Audit.SetAccountAuditFlags("S");
