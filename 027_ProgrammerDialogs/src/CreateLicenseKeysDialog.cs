@@ -496,7 +496,7 @@ namespace Programmer.Dialogs
 			invoiceNumber=InvoiceNumber.Create(tbInvoiceNo.Text.Trim());
 			// The text is tried as an order number only when it does not parse as an invoice
 			// number. If it is neither, orderNumber stays null.
-			if(invoiceNumber==null && OrderNumber.IsDalyOrderNumber(tbInvoiceNo.Text.Trim()))
+			if(invoiceNumber==null && OrderNumber.IsSyverenOrderNumber(tbInvoiceNo.Text.Trim()))
 				orderNumber=OrderNumber.Create(tbInvoiceNo.Text.Trim());
 
 			string requestingServerUrl=ConfigurationTools.SingleTagAttribute("LicenseServer","Url");
@@ -609,7 +609,7 @@ namespace Programmer.Dialogs
 				setErrorStatus("Missing CCSU Serial Number");
 				return;
 				}
-			if(invoiceNumber==null && OrderNumber.IsDalyOrderNumber(tbInvoiceNo.Text.Trim()))
+			if(invoiceNumber==null && OrderNumber.IsSyverenOrderNumber(tbInvoiceNo.Text.Trim()))
 				orderNumber=OrderNumber.Create(tbInvoiceNo.Text.Trim());
 
 			foreach(InternetLicenseData data in _licenseDataRows)
