@@ -4,7 +4,6 @@ using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
 using Programmer.Controls;
-using Programmer.Controls.Editor;
 
 using Programmer.Models;
 

@@ -1,5 +1,4 @@
 using Pelbetro.Data;
-using Pelbetro.Metadata.Displayers;
 using Programmer.Controls;
 using Pelbetro.DB;
 using Pelbetro.Metadata;

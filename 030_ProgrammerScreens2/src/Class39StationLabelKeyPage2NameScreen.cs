@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
-using Pelbetro.Metadata.Displayers;
 using Programmer.Controls;
 using Programmer.Models;
 using System.ComponentModel;

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using Programmer.Controls;
-using Programmer.Controls.Boxes;
 using Pelbetro.DB;
 using Pelbetro.Data;
 using Pelbetro.Metadata;
-using Pelbetro.Metadata.Assemblers;
-using Pelbetro.Metadata.Displayers;
 using Programmer.Models;
 
 namespace Programmer.Screens2 {

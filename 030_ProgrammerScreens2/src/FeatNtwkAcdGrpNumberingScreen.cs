@@ -4,8 +4,6 @@ using Programmer.Controls;
 using Programmer.Models;
 
 using Pelbetro.Data;
-using Pelbetro.Display;
-using Pelbetro.Controls.Grids;
 
 namespace Programmer.Screens2
 {
@@ -18,7 +16,7 @@ namespace Programmer.Screens2
 		/// The three grids dock left in this order, giving widths 317 + 184 + 160 = 661 of the
 		/// 668-pixel screen.
 		/// </summary>
-		private FeatureCodeScreen		featNumberingScreen;
+		private Programmer.Screens5.FeatureCodeScreen	featNumberingScreen;
 		private NetworkAccessNumberScreen	ntwkNumberingScreen;
 		private AcdGroupNumberingScreen		acdGrpNumberingScreen;
 
@@ -53,7 +51,7 @@ namespace Programmer.Screens2
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.featNumberingScreen = new FeatureCodeScreen();
+			this.featNumberingScreen = new Programmer.Screens5.FeatureCodeScreen();
 			this.ntwkNumberingScreen = new NetworkAccessNumberScreen();
 			this.acdGrpNumberingScreen = new AcdGroupNumberingScreen();
 			((System.ComponentModel.ISupportInitialize)(this.featNumberingScreen)).BeginInit();

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FENROREX.Resources.Licensing;
 using Programmer.Branding;
 using Pelbetro.Data;
 using Pelbetro.DB;

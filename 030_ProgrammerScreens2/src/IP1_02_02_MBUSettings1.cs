@@ -1,4 +1,3 @@
-using FENROREX.Resources.Licensing;
 using Programmer.Branding;
 using Pelbetro.Data;
 using Pelbetro.DB;

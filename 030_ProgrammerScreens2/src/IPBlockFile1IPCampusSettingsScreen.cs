@@ -2,13 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 
 using Pelbetro.Data;
-using Pelbetro.Display;
 
 using Programmer.Controls;
-using Programmer.Controls.Display;
-using Programmer.Controls.Display.Buttons;
-using Programmer.Data;
-using Programmer.Display;
 
 namespace Programmer.Screens2
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using FENROREX.Resources.Licensing;
 using Programmer.Branding;
 using Pelbetro.Data;
 using Pelbetro.DB;

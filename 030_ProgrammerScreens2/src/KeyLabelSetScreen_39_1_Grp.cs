@@ -1,6 +1,5 @@
 using System;
 using Pelbetro.DB;
-using Pelbetro.Metadata.Displayers;
 using Pelbetro.Metadata;
 using Programmer.Models;
 using Pelbetro.Data;

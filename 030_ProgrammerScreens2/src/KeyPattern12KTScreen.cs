@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using FENROREX.Common;
 
 using Programmer.Controls;
 using Programmer.Models;

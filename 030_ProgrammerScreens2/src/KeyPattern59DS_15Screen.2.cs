@@ -1,7 +1,6 @@
 using Pelbetro.DB;
 using Programmer.Controls;
 using Programmer.Models;
-using Programmer.Screens;
 
 namespace Programmer.Screens2
 {

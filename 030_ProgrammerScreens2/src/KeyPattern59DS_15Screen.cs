@@ -1,15 +1,8 @@
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Programmer.Screens;
 using Programmer.Controls;
-using Programmer.BusObj;
-using Logix = Programmer.Osi.Switching.Logix;
-using iOpt = Programmer.iOptimum.iOpt;
-using Programmer.GeoTel;
-using Programmer.Common;
 using Programmer.Models;
-using Programmer.Models.KeyPatternTemplate5;
 using Programmer.Branding;
 using Pelbetro.Data;
 using Pelbetro.Metadata;

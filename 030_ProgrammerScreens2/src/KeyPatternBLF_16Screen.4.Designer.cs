@@ -3,21 +3,13 @@ namespace Programmer.Screens2
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Pelbetro.ComponentModel;
     using Pelbetro.DB;
-    using Pelbetro.Forms;
     using Pelbetro.Metadata;
-    using Pelbetro.Queryable;
 
     using FENROREX.Configuring;
-    using FENROREX.Expressions;
-    using FENROREX.Interop;
-    using FENROREX.ObjectModel;
-    using FENROREX.Threading;
 
     using Programmer.Branding;
     using Programmer.Controls;
-    using Programmer.Controls.Properties;
     using Programmer.Models;
     using Programmer.Screens2.Properties;
 

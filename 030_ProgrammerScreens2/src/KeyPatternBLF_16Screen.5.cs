@@ -4,17 +4,7 @@ namespace Programmer.Screens2
     using System.Windows.Forms;
 
     using Pelbetro.Metadata;
-    using FENROREX.Core.Configuring;
-    using Programmer.BrandingModule.Branding;
     using Programmer.Controls;
-    using Programmer.Controls.Controllers;
-    using Programmer.Controls.Documentation;
-    using Programmer.Controls.Documentation.Input;
-    using Programmer.Controls.Documentation.Node;
-    using Programmer.Controls.Documentation.Output;
-    using Programmer.Controls.Documentation.Variable;
-    using Programmer.Core;
-    using Programmer.Services;
 
     /// <summary>
 /// Summary description for KeyPatternBLF_16Screen.

@@ -7,9 +7,7 @@ using FENROREX.Logging;
 
 using Pelbetro.Data;
 using Pelbetro.DB;
-using Pelbetro.DB.Manager;
 
-using Programmer.Models.Model;
 
 using Programmer.Controls;
 

@@ -2,8 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Programmer.Controls;
 using Programmer.Models;
-using Programmer.Models.Triggers;
-using Programmer.Screens;
 
 namespace Programmer.Screens2 {
     public partial class KeyPatternDSS_15Screen : KeyPatternTemplateScreen {

@@ -1,17 +1,12 @@
 using System.Windows.Forms;
-using Pelbetro.ApplicationServices;
 
 using Pelbetro.Data;
-using Pelbetro.Data.Database;
 
 using FENROREX.Primitives;
 
 using Programmer.Branding;
 using Programmer.Controls;
 using Programmer.Models;
-using Programmer.Models.Branding;
-using Programmer.Models.Keys;
-using Programmer.Models.Tempo;
 
 namespace Programmer.Screens2
 {

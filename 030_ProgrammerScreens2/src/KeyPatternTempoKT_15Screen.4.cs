@@ -4,25 +4,13 @@ using System.IO;
 using System.Windows.Forms;
 
 using Pelbetro.Data;
-using Pelbetro.Engine;
 using Pelbetro.Metadata;
-using Pelbetro.Collections;
 
-using Pelbetro.Client;
 using Programmer.Controls;
-using Programmer.Controls.HH;
-using Programmer.Query;
 using FENROREX.Primitives;
-using Programmer.PublicCode;
 using Programmer.Branding;
-using Programmer.Commands;
 
-using Queries = Programmer.Query.HH.ScreenQueries;
-using Commands = Programmer.Commands.HH.ScreenCommands;
-using Programmer.Models.Data.Time;
-using Programmer.Models.Data;
 
-using Programmer.Models.Domain;
 
 #endregion
 

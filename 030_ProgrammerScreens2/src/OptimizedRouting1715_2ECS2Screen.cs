@@ -4,9 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Programmer.Controls;
-using Programmer.Controls.Base;
 using Pelbetro.Data;
-using Pelbetro.Data.Items;
+using Item = Pelbetro.Metadata.ItemMetadata;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
 

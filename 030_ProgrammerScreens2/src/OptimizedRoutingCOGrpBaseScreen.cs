@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Programmer.Controls;
 using Pelbetro.Data;
 using Pelbetro.Metadata;
-using Pelbetro.Metadata.Items;
 using Pelbetro.DB;
-using Programmer.Controls.Base;
 using System.Text.RegularExpressions;
 using Programmer.Models;
 namespace Programmer.Screens2

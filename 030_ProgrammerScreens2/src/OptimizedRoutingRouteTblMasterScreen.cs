@@ -7,7 +7,6 @@ using Pelbetro.DB;
 using Pelbetro.Data;
 
 using Programmer.Controls;
-using Programmer.Controls.Grids;
 
 namespace Programmer.Screens2
 {

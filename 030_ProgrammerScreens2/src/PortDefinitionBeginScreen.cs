@@ -11,7 +11,7 @@ using System.ComponentModel;
 using Programmer.Controls;
 using Programmer.Models;
 
-using FENROREX.Primitives.ByteArrays;
+using static FENROREX.Primitives.ByteArrays;
 
 using Pelbetro.Data;
 using Pelbetro.Metadata;

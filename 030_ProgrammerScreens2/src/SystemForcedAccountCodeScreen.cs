@@ -4,14 +4,9 @@ using System.Windows.Forms;
 
 using Pelbetro.DB;
 using Pelbetro.Data;
-using Pelbetro.Data.Builtin;
-using Pelbetro.Data.Schema;
-using Pelbetro.Data.Table;
 
 using Programmer.Controls;
-using Programmer.Controls.Grids;
 
-using Programmer.Models.Tables;
 
 namespace Programmer.Screens2
 {

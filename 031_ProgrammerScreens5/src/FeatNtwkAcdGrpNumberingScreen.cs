@@ -114,41 +114,6 @@ namespace Programmer.Screens5
 		}
 		#endregion
 	
-		/// <summary>
-		/// One row per element of item (7,6), with FirstField as the editable column that
-		/// auto-increments on paste.
-		/// </summary>
-		private sealed class FeatureCodeScreen : AbstractGridScreen
-		{
-			public FeatureCodeScreen()
-			{
-				// The designer sets CaptionText after construction, replacing this text with
-				// "Feature Code Access #".
-				this.CaptionText="Feature Code Numbering";
-				Binders.Add(new ColumnBindingDescriptor(new ItemNumber(7,6),"FirstField").SetAutoIncrementOnPaste().SetWidth(84));				
-				DataGridColumnStyle column;
-				column=new DataGridTextBoxColumn();
-				column.HeaderText="Feature Code";
-				column.MappingName="ID";
-				column.ReadOnly=true;
-				column.Width=90;
-				RowHeaderStyle=column;
-			}
-			protected override IList GetDataSource(Database database)
-			{
-				ElementWrapper[] items;
-				// Row count is the first dimension of item (7,6). Keys are 1-based, so a count of
-				// 3 gives (7,6,1) to (7,6,3), and zero gives an empty grid.
-				int count=database.Metadata.Classes[7].Items[6].Dimensions[0];
-				items=new ElementWrapper[count];
-				for (int i=0; i<count; i++)
-				{
-					items[i]=new ElementWrapper(database,new Key(7,6,1+i));
-				}
-				return items;
-			}
-		}
-
 		private sealed class MyPBXNetworkAccessScreen : AbstractGridScreen
 		{
 			public MyPBXNetworkAccessScreen()
@@ -175,6 +140,41 @@ namespace Programmer.Screens5
 				}
 				return items;
 			}
+		}
+	}
+
+	/// <summary>
+	/// One row per element of item (7,6), with FirstField as the editable column that
+	/// auto-increments on paste.
+	/// </summary>
+	public sealed class FeatureCodeScreen : AbstractGridScreen
+	{
+		public FeatureCodeScreen()
+		{
+			// The designer sets CaptionText after construction, replacing this text with
+			// "Feature Code Access #".
+			this.CaptionText="Feature Code Numbering";
+			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(7,6),"FirstField").SetAutoIncrementOnPaste().SetWidth(84));				
+			DataGridColumnStyle column;
+			column=new DataGridTextBoxColumn();
+			column.HeaderText="Feature Code";
+			column.MappingName="ID";
+			column.ReadOnly=true;
+			column.Width=90;
+			RowHeaderStyle=column;
+		}
+		protected override IList GetDataSource(Database database)
+		{
+			ElementWrapper[] items;
+			// Row count is the first dimension of item (7,6). Keys are 1-based, so a count of
+			// 3 gives (7,6,1) to (7,6,3), and zero gives an empty grid.
+			int count=database.Metadata.Classes[7].Items[6].Dimensions[0];
+			items=new ElementWrapper[count];
+			for (int i=0; i<count; i++)
+			{
+				items[i]=new ElementWrapper(database,new Key(7,6,1+i));
+			}
+			return items;
 		}
 	}
 }
