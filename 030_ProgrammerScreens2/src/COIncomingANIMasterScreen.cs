@@ -31,7 +31,7 @@ namespace Programmer.Screens2
 		/// <summary>
 		/// Common base for the grids on this page.
 		/// </summary>
-		private class BaseScreen : AbstractGridScreen
+		private abstract class BaseScreen : AbstractGridScreen
 		{
 			public BaseScreen()
 			{

@@ -242,7 +242,7 @@ namespace Programmer.Screens2
         /// Shared column set for the day, night and 24-hour grids; subclasses choose which rows
         /// appear and which e1 each cell writes to.
         /// </summary>
-        class BaseScreen : AbstractGridScreen
+        abstract class BaseScreen : AbstractGridScreen
         {
             public BaseScreen()
             {
