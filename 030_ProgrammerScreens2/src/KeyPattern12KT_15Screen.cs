@@ -71,7 +71,7 @@ namespace Programmer.Screens2
             /// </summary>
             public override string[] GetDefaultKeyPatternNames(Pelbetro.DB.Database database)
             {
-                Version version = database.Metadata.Version;
+                Pelbetro.Data.DbVersion version = database.Metadata.Version;
 
                 if  (version.Major > 2)
                 {

@@ -187,6 +187,14 @@ namespace Programmer.Screens2
 			return ((IPortDefinition)this.getPort(row)).DeviceClassMetadata;
 		}
 
+		/// <summary>
+		/// A pasted row is a PRI port when its definition or function cell names PRI.
+		/// </summary>
+		private static bool testForPRI(string[] row)
+		{
+			return row.Length > 3 && (row[2].IndexOf("PRI") >= 0 || row[3].IndexOf("PRI") >= 0);
+		}
+
 		public void PasteFromClipboard()
 		{			
 			string[][] data					= parseDataObject(System.Windows.Forms.Clipboard.GetDataObject());
