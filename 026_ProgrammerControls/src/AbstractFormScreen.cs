@@ -471,13 +471,13 @@ namespace Programmer.Controls
          /// <summary>Create a new element entry of a default editor.</summary>
          /// <param name="k">Key of the element being edited.</param>
          /// <param name="updateKeys">List of additional keys to update with the new value.</param>
-         public MultipleKeyEditor(Key k, Key[] updateKeys) : this(k, 1, updateKeys) { }
+         public MultipleKeyEditor(Key k, params Key[] updateKeys) : this(k, 1, updateKeys) { }
 
          /// <summary>Create a new element entry of a default editor.</summary>
          /// <param name="k">Key of the element being edited.</param>
          /// <param name="field">Field number of the element being edited.</param>
          /// <param name="updateKeys">List of additional keys to update with the new value.</param>
-         public MultipleKeyEditor(Key k, int field, Key[] updateKeys)
+         public MultipleKeyEditor(Key k, int field, params Key[] updateKeys)
          {
             _key = k;
             _field = field;

@@ -44,7 +44,7 @@ public partial class COIncomingDIDMasterScreen : Programmer.Controls.AbstractMas
         /// <summary>
         /// Base class for day/night screens.
         /// </summary>
-        class BaseScreen : AbstractGridScreen {
+        abstract class BaseScreen : AbstractGridScreen {
             public BaseScreen() {
                 CaptionText = "CO Incoming DID Ringing";
                 AllowSorting = false;

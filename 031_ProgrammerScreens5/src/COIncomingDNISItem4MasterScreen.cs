@@ -22,7 +22,7 @@ namespace Programmer.Screens5
 	{
 		private GeneralScreen general;
 		private BothScreen day_night;
-		private JaltetraClass25Item4Screen day;
+		private Programmer.Screens1.JaltetraClass25Item4Screen day;
 		private System.Windows.Forms.NumericUpDown trunkLogicalPicker;
 		private System.Windows.Forms.Label lblLog;
 		private System.Windows.Forms.RadioButton rbDayNight;
@@ -81,7 +81,7 @@ namespace Programmer.Screens5
 
 		private void InitializeComponent()
 		{
-			this.day = new JaltetraClass25Item4Screen();
+			this.day = new Programmer.Screens1.JaltetraClass25Item4Screen();
 			this.day_night = new BothScreen();
 			this.general = new GeneralScreen();
 			this.trunkLogicalPicker = new System.Windows.Forms.NumericUpDown();
@@ -297,152 +297,6 @@ namespace Programmer.Screens5
 		}
 		#endregion
 
-		#region JaltetraGrid2
-		private sealed class JaltetraClass25Item4Screen : AbstractGridScreen
-		{
-			#region Private Data
-			private Database _db;
-			private int _trunk = 1;
-			#endregion
-
-			#region Constructor
-			public JaltetraClass25Item4Screen() : base()
-			{
-				this.CaptionText = "Trunk 1";
-				this.AllowSorting = false;
-
-				DataGridColumnStyle style = new DataGridTextBoxColumn();
-				style.HeaderText = "#";
-				style.MappingName = "ID";
-				style.ReadOnly = true;
-				style.Width = 25;
-				this.RowHeaderStyle = style;
-
-				// The shared grid shows one row per position of dimension 1 of class 25 item 4,
-				// and one column per position of dimension 0.
-				Binders.Add(new ColumnBindingDescriptor(new ItemNumber(25, 4), "Fields").SetRepeated(ColumnRepetition.First).SetWidth(150).SetHeaderText(""));
-			}
-			#endregion         
-
-			#region Private Methods
-			protected override System.Collections.IList GetDataSource(Database database)
-			{
-				_db = database;
-				// The caption always shows trunk 1 here, while the data follows _trunk; after a
-				// rebind the caption and grid can show different trunks.
-				CaptionText = String.Format("{0} {1}", database.Metadata.Classes[11].Name, 1);
-				return buildDataSource(_trunk, database);
-			}
-
-			[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-			public int TrunkLogicalNumber
-			{
-				get {return _trunk;}
-				set
-				{
-					if (_trunk != value)
-					{
-						if (_db != null)
-						{
-							this.DataSource = buildDataSource(value, _db);
-						}
-				
-						// _db is read even when it is null, so setting the trunk before a database
-						// is bound throws.
-						CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
-
-						_trunk = value;
-					}
-				}
-			}
-
-			protected override Key KeyForCell(int row, int col, DataGridAbstractFieldColumn style)
-			{
-				Key key = style.ElementKeyMask;
-				// Row and column are zero based in the grid and one based in the key, and the
-				// trunk is always the last element.
-				return new Key(key.Class, key.Item, col + 1, row + 1, _trunk);
-			}
-			#endregion
-
-			#region Sub Classes
-			private static Item4[] buildDataSource(int trunkLogical, Database db)
-			{
-				// The array length is the number of positions in dimension 1, so a zero size
-				// yields an empty grid.
-				Item4[] objects = new Item4[db.Metadata.Classes[25].Items[4].Dimensions[1]];
-
-				for (int iii = 0; iii < objects.Length; iii++)
-				{
-					objects[iii] = new Item4(trunkLogical, iii + 1, db);
-				}
-		
-				return objects;
-			}
-
-			private sealed class Item4 : IObjectID
-			{
-				private readonly int _e2;
-				private readonly Item4Field _fields;
-
-				public Item4(int trunkLogical, int e2, Database db)
-				{
-					_e2 = e2;
-					_fields = new Item4Field(db, e2, trunkLogical);
-				}
-
-				public int ID
-				{
-					get {return _e2;}
-				}
-
-				public Item4Field Fields
-				{
-					get {return _fields;}
-				}
-
-			}
-
-			private sealed class Item4Field
-			{
-				private readonly Database _db;
-				private readonly int _e2;
-				private readonly int _e3;
-
-				#region Constructor
-				internal Item4Field(Database db, int e2, int trunkLogical)
-				{
-					_db = db;
-					_e2 = e2;
-					_e3 = trunkLogical;
-				}
-				#endregion
-
-				public string this[int index]
-				{
-					get
-					{
-						// Column index n reads element n + 1 of dimension 0 for this row and
-						// trunk.
-						return _db[new Key(25, 4, index + 1, _e2, _e3)][0];
-					}
-					set
-					{
-
-						_db[new Key(25, 4, index + 1, _e2, _e3)][0] = value;
-					}
-				}
-				public int Count
-				{
-					// Count equals the size of dimension 0, which sets how many repeated columns
-					// the grid shows.
-					get { return _db.Metadata.Classes[25].Items[4].Dimensions[0]; }
-				}
-			}
-			#endregion
-		}
-		#endregion
-
 		#region Both Screen
 		private sealed class BothScreen : AbstractGridScreen
 		{
@@ -579,4 +433,153 @@ namespace Programmer.Screens5
 
 
     }
+}
+
+namespace Programmer.Screens1
+{
+	#region JaltetraGrid2
+	public sealed class JaltetraClass25Item4Screen : AbstractGridScreen
+	{
+		#region Private Data
+		private Database _db;
+		private int _trunk = 1;
+		#endregion
+
+		#region Constructor
+		public JaltetraClass25Item4Screen() : base()
+		{
+			this.CaptionText = "Trunk 1";
+			this.AllowSorting = false;
+
+			DataGridColumnStyle style = new DataGridTextBoxColumn();
+			style.HeaderText = "#";
+			style.MappingName = "ID";
+			style.ReadOnly = true;
+			style.Width = 25;
+			this.RowHeaderStyle = style;
+
+			// The shared grid shows one row per position of dimension 1 of class 25 item 4,
+			// and one column per position of dimension 0.
+			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(25, 4), "Fields").SetRepeated(ColumnRepetition.First).SetWidth(150).SetHeaderText(""));
+		}
+		#endregion         
+
+		#region Private Methods
+		protected override System.Collections.IList GetDataSource(Database database)
+		{
+			_db = database;
+			// The caption always shows trunk 1 here, while the data follows _trunk; after a
+			// rebind the caption and grid can show different trunks.
+			CaptionText = String.Format("{0} {1}", database.Metadata.Classes[11].Name, 1);
+			return buildDataSource(_trunk, database);
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public int TrunkLogicalNumber
+		{
+			get {return _trunk;}
+			set
+			{
+				if (_trunk != value)
+				{
+					if (_db != null)
+					{
+						this.DataSource = buildDataSource(value, _db);
+					}
+			
+					// _db is read even when it is null, so setting the trunk before a database
+					// is bound throws.
+					CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
+
+					_trunk = value;
+				}
+			}
+		}
+
+		protected override Key KeyForCell(int row, int col, DataGridAbstractFieldColumn style)
+		{
+			Key key = style.ElementKeyMask;
+			// Row and column are zero based in the grid and one based in the key, and the
+			// trunk is always the last element.
+			return new Key(key.Class, key.Item, col + 1, row + 1, _trunk);
+		}
+		#endregion
+
+		#region Sub Classes
+		private static Item4[] buildDataSource(int trunkLogical, Database db)
+		{
+			// The array length is the number of positions in dimension 1, so a zero size
+			// yields an empty grid.
+			Item4[] objects = new Item4[db.Metadata.Classes[25].Items[4].Dimensions[1]];
+
+			for (int iii = 0; iii < objects.Length; iii++)
+			{
+				objects[iii] = new Item4(trunkLogical, iii + 1, db);
+			}
+	
+			return objects;
+		}
+
+		private sealed class Item4 : IObjectID
+		{
+			private readonly int _e2;
+			private readonly Item4Field _fields;
+
+			public Item4(int trunkLogical, int e2, Database db)
+			{
+				_e2 = e2;
+				_fields = new Item4Field(db, e2, trunkLogical);
+			}
+
+			public int ID
+			{
+				get {return _e2;}
+			}
+
+			public Item4Field Fields
+			{
+				get {return _fields;}
+			}
+
+		}
+
+		private sealed class Item4Field
+		{
+			private readonly Database _db;
+			private readonly int _e2;
+			private readonly int _e3;
+
+			#region Constructor
+			internal Item4Field(Database db, int e2, int trunkLogical)
+			{
+				_db = db;
+				_e2 = e2;
+				_e3 = trunkLogical;
+			}
+			#endregion
+
+			public string this[int index]
+			{
+				get
+				{
+					// Column index n reads element n + 1 of dimension 0 for this row and
+					// trunk.
+					return _db[new Key(25, 4, index + 1, _e2, _e3)][0];
+				}
+				set
+				{
+
+					_db[new Key(25, 4, index + 1, _e2, _e3)][0] = value;
+				}
+			}
+			public int Count
+			{
+				// Count equals the size of dimension 0, which sets how many repeated columns
+				// the grid shows.
+				get { return _db.Metadata.Classes[25].Items[4].Dimensions[0]; }
+			}
+		}
+		#endregion
+	}
+	#endregion
 }

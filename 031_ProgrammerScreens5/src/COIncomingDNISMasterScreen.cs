@@ -15,7 +15,6 @@ namespace Programmer.Screens5
 	using Pelbetro.Metadata;
 	using Pelbetro.DB;		// Database
 
-	using Pelbetro.PELBETROSystem;
 
 	/// <summary>
 	///	Summary of COIncomingDNISMasterScreen.
@@ -126,7 +125,7 @@ namespace Programmer.Screens5
 			}
 		}
 
-		private class BaseScreen : AbstractGridScreen
+		private abstract class BaseScreen : AbstractGridScreen
 		{
 			public BaseScreen()
 			{

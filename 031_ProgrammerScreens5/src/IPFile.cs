@@ -283,4 +283,11 @@ namespace Programmer.Screens5 {
 		}
 		#endregion
 	}
+	/// <summary>
+	/// Classes of the IP file that the LAN screens edit.
+	/// </summary>
+	public sealed class IPFile {
+		/// <summary>The class holding the Ethernet 1 settings (items 2 and 20, entries 1 and 2).</summary>
+		public static readonly ClassID ETHERNET_1_OBJECT_ID = new ClassID(PelbetroBlock.IPFile, 1, 2);
+	}
 }

@@ -12,7 +12,6 @@ namespace Programmer.Screens5
 	using Pelbetro.Metadata;
 	using Pelbetro.DB;
 
-	using Pelbetro.PELBETROSystem;
 
 	/// <summary>
 	///	Summary of IPFile1IPKeyTelephoneScreen.

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Pelbetro.Data;
+using static Programmer.Screens5.SoftwarePackageClass;
 using Programmer.Controls;
 using Pelbetro.Metadata;
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pelbetro;
 using Pelbetro.Data;
+using static Programmer.Screens5.SoftwarePackageClass;
 using Pelbetro.Metadata;
 using Programmer.Controls;
 

@@ -2,25 +2,9 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using FENROREX.Configuring.Objects;
 using Pelbetro.Data;
-using Pelbetro.Data.MutableData;
 using Pelbetro.Metadata;
-using Pelbetro.Metadata.Builders.Sql;
-using Pelbetro.Metadata.Expressions;
-using Pelbetro.Metadata.Fields;
-using Pelbetro.Metadata.Fields.Datatypes;
-using Pelbetro.Metadata.Tools;
-using Pelbetro.Metadata.Enums;
-using Pelbetro.Metadata.Helpers;
-using Pelbetro.Database;
-using Pelbetro.Database.Session;
-using Pelbetro.Database.Manager;
 using Programmer.Controls;
-using Programmer.Models.Folders;
-using Programmer.Models.QuestionnaireModel;
-using Programmer.Models.AccessModels;
-using Programmer.Models.FolderModel;
 
 namespace Programmer.Screens5
 {

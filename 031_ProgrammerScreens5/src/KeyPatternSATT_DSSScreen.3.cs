@@ -11,9 +11,6 @@ using FENROREX.Configuring;
 using Programmer;
 using Programmer.Controls;
 using Programmer.Models;
-using Programmer.Models.DataSets;
-using Programmer.Models.DataSets.FENROREX;
-using Programmer.Screens;
 
 namespace Programmer.Screens5
 {

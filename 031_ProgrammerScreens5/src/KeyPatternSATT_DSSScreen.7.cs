@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Programmer.Models;
 using Programmer.Controls;
 using Pelbetro.Data;
-using MetaData = Pelbetro.Metadata.PelbetroControlMetadata;
 
 namespace Programmer.Screens5
 {

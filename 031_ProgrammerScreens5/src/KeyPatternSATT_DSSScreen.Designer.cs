@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Pelbetro;
 using Pelbetro.Data;
-using Pelbetro.DataBase;
 
 using Programmer;
 using Programmer.Controls;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Programmer.Controls;
-using FENROREX.G3R;
 
 using Pelbetro.DB;
 using Pelbetro.Data;

@@ -217,7 +217,7 @@ public class SubSystem49_50MasterScreen : AbstractMasterScreen
         public MyFormScreen() : base(new Key(28, 48)) { }
     }
     //=============================================
-    private class COIncomingDIDAbstractScreen : AbstractGridScreen
+    private abstract class COIncomingDIDAbstractScreen : AbstractGridScreen
     {
         /// <summary>
         /// Both tables bind the same two items, 28/49 and 28/50, and differ only in the index they

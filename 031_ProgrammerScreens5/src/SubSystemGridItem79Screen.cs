@@ -2,6 +2,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Metadata;
 using Programmer.Controls;
 using Programmer.Models;
 

@@ -11,7 +11,6 @@ namespace Programmer.Screens5
 	using Pelbetro.Metadata;
 	using Pelbetro.DB;		// Database
 
-	using Pelbetro.PELBETROSystem;
 
 	/// <summary>
 	///	Summary of TrunkCallProcessingScreen.
