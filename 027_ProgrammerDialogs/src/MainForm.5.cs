@@ -694,6 +694,10 @@ namespace Programmer.Dialogs
 
                 // Reverse the Menu State
                 menuItem9.Checked = !menuItem9.Checked;
+                if (menuItem9.Checked)
+                    sci.ActivateSecurityManager();
+                else
+                    sci.DeactivateSecurityManager();
 
                 // The "S" audit flag is set on both start and stop.
                 sci.Audit.SetAccountAuditFlags("S");
@@ -877,16 +881,16 @@ namespace Programmer.Dialogs
                 if (_database != null)
                 {
                     // International databases use their own conflict check. Either way the log
-                    // file is opened with its associated program.
+                    // file is opened in Notepad.
                     if (_database.Metadata.Version.Country == CountryCode.International)
                     {
                         string to = writeEUNumberingConflictsToLogFile();
-                        System.Diagnostics.Process.Start(to);
+                        System.Diagnostics.Process.Start("notepad.exe", "\"" + to + "\"");
                     }
                     else
                     {
                         string to = writeNumberingConflictsToLogFile();
-                        System.Diagnostics.Process.Start(to);
+                        System.Diagnostics.Process.Start("notepad.exe", "\"" + to + "\"");
                     }
                 }
             }
