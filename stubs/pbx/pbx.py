@@ -27,10 +27,36 @@ def crc(chars):
     return c
 
 
+def block(record, order):
+    """The record as an MPU block: runs of 5 to 255 equal bytes as (count, byte), the rest as
+    literals (0, count, bytes); stored as it is when that is no shorter."""
+    out, lit, i = bytearray(), bytearray(), 0
+
+    def flush():
+        for j in range(0, len(lit), 255):
+            out.extend(bytes([0, len(lit[j:j + 255])]) + lit[j:j + 255])
+        lit.clear()
+    while i < len(record):
+        n = 1
+        while i + n < len(record) and n < 255 and record[i + n] == record[i]:
+            n += 1
+        if n >= 5:
+            flush()
+            out.extend(bytes([n, record[i]]))
+            i += n
+        else:
+            lit.append(record[i])
+            i += 1
+    flush()
+    if len(out) >= len(record):
+        out = bytearray(record)
+    return struct.pack(order + 'ii', len(record), len(out)) + bytes(out)
+
+
 def frames(record, dc, order):
-    """The record as an MPU block (stored, not compressed) cut in hex frames of 120 bytes."""
-    block = struct.pack(order + 'ii', len(record), len(record)) + record
-    chunks = [block[i:i + 120] for i in range(0, len(block), 120)]
+    """The record as an MPU block cut in hex frames of 120 bytes."""
+    block_ = block(record, order)
+    chunks = [block_[i:i + 120] for i in range(0, len(block_), 120)]
     out = []
     for n, chunk in enumerate(chunks):
         rec = len(chunks) - 1 - n
@@ -215,7 +241,7 @@ class Image:
                 return [bytes(self.memory[a & 0xFFFF:(a & 0xFFFF) + n]).hex().upper()]
             if name == 'MLD':
                 a = int(params[1], 16) & 0xFFFF
-                v = bytes.fromhex(params[2])
+                v = bytes.fromhex(params[2].replace('/', ''))
                 self.memory[a:a + len(v)] = v
                 return []
             if name == 'LIS':
@@ -296,7 +322,11 @@ class Link(socketserver.BaseRequestHandler):
         for frame in frames(record, dc, order):
             while True:
                 self.request.sendall(bytes([ENQ]))
-                if self.read()[0] != XON:
+                b = self.read()
+                if b[0] in (ENQ, ERR):                      # the client gave up on this record
+                    self.buf = b + self.buf if b[0] == ENQ else self.buf
+                    return
+                if b[0] != XON:
                     continue
                 self.request.sendall(bytes([START]) + frame)
                 if self.read()[0] == ACK:
@@ -333,15 +363,18 @@ class Link(socketserver.BaseRequestHandler):
                 self.put(name, '25 ACK', 2)
                 body = self.packet()[2]
                 text += body.rsplit(' ', 1)[0] if ' ' in body else ''
-            reply = img.command(name, text.split(',') if text else [])
+            try:
+                reply = img.command(name, text.split(',') if text else [])
+            except (ValueError, IndexError):
+                reply = None
             self.put(name, '25' if reply is None else '25 ACK', 2)
             if reply is not None:
                 self.put(name, ','.join(reply))
                 self.packet()                               # the client's ACK
 
     def evc(self, record, dc):
-        block = struct.pack('<ii', len(record), len(record)) + record
-        chunks = [block[i:i + 505] for i in range(0, len(block), 505)]
+        data = block(record, '<')
+        chunks = [data[i:i + 505] for i in range(0, len(data), 505)]
         for n, chunk in enumerate(chunks):
             left = len(chunks) - 1 - n
             body = '02%02X%04X%02X%02X%02X' % (0, 0, dc, left & 0xFF, left >> 8) + chunk.hex().upper()

@@ -153,7 +153,8 @@ namespace Pelbetro.Programming.ECS
 				if (received(header_, (IAsyncResult) state, new WaitOrTimerCallback(onHeader)))
 				{
 					body_ = Packet.AllocateBodyBuffer(header_);
-					receiveBytes(body_, 0, new WaitOrTimerCallback(onBody));
+					if (body_.Length == 0) { onPacket(); }
+					else { receiveBytes(body_, 0, new WaitOrTimerCallback(onBody)); }
 				}
 			});
 		}
@@ -162,29 +163,33 @@ namespace Pelbetro.Programming.ECS
 		{
 			step(timeout, delegate
 			{
-				if (!received(body_, (IAsyncResult) state, new WaitOrTimerCallback(onBody))) { return; }
-				Packet p = new Packet(header_, body_);
-				if (tracing_.TraceInfo) { Trace.WriteLine("<-- " + p); }
-				if (p.CommandMnemonic != command_[0].CommandMnemonic)
-				{
-					receivePacket();
-					return;
-				}
-				if (index_ < command_.Length)
-				{
-					// The confirmation of a packet of the command
-					if ((string) PacketStatus.ACK != p.Status) { throw new NakException(); }
-					++index_;
-					inform(100 * index_ / command_.Length);
-					if (index_ < command_.Length) { sendPacket(); } else { receivePacket(); }
-					return;
-				}
-				// A packet of the reply: the first one carries the size of the whole reply
-				if (reply_.Count == 0) { replyLength_ = p.CommandSize; }
-				reply_.Add(p);
-				replyLength_ -= p.Parameters.Length;
-				send(new Packet(2, p.CommandMnemonic, PacketStatus.ACK, "25"), new WaitOrTimerCallback(onConfirmed));
+				if (received(body_, (IAsyncResult) state, new WaitOrTimerCallback(onBody))) { onPacket(); }
 			});
+		}
+
+		private void onPacket()
+		{
+			Packet p = new Packet(header_, body_);
+			if (tracing_.TraceInfo) { Trace.WriteLine("<-- " + p); }
+			if (p.CommandMnemonic != command_[0].CommandMnemonic)
+			{
+				receivePacket();
+				return;
+			}
+			if (index_ < command_.Length)
+			{
+				// The confirmation of a packet of the command
+				if ((string) PacketStatus.ACK != p.Status) { throw new NakException(); }
+				++index_;
+				inform(100 * index_ / command_.Length);
+				if (index_ < command_.Length) { sendPacket(); } else { receivePacket(); }
+				return;
+			}
+			// A packet of the reply: the first one carries the size of the whole reply
+			if (reply_.Count == 0) { replyLength_ = p.CommandSize; }
+			reply_.Add(p);
+			replyLength_ -= p.Parameters.Length;
+			send(new Packet(2, p.CommandMnemonic, PacketStatus.ACK, "25"), new WaitOrTimerCallback(onConfirmed));
 		}
 
 		private void onConfirmed(object state, bool timeout)
