@@ -281,13 +281,18 @@ namespace Programmer.Utilities
 			Job j = end(r);
 			if(j.Error != null) return new ApplicationException[] { j.Error };
 			ArrayList errors = new ArrayList();
-			foreach(DictionaryEntry e in (ArrayList) j.Result)
+			db.DataSource.DeferWrites();
+			try
 			{
-				Key k = (Key) e.Key;
-				if(e.Value is ApplicationException) { errors.Add(e.Value); continue; }
-				try { db.CopyFrom(new ClassStore((EvdosClass) e.Value, _version), k); }
-				catch(Exception x) { errors.Add(new DataCorruptionException(k, x)); }
+				foreach(DictionaryEntry e in (ArrayList) j.Result)
+				{
+					Key k = (Key) e.Key;
+					if(e.Value is ApplicationException) { errors.Add(e.Value); continue; }
+					try { db.CopyFrom(new ClassStore((EvdosClass) e.Value, _version), k); }
+					catch(Exception x) { errors.Add(new DataCorruptionException(k, x)); }
+				}
 			}
+			finally { db.DataSource.EndDeferWrites(); }
 			return (ApplicationException[]) errors.ToArray(typeof(ApplicationException));
 		}
 
@@ -340,17 +345,22 @@ namespace Programmer.Utilities
 			return begin("Download", delegate(Job j)
 			{
 				ArrayList failed = new ArrayList();
-				foreach(Key k in db.ToRealKeys(keys))
+				db.DataSource.DeferWrites();
+				try
 				{
-					try
+					foreach(Key k in db.ToRealKeys(keys))
 					{
-						ElementDownload t = new ElementDownload(k);
-						run(t, j);
-						db.CopyFrom(t.Value, k);
-						db.Refresh(k);
+						try
+						{
+							ElementDownload t = new ElementDownload(k);
+							run(t, j);
+							db.CopyFrom(t.Value, k);
+							db.Refresh(k);
+						}
+						catch(ApplicationException x) { failed.Add(new DataTransferIoException(k, x)); }
 					}
-					catch(ApplicationException x) { failed.Add(new DataTransferIoException(k, x)); }
 				}
+				finally { db.DataSource.EndDeferWrites(); }
 				return failed;
 			}, callback, state);
 		}
