@@ -110,8 +110,8 @@ namespace Programmer.Utilities
 					node.Nodes.Add(new ScreenTreeNode("CCSU Serial Ports", typeof(CBBlockFile1SerialPortScreen)));
 				nodes[0].Nodes.Add(node);
 				node = new ScreenTreeNode("System Numbering", typeof(Programmer.Screens5.SystemNumberingMainScreen));
-					node.Nodes.Add(new ScreenTreeNode("Station/Trunk/Group Numbering", typeof(StationTrunkGroupNumberingScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Park/Hunt/Page Numbering", typeof(ParkHuntPageNumberingScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Station/Trunk/Group Numbering", typeof(Programmer.Screens5.StationTrunkGroupNumberingScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Park/Hunt/Page Numbering", typeof(Programmer.Screens5.ParkHuntPageNumberingScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Feat/Ntwk/AcdGrp Numbering", typeof(Programmer.Screens5.FeatNtwkAcdGrpNumberingScreen)));
 				nodes[0].Nodes.Add(node);
 				node = new ScreenTreeNode("System Speed Dial", typeof(Programmer.Screens5.SystemSpeedDialListScreen));
@@ -171,7 +171,7 @@ namespace Programmer.Utilities
 					node.Nodes.Add(new ScreenTreeNode("Auto CO Answer Day", typeof(JaltetraGrid424Screen)));
 					node.Nodes.Add(new ScreenTreeNode("ICM Grp Speed Dial Bin No.", typeof(SubSystemGrid6Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Multiple Calls Setting", typeof(SystemMultipleCallsSettingScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Ports", typeof(SystemPortsScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Ports", typeof(Programmer.Screens5.SystemPortsScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Auto Repeat Dial", typeof(Programmer.Screens5.SystemAutoRepeatDialScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Service Class Holiday", typeof(SubSystemGrid9Screen)));
 					node.Nodes.Add(new ScreenTreeNode("Hotel Settings", typeof(SubSystemHotelSettingScreen)));
@@ -218,8 +218,8 @@ namespace Programmer.Utilities
 
 				nodes[2].Nodes.Add(new ScreenTreeNode("Groups", typeof(Programmer.Screens5.StationGroupScreen)));
 				nodes[2].Nodes.Add(new ScreenTreeNode("SOLRELOR Payload Type", typeof(StationSOLRELORPayLoadMasterScreen)));
-				node = new ScreenTreeNode("Restriction", typeof(StationRestrictionScreen));
-					node.Nodes.Add(new ScreenTreeNode("Outgoing CO Line Grp", typeof(StationOutCOLineGrpMasterScreen)));
+				node = new ScreenTreeNode("Restriction", typeof(Programmer.Screens5.StationRestrictionScreen));
+					node.Nodes.Add(new ScreenTreeNode("Outgoing CO Line Grp", typeof(Programmer.Screens5.StationOutCOLineGrpMasterScreen)));
 				nodes[2].Nodes.Add(node);
 				nodes[2].Nodes.Add(new ScreenTreeNode("Virtual Station Setting", typeof(StationVirtualSetting)));
 				node = new ScreenTreeNode("Attendant", typeof(Programmer.Screens5.StationAttendantScreen));
@@ -257,7 +257,7 @@ namespace Programmer.Utilities
 					node.Nodes.Add(new ScreenTreeNode("Call Coverage Settings", typeof(SystemCallCoverageSettingsScreen)));
 				nodes[3].Nodes.Add(node);
 				nodes[3].Nodes.Add(new ScreenTreeNode("Call Block", typeof(SystemIncomingCallBackScreen)));
-				node = new ScreenTreeNode("DISA", typeof(SystemDISAScreen));
+				node = new ScreenTreeNode("DISA", typeof(Programmer.Screens5.SystemDISAScreen));
 				// This node sits at the same depth as its siblings. Only the source indentation
 				// differs.
 				node.Nodes.Add(new ScreenTreeNode("DISA Service", typeof(DISAService)));
@@ -313,11 +313,11 @@ namespace Programmer.Utilities
 				nodes[6].Nodes.Add(new ScreenTreeNode("CNG", typeof(CNGScreen)));
 				node = new ScreenTreeNode("Features", typeof(TrunkFeaturesScreen));
 					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Dial", typeof(Programmer.Screens5.TrunkLineParamDialScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Time", typeof(TrunkLineParamTimeScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Line Parameter-Time", typeof(Programmer.Screens5.TrunkLineParamTimeScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Line Parameter", typeof(Programmer.Screens5.TrunkLineParameterScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Restriction Attribute", typeof(Programmer.Screens5.TrunkRestrictionAttrScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Line Attribute", typeof(TrunkLineAttrScreen)));
-					node.Nodes.Add(new ScreenTreeNode("Ringing Parameter", typeof(TrunkRingingParameterScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Line Attribute", typeof(Programmer.Screens5.TrunkLineAttrScreen)));
+					node.Nodes.Add(new ScreenTreeNode("Ringing Parameter", typeof(Programmer.Screens5.TrunkRingingParameterScreen)));
 					node.Nodes.Add(new ScreenTreeNode("Trunk Service Setting", typeof(TrunkOthers2Screen)));
 					node.Nodes.Add(new ScreenTreeNode("AutoAnswer", typeof(Programmer.Screens5.TrunkAutoAnswerScreen)));
 				nodes[6].Nodes.Add(node);

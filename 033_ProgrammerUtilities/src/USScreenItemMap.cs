@@ -50,7 +50,7 @@ namespace Programmer.Utilities {
     		map.Add(new SystemDiagnosticsScreen());
     		map.Add(new Programmer.Screens2.SystemVSSRecordTimeScreen());
     		map.Add(new SystemAutoCOAnswerDayScreen());
-    		map.Add(new SystemPortsScreen());
+    		map.Add(new Programmer.Screens2.SystemPortsScreen());
     		map.Add(new SystemTimerParamScreen());
     		map.Add(new Programmer.Screens2.SystemAutoRepeatDialScreen());
     		map.Add(new SystemMiscRelayTimerScreen());
@@ -64,7 +64,7 @@ namespace Programmer.Utilities {
     		map.Add(new StationICONAttendantScreen());
             map.Add(new Programmer.Screens2.StationOutDialCOScreen());
             map.Add(new Programmer.Screens2.StationGroupScreen());
-            map.Add(new StationRestrictionScreen());
+            map.Add(new Programmer.Screens2.StationRestrictionScreen());
             map.Add(new Programmer.Screens2.StationDisplayScreen());
             map.Add(new Programmer.Screens2.StationAttendantScreen());
             map.Add(new SystemTrueAttendantPositionScreen());
@@ -85,7 +85,7 @@ namespace Programmer.Utilities {
             map.Add(new Programmer.Screens2.StationFeatureAccessScreen());
             map.Add(new Programmer.Screens2.StationSpeedDialMasterScreen());
             map.Add(new StationTextMsgMasterScreen());
-            map.Add(new StationOutCOLineGrpMasterScreen());
+            map.Add(new Programmer.Screens2.StationOutCOLineGrpMasterScreen());
             map.Add(new Programmer.Screens2.StationQueuingScreen());
             map.Add(new Programmer.Screens2.StationCallFwdScreen());
             map.Add(new StationOptimizedScreen());
@@ -103,17 +103,17 @@ namespace Programmer.Utilities {
     		map.Add(new TrunkGroup29FeaturesScreen());
     		map.Add(new TrunkGroup29RingingScreen());
     		map.Add(new Programmer.Screens2.TrunkLineParamDialScreen());
-    		map.Add(new TrunkLineParamTimeScreen());
+    		map.Add(new Programmer.Screens2.TrunkLineParamTimeScreen());
     		map.Add(new Programmer.Screens2.TrunkLineParameterScreen());
     		map.Add(new Programmer.Screens2.TrunkRestrictionAttrScreen());
-    		map.Add(new TrunkLineAttrScreen());
-            map.Add(new TrunkRingingParameterScreen());
+    		map.Add(new Programmer.Screens2.TrunkLineAttrScreen());
+            map.Add(new Programmer.Screens2.TrunkRingingParameterScreen());
     		map.Add(new Programmer.Screens2.TrunkAutoAnswerScreen());
     		map.Add(new TrunkOthersScreen());
     		map.Add(new Programmer.Screens2.SystemIncomingCallFeaturesScreen());
     		map.Add(new TrunkDelayedRingingStationScreen());
     		map.Add(new Programmer.Screens2.SystemCallCoverageScreen());
-    		map.Add(new SystemDISAScreen());
+    		map.Add(new Programmer.Screens2.SystemDISAScreen());
     		map.Add(new DNISFeaturesScreen());
             map.Add(new Programmer.Screens2.COIncomingDIDMasterScreen());
             map.Add(new COIncomingANIMasterScreen());
@@ -252,8 +252,8 @@ namespace Programmer.Utilities {
 
             map.Add(new CBBlockFile1CongestionLevelMasterScreen());
 
-            map.Add(new StationTrunkGroupNumberingScreen());
-            map.Add(new ParkHuntPageNumberingScreen());
+            map.Add(new Programmer.Screens2.StationTrunkGroupNumberingScreen());
+            map.Add(new Programmer.Screens2.ParkHuntPageNumberingScreen());
             map.Add(new Programmer.Screens2.FeatNtwkAcdGrpNumberingScreen());
             map.Add(new Programmer.Screens2.StationIdScreen());
             map.Add(new PortDefinitionVeldenexMasterScreen());
