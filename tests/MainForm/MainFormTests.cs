@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Programmer.Dialogs;
+using Programmer.Security;
+using Programmer.Tests.Utilities;
+using Programmer.Utilities;
+using Xunit;
+
+namespace Programmer.Tests.MainForms
+{
+	/// <summary>
+	/// The main window started as the program starts it, with a database file on the command line.
+	/// </summary>
+	public class MainFormTests : IDisposable
+	{
+		readonly string _path = NavigationTests.NewDatabaseFile(new DbVersion(2822, 0, CountryCode.USA));
+		readonly MainForm _form;
+
+		public MainFormTests()
+		{
+			Preferences preferences = new Preferences();
+			// the file opens without a login, as after View > Preferences > Use Security Manager
+			SecurityManager security = SecurityManager.Instance;
+			security.setPreferences(preferences);
+			security.DeactivateSecurityManager();
+			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
+				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			_form = new MainForm(preferences, null, _path);
+			_form.Show();
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			_form.Close();
+			_form.Dispose();
+			File.Delete(_path);
+		}
+
+		T get<T>(string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+		}
+
+		void click(string menu)
+		{
+			get<MenuItem>(menu).PerformClick();
+		}
+
+		Type shown()
+		{
+			EditPanel panel = get<EditPanel>("editPanel");
+			return panel.IsScreenOpen() ? panel.GetScreen().GetType() : null;
+		}
+
+		ScreenTreeNode select(int index)
+		{
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[index];
+			return (ScreenTreeNode)navbar.Nodes[index];
+		}
+
+		[Fact]
+		public void OpensTheFileAndShowsTheScreenOfTheChosenCategoryOrItem()
+		{
+			Assert.NotNull(get<Database>("_database"));
+			Assert.Contains(Path.GetFileName(_path), _form.Text);
+			Assert.Equal(select(1).Screen, shown());
+
+			click("menuViewNavigateByItem");
+			TreeView navbar = get<TreeView>("navbar");
+			foreach (ScreenTreeNode node in navbar.Nodes)
+			{
+				if (node.Screen == null)
+					continue;
+				navbar.SelectedNode = node;
+				Assert.Equal(node.Screen, shown());
+			}
+		}
+
+		[Fact]
+		public void BackAndForwardFollowTheScreensShown()
+		{
+			Type first = select(0).Screen;
+			Type second = select(1).Screen;
+			Type third = select(2).Screen;
+
+			click("menuViewBackScreen");
+			Assert.Equal(second, shown());
+			click("menuViewBackScreen");
+			Assert.Equal(first, shown());
+			Assert.False(get<MenuItem>("menuViewBackScreen").Enabled);
+			click("menuViewForwardScreen");
+			Assert.Equal(second, shown());
+
+			// a new screen drops the screens ahead
+			select(3);
+			Assert.False(get<MenuItem>("menuViewForwardScreen").Enabled);
+			click("menuViewBackScreen");
+			Assert.Equal(second, shown());
+			Assert.NotEqual(third, shown());
+		}
+
+		[Fact]
+		public void AnEditIsUndoneAndRedoneAndClosingDropsTheFile()
+		{
+			Database db = get<Database>("_database");
+			Key key = new Key(10, 4, 1);
+			string before = db[key][0];
+			db[key][0] = "UNDO TEST";
+			click("menuEditUndo");
+			Assert.Equal(before, db[key][0]);
+			click("menuEditRedo");
+			Assert.Equal("UNDO TEST", db[key][0]);
+
+			click("menuFileCloseDatabaseFile");
+			Assert.Null(get<Database>("_database"));
+			Assert.Empty(get<TreeView>("navbar").Nodes);
+
+			// the edit was written to the file
+			using (IElementStore store = FileManager.OpenDatabaseFile(_path))
+				Assert.Equal("UNDO TEST", new Database(store)[key][0]);
+		}
+	}
+}

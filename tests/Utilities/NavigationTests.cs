@@ -1,0 +1,123 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Pelbetro.Metadata;
+using Programmer.Dialogs;
+using Programmer.Utilities;
+using Xunit;
+
+namespace Programmer.Tests.Utilities
+{
+	public class NavigationTests
+	{
+		static readonly DbVersion Us = new DbVersion(2822, 0, CountryCode.USA);
+
+		/// <summary>
+		/// A database file made from a version's default data, as File > New makes it.
+		/// </summary>
+		internal static string NewDatabaseFile(DbVersion version)
+		{
+			Stream data = Factory.GetDatabaseVersion(version).DefaultDataStream;
+			data.Position = 0;
+			string ext = data.ReadByte() == 'P' && data.ReadByte() == 'K' ? ".pbx" : ".sdt";
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+			FileManager.CreateFile(path, data);
+			return path;
+		}
+
+		static void allNodes(IEnumerable nodes, ArrayList found)
+		{
+			foreach (ScreenTreeNode node in nodes)
+			{
+				found.Add(node);
+				allNodes(node.Nodes, found);
+			}
+		}
+
+		/// <summary>
+		/// Only US metadata exists in the tree; the Japanese and EU maps are built from it under
+		/// their country.
+		/// </summary>
+		[Theory]
+		[InlineData(CountryCode.USA)]
+		[InlineData(CountryCode.Japan)]
+		[InlineData(CountryCode.Europe)]
+		public void MapsBuildAndEveryNodeOpensItsScreen(CountryCode country)
+		{
+			string path = NewDatabaseFile(Us);
+			Database db = new Database(FileManager.OpenDatabaseFile(path));
+			try
+			{
+				IScreenMap map;
+				if (country == CountryCode.USA)
+					map = new ScreenMap(db, USScreenItemMap.BuildMap(db.Metadata));
+				else
+				{
+					DatabaseMetadata dm = (DatabaseMetadata)db.Metadata.Clone();
+					dm.Version = new DbVersion(Us.Major, Us.Minor, country);
+					map = new JaltetraScreenMap(dm, JaltetraScreenItemMap.BuildMap(dm));
+				}
+				Assert.NotEmpty(map.Categories);
+				Assert.NotEmpty(map.ItemNumbers);
+
+				ArrayList nodes = new ArrayList();
+				allNodes(map.Categories, nodes);
+				allNodes(map.ItemNumbers, nodes);
+				Preferences preferences = new Preferences();
+				using (EditPanel panel = new EditPanel())
+				{
+					foreach (ScreenTreeNode node in nodes)
+					{
+						if (node.Screen == null)
+							continue;
+						if (country != CountryCode.USA)
+						{
+							// their data needs metadata of that country: the screen is only made
+							using (Control screen = (Control)Activator.CreateInstance(node.Screen))
+								Assert.IsAssignableFrom<Programmer.Controls.IScreen>(screen);
+							continue;
+						}
+						panel.OpenScreen(node.Screen, db, preferences, null);
+						Assert.True(panel.IsScreenOpen(node.Screen), node.Text);
+					}
+				}
+			}
+			finally
+			{
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void FileManagerOpensEachFileTypeAndRefusesOthers()
+		{
+			string pbx = NewDatabaseFile(Us);
+			string sdt = NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			string adb = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".adb");
+			string txt = Path.ChangeExtension(adb, ".txt");
+			EcsFile.Create(adb, Factory.GetDatabaseVersion(Us)).Dispose();
+			File.WriteAllText(txt, "not a database");
+			try
+			{
+				Assert.Equal(".pbx", Path.GetExtension(pbx));
+				Assert.Equal(".sdt", Path.GetExtension(sdt));
+				using (IElementStore s = FileManager.OpenDatabaseFile(pbx))
+					Assert.Equal(Us, s.Version);
+				using (IElementStore s = FileManager.OpenDatabaseFile(sdt))
+					Assert.Equal(new DbVersion(2563, 0, CountryCode.USA), s.Version);
+				using (IElementStore s = FileManager.OpenDatabaseFile(adb))
+					Assert.IsType<EcsFile>(s);
+				Assert.Throws<ApplicationException>(() => FileManager.OpenDatabaseFile(txt));
+			}
+			finally
+			{
+				foreach (string f in new string[] { pbx, sdt, adb, txt })
+					File.Delete(f);
+			}
+		}
+	}
+}
