@@ -11,7 +11,7 @@ using System.ComponentModel;
 using Programmer.Controls;
 using Programmer.Models;
 
-using FENROREX.Primitives.ByteArrays;
+using static FENROREX.Primitives.ByteArrays;
 
 using Pelbetro.Data;
 using Pelbetro.Metadata;
@@ -185,6 +185,14 @@ namespace Programmer.Screens2
 		private Pelbetro.Metadata.FieldMetadata onMetadataRequest0(int row)
 		{
 			return ((IPortDefinition)this.getPort(row)).DeviceClassMetadata;
+		}
+
+		/// <summary>
+		/// A pasted row is a PRI port when its definition or function cell names PRI.
+		/// </summary>
+		private static bool testForPRI(string[] row)
+		{
+			return row.Length > 3 && (row[2].IndexOf("PRI") >= 0 || row[3].IndexOf("PRI") >= 0);
 		}
 
 		public void PasteFromClipboard()
