@@ -18,6 +18,7 @@ namespace Programmer.Utilities
 		private const int StationClass = 10;
 		private const int TrunkClass = 11;
 		private const int KeyTemplateClass = 14;
+		private const int MaxColumns = 26;
 		private readonly Database _database;
 
 		public Reports(Database database)
@@ -148,9 +149,9 @@ namespace Programmer.Utilities
 		}
 
 		/// <summary>
-		/// One line per station (trunk, port) 1 to count of a class held per station: each
-		/// element of the class becomes a column, named after its item and its further element
-		/// numbers.
+		/// One line per station (trunk, port) 1 to count of a class held per station: the
+		/// elements of the class, in item order, become the columns, named after their item and
+		/// further element numbers.
 		/// </summary>
 		private string table(int classNo, int count, bool mergeFields)
 		{
@@ -171,7 +172,12 @@ namespace Programmer.Utilities
 						+ (k.E2 > 0 ? (mergeFields ? "_" : " ") + k.E2 : string.Empty)
 						+ (k.E3 > 0 ? (mergeFields ? "_" : " ") + k.E3 : string.Empty);
 					if (!columns.Contains(column))
+					{
+						// The sheet takes at most 26 columns (A to Z), the number first.
+						if (columns.Count == MaxColumns - 1)
+							continue;
 						columns.Add(column);
+					}
 					if (rows[k.E1] == null)
 						rows[k.E1] = new Hashtable();
 					rows[k.E1][column] = string.Join(" ", _database[k].Value).Trim();
