@@ -25,8 +25,9 @@ namespace Programmer.Dialogs
 			if (image != null)
 			{
 				using (image)
+				using (Image read = Image.FromStream(image))
 				{
-					picture.Image = new Bitmap(Image.FromStream(image));
+					picture.Image = new Bitmap(read);
 				}
 				picture.Height = Math.Min(picture.Image.Height, 200);
 				textLabel.Top = picture.Bottom + 8;
