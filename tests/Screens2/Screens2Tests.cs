@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Pelbetro.Metadata;
+using Programmer.Controls;
+using Xunit;
+
+namespace Programmer.Tests.Screens2
+{
+	public class Screens2Tests
+	{
+		const string US = "a02.sdt", ECS = "b06.pbx";
+
+		/// <summary>
+		/// A new database file made from the version's defaults, opened as the program opens it.
+		/// </summary>
+		static Database open(string which, out string path)
+		{
+			DbVersion v = which == US ? new DbVersion(0xa02, 0x200, CountryCode.DEFAULT) : new DbVersion(0xb06, 0, CountryCode.DEFAULT);
+			path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + which.Substring(3));
+			Stream defaults = Factory.GetDatabaseVersion(v).DefaultDataStream;
+			defaults.Position = 0;
+			using (FileStream fs = File.Create(path))
+				defaults.CopyTo(fs);
+			return new Database(path.EndsWith(".pbx") ? (IElementStore) PbxFile.Open(path) : SdtFile.Open(path));
+		}
+
+		/// <summary>
+		/// Opens the screen as the edit panel does: public constructor, extension mode, tool tips,
+		/// then the database; shown in a form so its grids bind.
+		/// </summary>
+		static Form show(IScreen screen, Database db)
+		{
+			Form form = new Form();
+			((Control) screen).Dock = DockStyle.Fill;
+			form.Controls.Add((Control) screen);
+			form.Show();
+			screen.ChangeExtensionMode(false);
+			screen.ToggleToolTipText(false);
+			screen.BindDatabase(db);
+			Application.DoEvents();
+			return form;
+		}
+
+		static CurrencyManager rows(DataGrid g)
+		{
+			return g.DataSource == null ? null : (CurrencyManager) g.BindingContext[g.DataSource, g.DataMember];
+		}
+
+		static IEnumerable<Control> all(Control c)
+		{
+			yield return c;
+			foreach (Control child in c.Controls)
+				foreach (Control d in all(child))
+					yield return d;
+		}
+
+		public static IEnumerable<object[]> Families()
+		{
+			yield return new object[] { ECS, "HelpScreen" };                         // system, class 4
+			yield return new object[] { US, "ParkHuntPageNumberingScreen" };          // system numbering, class 7
+			yield return new object[] { US, "StationDoorPhoneRingingPortScreen" };    // stations, class 10
+			yield return new object[] { US, "TrunkNetworkEMTieLinesScreen" };        // trunks, class 11
+			yield return new object[] { US, "TollRestrictionTable0603Screen" };       // toll restriction, class 6
+			yield return new object[] { US, "OptimizedSpecificByPassMasterScreen" };  // optimized routing, class 17
+			yield return new object[] { ECS, "AcdSupervisorScreen" };                 // ACD, class 21
+			yield return new object[] { ECS, "NetworkExternalTableMasterScreen" };    // network, class 28
+			yield return new object[] { ECS, "NoTemplate_15MasterScreen" };           // key patterns, class 15
+			yield return new object[] { US, "StationTextMsgMasterScreen" };           // station text, class 26
+		}
+
+		/// <summary>
+		/// The screen opens over a new database, shows its values and writes an edit made in its
+		/// grid into the database file.
+		/// </summary>
+		[Theory]
+		[MemberData(nameof(Families))]
+		public void ScreenShowsAndWritesAnEdit(string which, string name)
+		{
+			string path;
+			Database db = open(which, out path);
+			IScreen screen = (IScreen) Activator.CreateInstance(typeof(Programmer.Screens2.ElementGridScreen).Assembly.GetType("Programmer.Screens2." + name, true));
+			Form form = show(screen, db);
+			try
+			{
+				AbstractGridScreen grid = all((Control) screen).OfType<AbstractGridScreen>().First(g => rows(g) != null && rows(g).Count > 0);
+				GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+				int col = Enumerable.Range(0, columns.Count).First(i => columns[i] is DataGridAbstractFieldColumn && !columns[i].ReadOnly);
+				DataGridAbstractFieldColumn column = (DataGridAbstractFieldColumn) columns[col];
+				grid.CurrentCell = new DataGridCell(0, col);
+				Key key = grid.GetSelectKeys().Single();
+				Assert.Equal(Convert.ToString(column.PropertyDescriptor.GetValue(rows(grid).List[0])), Convert.ToString(grid[0, col]));
+
+				byte[] before = (byte[]) db[key].Binary.Clone();
+				List<string> candidates = new List<string> { "1", "2", "7", "12", "201", "ABC" };
+				for (FieldMetadata f = db[key].Metadata.FirstField; f != null; f = f.Next)
+					if (f is EnumMetadata)
+						foreach (EnumItem item in ((EnumMetadata) f).EnumItems)
+							candidates.Add(item.Name);
+				string written = null;
+				foreach (string value in candidates)
+				{
+					try { column.PropertyDescriptor.SetValue(rows(grid).List[0], value); }
+					catch (Exception) { continue; }
+					if (!db[key].Binary.SequenceEqual(before)) { written = value; break; }
+				}
+				Assert.NotNull(written);
+				byte[] after = (byte[]) db[key].Binary.Clone();
+				db.DataSource.Dispose();
+				Database reopened = new Database(path.EndsWith(".pbx") ? (IElementStore) PbxFile.Open(path) : SdtFile.Open(path));
+				Assert.Equal(after, reopened[key].Binary);
+				reopened.DataSource.Dispose();
+			}
+			finally
+			{
+				form.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
+		/// A wizard page lists the dialed numbers of its own system number only, and the history
+		/// keeps one entry per system, dialed number and route class.
+		/// </summary>
+		[Fact]
+		public void WizardPageListsTheDialHistoryOfItsSystem()
+		{
+			string path;
+			Database db = open(ECS, out path);
+			PbxFile file = (PbxFile) db.DataSource;
+			OptimizedRoutingDialHistory history = file.OptRtDialPreferences.OptimizedRoutingDialHistory;
+			history.Add(info(2, "1212", 1));
+			history.Add(info(1, "1312", 2));
+			history.Add(info(1, "1415", 2));
+			history.Add(info(1, "1415", 2));
+			history.Add(info(1, "1415", 3));
+			Assert.Equal(3, history.GetInformationForSysNum(1).Length);
+			Assert.Equal(3, history.GetInformationForDialedNum("1415", 1, 3).RouteClassNumber);
+			Assert.Null(history.GetInformationForDialedNum("1415", 2, 2));
+
+			Form form = show(new Programmer.Screens2.OptimizedRoutingMainRemote1(), db);
+			try
+			{
+				ListView numbers = all(form).OfType<ListView>().First(l => l.Name == "listView1");
+				Assert.Equal(new[] { "1312", "1415", "1415" }, numbers.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		static OptimizedRoutingDialInformation info(int sys, string dialed, int routeClass)
+		{
+			OptimizedRoutingDialInformation i = new OptimizedRoutingDialInformation();
+			i.SystemNumber = sys;
+			i.DialedNumber = dialed;
+			i.RouteClassNumber = routeClass;
+			return i;
+		}
+
+		/// <summary>
+		/// The key-pattern screen shows the KT-3 template on a US database, and moves to its class
+		/// 15 twin for an attendant pattern key.
+		/// </summary>
+		[Theory]
+		[InlineData(US, "KeyPatternKT3Screen", "KeyPatternKT3_15Screen")]
+		public void KeyPatternScreenPicksTheTemplateOfTheSystem(string which, string template14, string template15)
+		{
+			string path;
+			Database db = open(which, out path);
+			var screen = new Programmer.Screens2.KeyPatternScreen();
+			Form form = show(screen, db);
+			try
+			{
+				Func<string> shown = () => all(screen).First(c => c.Name == "template").GetType().Name;
+				Assert.Equal(template14, shown());
+				screen.SelectElement(new Key(15, 1, 1, 1));
+				Assert.Equal(template15, shown());
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+	}
+}
