@@ -10,7 +10,7 @@ namespace Programmer.Screens1 {
     /// Columns shared by the CO incoming DID ringing tables. Sorting is off, so the row order stays
     /// in step with the table number each cell writes to.
     /// </summary>
-    public class COIncomingDIDAbstractScreen: AbstractGridScreen {
+    public abstract class COIncomingDIDAbstractScreen: AbstractGridScreen {
         public COIncomingDIDAbstractScreen() {
             CaptionText = "CO Incoming DID Ringing";
             AllowSorting = false;

@@ -20,7 +20,7 @@ namespace Programmer.Screens1
 		/// Shared column layout for both grids. Only GetDataSource and KeyForCell differ between
 		/// day and night, and they pick the first index (1 or 2).
 		/// </summary>
-		class BaseScreen : Programmer.Controls.AbstractGridScreen
+		abstract class BaseScreen : Programmer.Controls.AbstractGridScreen
 		{
 			public BaseScreen()
 			{
