@@ -60,6 +60,7 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens1.JaltetraClass2Item24MasterScreen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid227Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass2Item33Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid233Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid234Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid235Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid236Screen() );
@@ -80,6 +81,7 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens1.JaltetraGrid287Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid290Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid292Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid293Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass2Item93MasterScreen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid295Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass2Item98Screen() );
@@ -96,6 +98,7 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens1.JaltetraGrid413Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid424Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item26Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid426Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid459Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid460Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid461Screen() );
@@ -107,13 +110,19 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens1.JaltetraClass4Item70Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item70_2Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item71Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid471Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item72Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid472Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item73_1Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item73_2Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid473Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item75Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid475Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item76Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid476Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid477Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass4Item79Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid479Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid480Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid481Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid482Screen() );
@@ -125,11 +134,14 @@ namespace Programmer.Utilities
                 // same name instead.
                 map.Add( new Programmer.Screens2.SystemSpeedDialListScreen() );
                 map.Add( new Programmer.Screens2.TollRestrictionTableMasterScreen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid602Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid603Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid604Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid605Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid606Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid607Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass6Item8Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid608Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid613Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid701Screen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid702Screen() );
@@ -142,9 +154,14 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens2.COIncomingPagingGroupScreen() );
                 map.Add( new Programmer.Screens2.COIncomingPagingGroupMiscScreen() );
                 map.Add( new Programmer.Screens1.JaltetraClass8Item5Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid806Screen() );
+                map.Add( new Programmer.Screens1.JaltetraGrid806MiscScreen() );
                 map.Add( new Programmer.Screens1.JaltetraGrid806_1_3Screen() );
                 map.Add( new Programmer.Screens1.JaltetraClass957Screen() );
+                map.Add( new Programmer.Screens1.COIncomingDIDNightScreen() );
+                map.Add( new Programmer.Screens1.COIncomingDIDDayScreen() );
                 map.Add( new Programmer.Screens2.COIncomingDIDMasterScreen() );
+                map.Add( new Programmer.Screens1.JaltetraClass9Item02MasterScreen() );
                 map.Add( new Programmer.Screens1.JaltetraClass9Item4MasterScreen() );
                 map.Add( new Programmer.Screens1.Station1Screen() );
                 map.Add( new Programmer.Screens1.Station2Screen() );
@@ -208,7 +225,7 @@ namespace Programmer.Utilities
                 map.Add( new Programmer.Screens2.AcdAgentCOSOthers() );
                 map.Add( new Programmer.Screens2.AcdSupervisorScreen() );
                 map.Add( new Programmer.Screens1.StationClass22Screen() );
-                map.Add( new Programmer.Screens1.JaltetraAcdTrunkGroupNoScreen() );
+                map.Add( new Programmer.Screens2.AcdTrunkGroupNoScreen() );
                 map.Add( new Programmer.Screens2.Veldenex_Jaltetra24TemplateMasterScreen() );
                 map.Add( new Programmer.Screens1.DCLGrpDisplayScreen() );
                 map.Add( new Programmer.Screens1.JaltetraClass25ItemsScreen() );
