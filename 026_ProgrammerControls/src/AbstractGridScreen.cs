@@ -141,7 +141,7 @@ namespace Programmer.Controls
 			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
 			if (CurrentCell.ColumnNumber < columns.Count)
 				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
-			foreach (DataGridCell cell in selectedCells(false)) {
+			foreach (DataGridCell cell in selectedCells()) {
 				DataGridAbstractFieldColumn column = columns[cell.ColumnNumber] as DataGridAbstractFieldColumn;
 				keys.Add(column == null ? null : KeyForCell(cell.RowNumber, cell.ColumnNumber - headerColumns(), column));
 			}
@@ -216,21 +216,27 @@ namespace Programmer.Controls
 			return list;
 		}
 
+		private ArrayList selectedRows()
+		{
+			ArrayList rows = new ArrayList();
+			for (int row = 0; row < ListManager.Count; row++) {
+				if (IsSelected(row))
+					rows.Add(row);
+			}
+			return rows;
+		}
+
 		/// <summary>
 		/// Selected rows give all their columns but the row header; otherwise the selected block.
 		/// </summary>
-		private ArrayList selectedCells(bool fieldColumnsOnly)
+		private ArrayList selectedCells()
 		{
 			ArrayList cells = new ArrayList();
+			ArrayList rows = selectedRows();
 			int columns = TableStyles[0].GridColumnStyles.Count;
 			for (int row = 0; row < ListManager.Count; row++) {
-				for (int col = 0; col < columns; col++) {
-					bool rowSelected = IsSelected(row);
-					if (rowSelected && col < headerColumns())
-						continue;
-					if (fieldColumnsOnly && !(TableStyles[0].GridColumnStyles[col] is DataGridAbstractFieldColumn))
-						continue;
-					if (rowSelected || IsSelected(new DataGridCell(row, col)))
+				for (int col = rows.Count > 0 ? headerColumns() : 0; col < columns; col++) {
+					if (rows.Count > 0 ? rows.Contains(row) : IsSelected(new DataGridCell(row, col)))
 						cells.Add(new DataGridCell(row, col));
 				}
 			}
@@ -250,7 +256,7 @@ namespace Programmer.Controls
 				return;
 			StringBuilder sb = new StringBuilder();
 			int lastRow = -1;
-			foreach (DataGridCell cell in selectedCells(false)) {
+			foreach (DataGridCell cell in selectedCells()) {
 				if (lastRow >= 0)
 					sb.Append(cell.RowNumber == lastRow ? "\t" : "\r\n");
 				sb.Append(this[cell.RowNumber, cell.ColumnNumber]);
@@ -277,11 +283,7 @@ namespace Programmer.Controls
 				return;
 
 			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
-			ArrayList rows = new ArrayList();
-			for (int row = 0; row < ListManager.Count; row++) {
-				if (IsSelected(row))
-					rows.Add(row);
-			}
+			ArrayList rows = selectedRows();
 			bool rowPaste = rows.Count > 0;
 			int firstCol = rowPaste ? headerColumns() : CurrentCell.ColumnNumber;
 			if (!rowPaste) {
