@@ -577,7 +577,7 @@ namespace Programmer.Utilities
 				foreach(string name in new string[] { "syslog1.txt", "syslog2.txt", "task_info.txt" })
 				{
 					FtpRETR get = new FtpRETR(logFile(name));
-					if(!tryFtp(get, j) || get.Response == null) continue;
+					if(!tryFtp(get, j) || get.Response == null || get.Response.Length == 0) continue;
 					files[name] = get.Response;
 					if(_deleteErrorLogs) ftp(new FtpDELE(logFile(name)), j);
 				}

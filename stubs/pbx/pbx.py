@@ -124,7 +124,7 @@ class Image:
         self.info[0x2103] = struct.pack(o + 'h', 0)
         self.info[0x2201] = b''
         self.password, self.level3 = args.password, args.level3
-        self.errorlog = b'0001 SYSTEM STARTED\r\n'
+        self.errorlog, self.log = bytes(10), 'SYSTEM STARTED'
         self.memory = bytearray(0x10000)
         self.resets, self.files, self.lock = [], {'/': None}, threading.Lock()
 
@@ -232,9 +232,9 @@ class Image:
                 self.password = params[1]
                 return []
             if name == 'LOG':
-                return [self.errorlog.decode('ascii')]
+                return [self.log]
             if name == 'LFC':
-                self.errorlog = b''
+                self.errorlog, self.log = b'', ''
                 return []
             if name == 'MDP':
                 a, n = (int(x, 16) for x in params[1].split('^'))
