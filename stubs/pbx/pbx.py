@@ -122,7 +122,7 @@ class Image:
         self.info[0x2101] = struct.pack(o + 'i', 0)
         self.info[0x2102] = bytes(8)
         self.info[0x2103] = struct.pack(o + 'h', 0)
-        self.info[0x2201] = b''
+        self.info[0x2201] = self.info[0x2401] = self.info[0x2402] = b''
         self.password, self.level3 = args.password, args.level3
         self.errorlog, self.log = bytes(10), 'SYSTEM STARTED'
         self.memory = bytearray(0x10000)
@@ -175,7 +175,7 @@ class Image:
                 if n == 0x2201:
                     self.info[n] += v.rstrip(b'\0') + b'\n'
                 elif n == 0x2202:
-                    self.info[0x2201] = b''
+                    self.info[0x2201] = self.info[0x2401] = self.info[0x2402] = b''
                 elif n in (0x2301, 0x2302, 0x2303):
                     self.resets.append((n, v))
                 else:
@@ -248,7 +248,7 @@ class Image:
                 self.info[0x2201] += params[-1].encode() + b'\n'
                 return []
             if name == 'LID':
-                self.info[0x2201] = b''
+                self.info[0x2201] = self.info[0x2401] = self.info[0x2402] = b''
                 return []
             if name == 'FRR':
                 return [self.info.get(('FRS',) + tuple(params[:2]), '')]
