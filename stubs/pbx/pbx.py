@@ -175,7 +175,7 @@ class Image:
                 if n == 0x2201:
                     self.info[n] += v.rstrip(b'\0') + b'\n'
                 elif n == 0x2202:
-                    self.info[0x2201] = self.info[0x2401] = self.info[0x2402] = b''
+                    self.info[0x2201] = b''
                 elif n in (0x2301, 0x2302, 0x2303):
                     self.resets.append((n, v))
                 else:
@@ -248,7 +248,7 @@ class Image:
                 self.info[0x2201] += params[-1].encode() + b'\n'
                 return []
             if name == 'LID':
-                self.info[0x2201] = self.info[0x2401] = self.info[0x2402] = b''
+                self.info[0x2201] = b''
                 return []
             if name == 'FRR':
                 return [self.info.get(('FRS',) + tuple(params[:2]), '')]
