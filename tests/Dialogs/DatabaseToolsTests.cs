@@ -17,9 +17,11 @@ namespace Programmer.Tests.Dialogs
 		internal static Database DefaultDatabase(int major = 0xa02, int minor = 0x200)
 		{
 			MemoryStream copy = new MemoryStream();
-			Stream defaults = Factory.GetDatabaseVersion(new DbVersion(major, minor, CountryCode.DEFAULT)).DefaultDataStream;
-			defaults.Position = 0;
-			defaults.CopyTo(copy);
+			DbVersion v = new DbVersion(major, minor, CountryCode.DEFAULT);
+			using (Stream defaults = typeof(Database).Assembly.GetManifestResourceStream("Pelbetro.Metadata." + v + ".defaults.sdt"))
+			{
+				defaults.CopyTo(copy);
+			}
 			copy.Position = 0;
 			return new Database(SdtFile.UseStream(copy));
 		}
