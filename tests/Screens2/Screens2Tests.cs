@@ -51,6 +51,14 @@ namespace Programmer.Tests.Screens2
 			return g.DataSource == null ? null : (CurrencyManager) g.BindingContext[g.DataSource, g.DataMember];
 		}
 
+		/// <summary>
+		/// The screen of that name in Programmer.Screens2, made through its public constructor.
+		/// </summary>
+		static IScreen create(string name)
+		{
+			return (IScreen) Activator.CreateInstance(typeof(IScreen).Assembly.GetType("Programmer.Screens2." + name, true));
+		}
+
 		static IEnumerable<Control> all(Control c)
 		{
 			yield return c;
@@ -83,7 +91,7 @@ namespace Programmer.Tests.Screens2
 		{
 			string path;
 			Database db = open(which, out path);
-			IScreen screen = (IScreen) Activator.CreateInstance(typeof(Programmer.Screens2.ElementGridScreen).Assembly.GetType("Programmer.Screens2." + name, true));
+			IScreen screen = create(name);
 			Form form = show(screen, db);
 			try
 			{
@@ -142,7 +150,7 @@ namespace Programmer.Tests.Screens2
 			Assert.Equal(3, history.GetInformationForDialedNum("1415", 1, 3).RouteClassNumber);
 			Assert.Null(history.GetInformationForDialedNum("1415", 2, 2));
 
-			Form form = show(new Programmer.Screens2.OptimizedRoutingMainRemote1(), db);
+			Form form = show(create("OptimizedRoutingMainRemote1"), db);
 			try
 			{
 				ListView numbers = all(form).OfType<ListView>().First(l => l.Name == "listView1");
@@ -175,11 +183,11 @@ namespace Programmer.Tests.Screens2
 		{
 			string path;
 			Database db = open(which, out path);
-			var screen = new Programmer.Screens2.KeyPatternScreen();
+			IScreen screen = create("KeyPatternScreen");
 			Form form = show(screen, db);
 			try
 			{
-				Func<string> shown = () => all(screen).First(c => c.Name == "template").GetType().Name;
+				Func<string> shown = () => all((Control) screen).First(c => c.Name == "template").GetType().Name;
 				Assert.Equal(template14, shown());
 				screen.SelectElement(new Key(15, 1, 1, 1));
 				Assert.Equal(template15, shown());
