@@ -122,9 +122,7 @@ namespace Programmer.Screens2
 			checkBox_config_CO.Checked = true;
 			checkBox_callrouting.Checked = true;
             string fullPathFileSource = database.DataSource.StoreName;
-            // Holds everything before the last backslash; a store name with no backslash makes
-            // LastIndexOf return -1 and Substring throw.
-            string dirSource = fullPathFileSource.Substring(0, fullPathFileSource.LastIndexOf("\\"));
+            string dirSource = Path.GetDirectoryName(fullPathFileSource);
 
             openFileDialog1.InitialDirectory = dirSource;
 		}
