@@ -50,7 +50,7 @@ namespace Programmer.Utilities {
     		map.Add(new SystemDiagnosticsScreen());
     		map.Add(new Programmer.Screens2.SystemVSSRecordTimeScreen());
     		map.Add(new SystemAutoCOAnswerDayScreen());
-    		map.Add(new SystemPortsScreen());
+    		map.Add(new Programmer.Screens2.SystemPortsScreen());
     		map.Add(new SystemTimerParamScreen());
     		map.Add(new Programmer.Screens2.SystemAutoRepeatDialScreen());
     		map.Add(new SystemMiscRelayTimerScreen());
@@ -253,7 +253,7 @@ namespace Programmer.Utilities {
             map.Add(new CBBlockFile1CongestionLevelMasterScreen());
 
             map.Add(new Programmer.Screens5.StationTrunkGroupNumberingScreen());
-            map.Add(new ParkHuntPageNumberingScreen());
+            map.Add(new Programmer.Screens2.ParkHuntPageNumberingScreen());
             map.Add(new Programmer.Screens2.FeatNtwkAcdGrpNumberingScreen());
             map.Add(new Programmer.Screens2.StationIdScreen());
             map.Add(new PortDefinitionVeldenexMasterScreen());
