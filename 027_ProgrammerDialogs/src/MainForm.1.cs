@@ -87,6 +87,8 @@ namespace Programmer.Dialogs
 			try
 			{
 				Cursor = Cursors.WaitCursor;
+				// The open file is closed first: it may be the one opened again.
+				closeCurrentDatabaseFile();
 				IElementStore store = FileManager.OpenDatabaseFile(filename);
 				Database database;
 				try
@@ -98,8 +100,6 @@ namespace Programmer.Dialogs
 					store.Dispose();
 					throw;
 				}
-
-				closeCurrentDatabaseFile();
 
 				sci.LoadSecurityDataFile(store, true);
 				if (!sci.Unsecured)
@@ -445,7 +445,7 @@ namespace Programmer.Dialogs
 			{
 				_preferences.MainFormLocation.SetWindowPlacement(this);
 			}
-			catch (EntryPointNotFoundException ex)
+			catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
 			{
 				// No window placement API on this platform: the window keeps its default place.
 				Trace.WriteLine(ex.Message);
@@ -481,7 +481,7 @@ namespace Programmer.Dialogs
 				{
 					_preferences.MainFormLocation.GetWindowPlacement(this);
 				}
-				catch (EntryPointNotFoundException ex)
+				catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
 				{
 					Trace.WriteLine(ex.Message);
 				}
@@ -674,11 +674,14 @@ namespace Programmer.Dialogs
 
 		private void showUndone(Element element)
 		{
+			bool opened = false;
 			if (element != null && !editPanel.IsScreenOpen(element.Key) && _screenItemMap != null)
-				showScreen(_screenItemMap[element.Key], element.Key.ToString(), true);
+				opened = showScreen(_screenItemMap[element.Key], element.Key.ToString(), true);
 			if (editPanel.IsScreenOpen())
 			{
-				editPanel.GetScreen().RefreshBinding(_database);
+				// A screen just opened is bound already.
+				if (!opened)
+					editPanel.GetScreen().RefreshBinding(_database);
 				if (element != null)
 					editPanel.GetScreen().SelectElement(element.Key);
 			}
