@@ -99,7 +99,7 @@ namespace Programmer.Utilities
             incomingNode.Nodes.Add(new ScreenTreeNode("Station/Trunk/Group Numbering",
                                                       typeof (Programmer.Screens5.StationTrunkGroupNumberingScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Park/Hunt/Page Numbering",
-                                                      typeof (ParkHuntPageNumberingScreen)));
+                                                      typeof (Programmer.Screens5.ParkHuntPageNumberingScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Feat/Ntwk/AcdGrp Numbering",
                                                       typeof (FeatNtwkAcdGrpNumberingScreen)));
             systemNode.Nodes.Add(incomingNode);
@@ -136,7 +136,7 @@ namespace Programmer.Utilities
             incomingNode.Nodes.Add(new ScreenTreeNode("Auto CO Answer Day",
                                                       typeof (SystemAutoCOAnswerDayScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Ports",
-                                                      typeof (SystemPortsScreen)));
+                                                      typeof (Programmer.Screens5.SystemPortsScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Auto Repeat Dial",
                                                       typeof (SystemAutoRepeatDialScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Misc Relay/Sensor",
