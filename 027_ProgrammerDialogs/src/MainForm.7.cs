@@ -83,7 +83,11 @@ namespace Programmer.Dialogs
 		
 		private void menuHelpTalvoliaWeb_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor-website.example");
+			// Mono opens no web address by itself; there the desktop's opener is run with it.
+			if (Type.GetType("Mono.Runtime") != null)
+				System.Diagnostics.Process.Start("xdg-open", "http://www.vendor-website.example");
+			else
+				System.Diagnostics.Process.Start("http://www.vendor-website.example");
 		}
 		
 		private void menuHelpAbout_Click(object sender, EventArgs e)
