@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Pelbetro.DB;
+using Programmer.Controls;
+using Programmer.Screens2;
+using Xunit;
+
+namespace Programmer.Tests.Controls
+{
+	public class FormScreenTests
+	{
+		[Fact]
+		public void FormScreenShowsAFieldAndWritesAnEditIntoTheDatabase()
+		{
+			Database db = new Database(new MemoryStore(new DbVersion(0xa03, 0, (CountryCode)2)));
+			using (Form form = new Form())
+			{
+				SystemSchedDataBackupScreen first = new SystemSchedDataBackupScreen();
+				form.Controls.Add(first);
+				form.Show();
+				first.BindDatabase(db);
+				first.Dispose();
+
+				// a screen opened after another was closed still binds and writes
+				SystemCOOptionsScreen screen = new SystemCOOptionsScreen();
+				form.Controls.Add(screen);
+				db[new Key(2, 12)][0] = "2";
+				screen.BindDatabase(db);
+				NumericFieldBox box = (NumericFieldBox)screen.Controls["editor" + new Key(2, 12)];
+				Assert.Equal("2", box.Text);
+
+				box.Text = box.Max.ToString();
+				box.DataBindings[0].WriteValue();
+				Assert.Equal(box.Max.ToString(), db[new Key(2, 12)][0]);
+			}
+		}
+	}
+}
