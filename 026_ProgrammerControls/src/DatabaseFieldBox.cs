@@ -124,6 +124,13 @@ namespace Programmer.Controls
     }
 
 
+    public virtual string ParameterText
+    {
+      get { return null; }
+      set { }
+    }
+
+
     public virtual bool LabelVisible
     {
       get { return false; }

@@ -105,7 +105,7 @@ namespace Programmer.Controls
 		/// <summary>
 		/// パラメータボックスに入力されているテキストを取得あるいは設定します。
 		/// </summary>
-		public string ParameterText
+		public override string ParameterText
 			{
 			get{return _parameter;}
 			set
