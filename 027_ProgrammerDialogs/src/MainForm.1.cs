@@ -64,6 +64,8 @@ namespace Programmer.Dialogs
 			menuViewNavigateByItem.Checked = _preferences.NavigationMode == NavigationMode.Item;
 			menuViewNavigateByHistory.Checked = false;
 			menuSystemAutoUpload.Checked = _preferences.AutoUploadChanges;
+			// The idle time is checked once a minute while connected.
+			CleanupTimer.Interval = 60000;
 			updateFileState();
 		}
 
