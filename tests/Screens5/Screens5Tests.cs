@@ -23,8 +23,8 @@ namespace Programmer.Tests.Screens5
 		static Database create()
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sdt");
-			Stream defaults = Factory.GetDatabaseVersion(new DbVersion(0xa03, 0, CountryCode.DEFAULT)).DefaultDataStream;
-			defaults.Position = 0;
+			// A stream of its own: the metadata's DefaultDataStream is shared with other tests.
+			using (Stream defaults = typeof(Factory).Assembly.GetManifestResourceStream("Pelbetro.Metadata._00000a03_00000000_00000002.defaults.sdt"))
 			using (FileStream fs = File.Create(path))
 				defaults.CopyTo(fs);
 			Database db = new Database(SdtFile.Open(path));
