@@ -43,7 +43,9 @@ namespace Programmer.Security
 			/// <summary>Highest security level.</summary>
 			Level_4,
 			/// <summary>No security is in effect.</summary>
-			UNSECURED
+			UNSECURED,
+			/// <summary>No level was given (the login was cancelled).</summary>
+			None = INVALID
 		}
 		
 		/// <summary>Designates data loaded state.</summary>
@@ -56,7 +58,9 @@ namespace Programmer.Security
 			/// <summary>Security data from PBX is loaded.</summary>
 			SYS,
 			/// <summary>Security data from both PBX and database file is loaded.</summary>
-			BOTH
+			BOTH,
+			/// <summary>Other names the callers use for the same states.</summary>
+			Neither = NODATA, SupportsECS = SYS, Both = BOTH
 		}
 
 		/// <summary>Logged-in user ID.</summary>
