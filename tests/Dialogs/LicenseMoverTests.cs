@@ -7,6 +7,9 @@ using FENROREX.Licensing;
 using Programmer.Utilities;
 using Xunit;
 
+// Mono's Windows Forms take forms from one thread at a time, so the tests (many open forms) run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Programmer.Tests.Dialogs
 {
 	public class LicenseMoverTests
