@@ -28,6 +28,9 @@ namespace FENROREX.DataExchange
         [ProtoEnum(Name = "CONNECT", Value = 3)]
         CONNECT = 3,
 
+        [ProtoIgnore]
+        DBConnect = CONNECT,
+
         [ProtoEnum(Name = "DISCONNECT", Value = 4)]
         DISCONNECT = 4,
 

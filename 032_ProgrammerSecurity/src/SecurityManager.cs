@@ -24,6 +24,8 @@ namespace Programmer.Security
 		{
 			/// <summary>Invalid security level.</summary>
 			INVALID = 0,
+			/// <summary>No level: the login was cancelled.</summary>
+			None = INVALID,
 			/// <summary>Access was attempted while not logged in.</summary>
 			NOACCESS,
 			/// <summary>Invalid login ID.</summary>
@@ -56,7 +58,11 @@ namespace Programmer.Security
 			/// <summary>Security data from PBX is loaded.</summary>
 			SYS,
 			/// <summary>Security data from both PBX and database file is loaded.</summary>
-			BOTH
+			BOTH,
+			Neither = NODATA,
+			/// <summary>Security data from the ECS system is supported.</summary>
+			SupportsECS = SYS,
+			Both = BOTH
 		}
 
 		/// <summary>Logged-in user ID.</summary>
