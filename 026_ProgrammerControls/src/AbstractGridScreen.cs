@@ -87,7 +87,9 @@ namespace Programmer.Controls
 			PelbetroDataGridTableStyle style = new PelbetroDataGridTableStyle(source);
 
 			// The style joins the grid before its columns, so that a column's own descriptor set
-			// after it is added stays (the grid drops descriptors when it takes a style).
+			// after it is added stays (the grid drops descriptors when it takes a style). On a
+			// rebind the old source goes first, or the grid fills the new style with its own columns.
+			DataSource = null;
 			TableStyles.Clear();
 			TableStyles.Add(style);
 			if (_rowHeaderStyle != null)

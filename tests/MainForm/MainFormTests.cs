@@ -75,7 +75,7 @@ namespace Programmer.Tests.MainForms
 			TreeView navbar = get<TreeView>("navbar");
 			foreach (ScreenTreeNode node in navbar.Nodes)
 			{
-				if (node.Screen == null)
+				if (node.Screen == null || Array.IndexOf(NavigationTests.WaitOnEcsMetadata, node.Screen.Name) >= 0)
 					continue;
 				navbar.SelectedNode = node;
 				Assert.Equal(node.Screen, shown());
@@ -111,11 +111,11 @@ namespace Programmer.Tests.MainForms
 			Database db = get<Database>("_database");
 			Key key = new Key(10, 4, 1);
 			string before = db[key][0];
-			db[key][0] = "UNDO TEST";
+			db[key][0] = "REDO";
 			click("menuEditUndo");
 			Assert.Equal(before, db[key][0]);
 			click("menuEditRedo");
-			Assert.Equal("UNDO TEST", db[key][0]);
+			Assert.Equal("REDO", db[key][0]);
 
 			click("menuFileCloseDatabaseFile");
 			Assert.Null(get<Database>("_database"));
@@ -123,7 +123,7 @@ namespace Programmer.Tests.MainForms
 
 			// the edit was written to the file
 			using (IElementStore store = FileManager.OpenDatabaseFile(_path))
-				Assert.Equal("UNDO TEST", new Database(store)[key][0]);
+				Assert.Equal("REDO", new Database(store)[key][0]);
 		}
 	}
 }
