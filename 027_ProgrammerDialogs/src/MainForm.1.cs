@@ -151,6 +151,8 @@ namespace Programmer.Dialogs
 			if (_findScreen != null)
 				_findScreen.Close();
 			editPanel.CloseScreen();
+			// Removing the selected node selects another, which would open its screen again.
+			navbar.SelectedNode = null;
 			navbar.Nodes.Clear();
 			_backScreen.Clear();
 			_forwardScreen.Clear();
@@ -280,6 +282,7 @@ namespace Programmer.Dialogs
 			navbar.BeginUpdate();
 			try
 			{
+				navbar.SelectedNode = null;
 				navbar.Nodes.Clear();
 				if (_screenMap == null)
 					return;

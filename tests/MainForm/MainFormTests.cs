@@ -106,6 +106,14 @@ namespace Programmer.Tests.MainForms
 		}
 
 		[Fact]
+		public void ClosingTheFileLeavesNoScreenOpen()
+		{
+			select(1);
+			click("menuFileCloseDatabaseFile");
+			Assert.Null(shown());
+		}
+
+		[Fact]
 		public void AnEditIsUndoneAndRedoneAndClosingDropsTheFile()
 		{
 			Database db = get<Database>("_database");
