@@ -853,7 +853,7 @@ namespace Programmer.Dialogs {
 			try {
 				this.Cursor = Cursors.WaitCursor;
 				String programmingReference = FileManager.GetProgrammingReferencePath("index.htm");
-				Help.ShowHelp(this, programmingReference, HelpNavigator.TableOfContents, null);
+				Help.ShowHelp(this, programmingReference);
 			}
 			finally {
 				this.Cursor = Cursors.Default;
@@ -864,7 +864,7 @@ namespace Programmer.Dialogs {
             try {
                 this.Cursor = Cursors.WaitCursor;
                 String userGuide = FileManager.GetUserGuidePath("index.htm");
-                Help.ShowHelp(this, userGuide, HelpNavigator.TableOfContents, null);
+                Help.ShowHelp(this, userGuide);
             }
             finally {
                 this.Cursor = Cursors.Default;
