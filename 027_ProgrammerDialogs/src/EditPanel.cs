@@ -48,7 +48,7 @@ namespace Programmer.Dialogs
         {
             // Disposing a control removes it from Controls, so the panel is left empty; the panel
             // holds at most one screen.
-            foreach (Control control in Controls)
+            foreach (Control control in new System.Collections.ArrayList(Controls))
                 control.Dispose();
         }
 

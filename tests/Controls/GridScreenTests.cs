@@ -61,5 +61,21 @@ namespace Programmer.Tests.Controls
 				Assert.Equal("800\t" + usage + "\r\n801\t" + usage + "\r\n802\t" + usage, Clipboard.GetDataObject().GetData(DataFormats.Text));
 			}
 		}
+
+		[Fact]
+		public void AfterAGridEditTheNextScreenOpensInTheEditPanel()
+		{
+			Database db = new Database(new MemoryStore(US));
+			using (Form form = new Form())
+			{
+				Programmer.Dialogs.EditPanel panel = new Programmer.Dialogs.EditPanel();
+				form.Controls.Add(panel);
+				form.Show();
+				panel.OpenScreen(typeof(ParkOrbitsScreen), db, new Programmer.Utilities.Preferences(), null);
+				((ParkOrbitsScreen)panel.GetScreen())[2, 1] = "703";
+				panel.OpenScreen(typeof(SystemCOOptionsScreen), db, new Programmer.Utilities.Preferences(), null);
+				Assert.IsType<SystemCOOptionsScreen>(panel.GetScreen());
+			}
+		}
 	}
 }
