@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Metadata;
+using Programmer.Controls;
 using Programmer.Dialogs;
 using Programmer.Security;
 using Programmer.Tests.Utilities;
@@ -132,6 +134,75 @@ namespace Programmer.Tests.MainForms
 			// the edit was written to the file
 			using (IElementStore store = FileManager.OpenDatabaseFile(_path))
 				Assert.Equal("REDO", new Database(store)[key][0]);
+		}
+	
+		/// <summary>
+		/// Answers the save dialog that the click opens with a file name, from the dialog's own loop.
+		/// </summary>
+		void answerSaveDialog(string menu, string file)
+		{
+			FileDialog dialog = get<FileDialog>("newDatabaseFileDialog");
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				timer.Stop();
+				Type t = typeof(FileDialog);
+				((ComboBox)t.GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+				((Button)t.GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+			};
+			timer.Start();
+			click(menu);
+		}
+
+		[Fact]
+		public void NewMakesAFileFromTheFirstVersionsDefaultDataAndOpensIt()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			answerSaveDialog("menuFileNewDatabaseFile", file);
+			Database db = get<Database>("_database");
+			try
+			{
+				Assert.StartsWith(file, db.DataSource.StoreName);
+				DatabaseMetadata first = null;
+				foreach (DbVersion v in Programmer.Branding.BrandingManager.GetInstance().SupportedPbxVersions)
+				{
+					try { first = Factory.GetDatabaseVersion(v); break; }
+					catch (Factory.VersionException) { }
+				}
+				Assert.Equal(first.Version, db.Metadata.Version);
+				Assert.NotEmpty(get<TreeView>("navbar").Nodes);
+			}
+			finally
+			{
+				click("menuFileCloseDatabaseFile");
+				File.Delete(db.DataSource.StoreName);
+			}
+		}
+
+		[Fact]
+		public void FindSelectsTheFirstCellHoldingTheText()
+		{
+			select(1);
+			Database db = get<Database>("_database");
+			AbstractGridScreen grid = null;
+			foreach (ScreenTreeNode node in get<TreeView>("navbar").Nodes)
+			{
+				if (node.Screen == null || !typeof(AbstractGridScreen).IsAssignableFrom(node.Screen))
+					continue;
+				get<TreeView>("navbar").SelectedNode = node;
+				grid = (AbstractGridScreen)get<EditPanel>("editPanel").GetScreen();
+				if (grid.VisibleRowCount > 2)
+					break;
+			}
+			click("menuEditFind");
+			FindDialog find = get<FindDialog>("_findScreen");
+			object text = grid[2, 0];
+			((ComboBox)typeof(FindDialog).GetField("cmbFindData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find)).Text = text.ToString();
+			((Button)typeof(FindDialog).GetField("btnFind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find)).PerformClick();
+			Assert.Equal(text.ToString(), grid[grid.CurrentCell.RowNumber, grid.CurrentCell.ColumnNumber].ToString());
+			Assert.True(grid.CurrentCell.RowNumber <= 2);
+			find.Close();
 		}
 	}
 }

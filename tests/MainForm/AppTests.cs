@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FENROREX.Configuring;
+using Pelbetro.Data;
+using Programmer.Dialogs;
+using Programmer.Security;
+using Programmer.Tests.Utilities;
+using Programmer.Utilities;
+using Xunit;
+
+namespace Programmer.Tests.MainForms
+{
+	/// <summary>
+	/// The program run from its start with a file on the command line, and left through File > Exit.
+	/// </summary>
+	public class AppTests
+	{
+		[Fact]
+		public void ExitSavesThePreferencesWithTheFileOpened()
+		{
+			string path = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			SecurityManager security = SecurityManager.Instance;
+			security.setPreferences(new Preferences());
+			security.DeactivateSecurityManager();
+			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
+				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			bool exited = false;
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					MainForm main = f as MainForm;
+					if (main == null)
+						continue;
+					timer.Stop();
+					exited = true;
+					((MenuItem)typeof(MainForm).GetField("menuFileExit", BindingFlags.NonPublic | BindingFlags.Instance)
+						.GetValue(main)).PerformClick();
+				}
+			};
+			timer.Start();
+			try
+			{
+				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { path } });
+				Assert.True(exited);
+				Preferences saved = (Preferences)PreferencesFactory.Load();
+				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+	}
+}
