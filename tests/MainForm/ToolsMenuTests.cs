@@ -1,11 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Programming;
+using FENROREX.GUI;
+using FENROREX.Win32;
 using Programmer.Dialogs;
 using Programmer.Security;
 using Programmer.Tests.Utilities;
@@ -15,49 +21,53 @@ using Xunit;
 namespace Programmer.Tests.MainForms
 {
 	/// <summary>
-	/// Tools menu jobs run from the main window over an ECS database file, as the program starts it.
+	/// The main window started as the program starts it, over a database file of a version, with
+	/// its menu items clicked and the dialogs they open answered.
 	/// </summary>
-	public class ToolsMenuTests : IDisposable
+	public abstract class MainWindowJobs : IDisposable
 	{
-		static readonly DbVersion Version = new DbVersion(2822, 0, CountryCode.USA);
-		readonly string _path = NavigationTests.NewDatabaseFile(Version);
-		readonly MainForm _form;
+		protected readonly DbVersion Version;
+		protected readonly string DatabaseFile;
+		protected readonly MainForm Window;
 
-		public ToolsMenuTests()
+		protected MainWindowJobs(DbVersion version)
 		{
+			Version = version;
+			DatabaseFile = NavigationTests.NewDatabaseFile(version);
 			Preferences preferences = new Preferences();
 			SecurityManager security = SecurityManager.Instance;
 			security.setPreferences(preferences);
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
-			_form = new MainForm(preferences, null, _path);
-			_form.Show();
+			Window = new MainForm(preferences, null, DatabaseFile);
+			Window.Show();
 			Application.DoEvents();
 		}
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
-			_form.Close();
-			_form.Dispose();
-			File.Delete(_path);
+			Window.Close();
+			Window.Dispose();
+			File.Delete(DatabaseFile);
 		}
 
-		static T get<T>(object o, string name)
+		protected static T get<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
-		Database database
+		protected Database database
 		{
-			get { return get<Database>(_form, "_database"); }
+			get { return get<Database>(Window, "_database"); }
 		}
 
 		/// <summary>
-		/// Clicks a Tools menu item after the menu's popup; each modal dialog it opens is handed,
-		/// in turn, to the next of the answers, which fill it and close it.
+		/// Clicks a menu item after its menu's popup; each modal dialog that opens (within the
+		/// seconds given) is handed, in turn, to the next of the answers, which fill it and close it.
+		/// Returns the number of answers left.
 		/// </summary>
-		void click(string item, params Action<Form>[] answers)
+		protected int click(string item, double seconds, params Action<Form>[] answers)
 		{
 			Queue<Action<Form>> left = new Queue<Action<Form>>(answers);
 			Form answered = null;
@@ -72,17 +82,35 @@ namespace Programmer.Tests.MainForms
 					left.Dequeue()(dialog);
 				};
 				timer.Start();
-				MenuItem tools = get<MenuItem>(_form, "menuTools");
-				tools.GetType().GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tools, new object[] { EventArgs.Empty });
-				MenuItem menu = get<MenuItem>(_form, item);
+				MenuItem menu = get<MenuItem>(Window, item);
+				for (MenuItem parent = menu.Parent as MenuItem; parent != null; parent = parent.Parent as MenuItem)
+					typeof(MenuItem).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(parent, new object[] { EventArgs.Empty });
 				menu.PerformClick();
+				for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && left.Count > 0; System.Threading.Thread.Sleep(10))
+					Application.DoEvents();
 				Application.DoEvents();
 			}
+			return left.Count;
 		}
 
-		static void ok(Form dialog)
+		protected void click(string item, params Action<Form>[] answers)
+		{
+			click(item, 10, answers);
+		}
+
+		protected static void ok(Form dialog)
 		{
 			dialog.DialogResult = DialogResult.OK;
+		}
+	}
+
+	/// <summary>
+	/// Tools menu jobs run from the main window over an ECS database file.
+	/// </summary>
+	public class ToolsMenuTests : MainWindowJobs
+	{
+		public ToolsMenuTests() : base(new DbVersion(2822, 0, CountryCode.USA))
+		{
 		}
 
 		[Fact]
@@ -142,6 +170,83 @@ namespace Programmer.Tests.MainForms
 				Environment.SetEnvironmentVariable("TMPDIR", before);
 				Directory.Delete(folder, true);
 			}
+		}
+	}
+
+	/// <summary>
+	/// Tools > Diagnostics, which needs a connection: the main window over an APS database file,
+	/// connected from the Connect menu to the PBX stand-in (stubs/pbx/pbx.py) holding a copy of it.
+	/// </summary>
+	public class DiagnosticsMenuTests : MainWindowJobs
+	{
+		readonly string _pbxFile;
+		readonly Process _pbx;
+
+		public DiagnosticsMenuTests() : base(new DbVersion(0xa01, 0x200, CountryCode.DEFAULT))
+		{
+			if (Tapi2App.Instance == null)
+				Tapi2App.Initialize();
+			_pbxFile = NavigationTests.NewDatabaseFile(Version);
+			// the connection dialog takes ports 6001 to 8000
+			TcpListener free = Enumerable.Range(6001 + new Random().Next(1900), 100).Select(port => new TcpListener(IPAddress.Loopback, port))
+				.First(l => { try { l.Start(); return true; } catch (SocketException) { return false; } });
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" \"{1}\" --port {2} --ftp-port 0 --control-port 0 --password secret --level3 diag",
+				Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/pbx/pbx.py"), _pbxFile, port));
+			start.UseShellExecute = false;
+			start.RedirectStandardOutput = true;
+			_pbx = Process.Start(start);
+			_pbx.StandardOutput.ReadLine();
+			try
+			{
+				connect(port);
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
+		}
+
+		void connect(int port)
+		{
+			click("menuConnectRemoteSystem", 0, dialog =>
+			{
+				get<RadioButton>(dialog, "apsSystemTypeButton").Checked = true;
+				get<IPAddressBox>(dialog, "ipAddressBox").Address = IPAddress.Loopback;
+				get<RadioButton>(dialog, "rbNotDefault").Checked = true;
+				get<NumericUpDown>(dialog, "PortUpDownBtn").Value = port;
+				get<CheckBox>(dialog, "cbRememberPasswd").Checked = true;
+				get<TextBox>(dialog, "passwordBox").Text = "secret";
+				get<Button>(dialog, "connectButton").PerformClick();
+			});
+			for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end && !get<ToolBarButton>(Window, "disconnectButton").Enabled; System.Threading.Thread.Sleep(10))
+				Application.DoEvents();
+			Assert.Equal(LoginLevels.Configurator, get<PelbetroConnection>(Window, "_connection").LoginState);
+		}
+
+		public override void Dispose()
+		{
+			base.Dispose();
+			_pbx.Kill();
+			_pbx.WaitForExit();
+			File.Delete(_pbxFile);
+		}
+
+		[Fact]
+		public void DiagnosticsLoginAsksAgainUntilTheLevel3PasswordIsGiven()
+		{
+			List<string> tried = new List<string>();
+			Func<string, Action<Form>> answer = password => dialog =>
+			{
+				tried.Add(password);
+				((ConnectionPasswordDialog)dialog).Password = password;
+				ok(dialog);
+			};
+			Assert.Equal(1, click("menuDiagnosticsLogin", 5, answer("secret"), answer("diag"), answer("again")));
+			Assert.True(get<MenuItem>(Window, "menuToolsDiagnostics").Enabled);
+			Assert.Equal(new[] { "secret", "diag" }, tried);
 		}
 	}
 }
