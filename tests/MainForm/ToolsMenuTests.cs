@@ -105,7 +105,7 @@ namespace Programmer.Tests.MainForms
 	}
 
 	/// <summary>
-	/// Tools menu jobs run from the main window over an ECS database file.
+	/// Tools menu jobs run from the main window over a database file of an ECS version.
 	/// </summary>
 	public class ToolsMenuTests : MainWindowJobs
 	{
@@ -113,6 +113,7 @@ namespace Programmer.Tests.MainForms
 		{
 		}
 
+		/// <summary>The item stays disabled while no shipped version is ECS (README); its click runs.</summary>
 		[Fact]
 		public void MergeRemoteBringsAMappedStationOfTheRemoteFileIn()
 		{
