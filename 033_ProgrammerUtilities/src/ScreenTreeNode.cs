@@ -91,9 +91,14 @@ namespace Programmer.Utilities {
     // methods
 
     public override object Clone() {
-      // A shallow copy: Screen, Item, Element and SecurityName refer to the same objects as in the
-      // source node.
-      return base.MemberwiseClone();
+      // Screen, Item, Element and SecurityName refer to the same objects as in the source node;
+      // the children are copied too, so they hang under the copy and reach its tree view.
+      TreeNode[] children = new TreeNode[Nodes.Count];
+      for (int i = 0; i < children.Length; i++)
+        children[i] = (TreeNode) Nodes[i].Clone();
+      ScreenTreeNode copy = new ScreenTreeNode(Text, _screen, _item, _element, children);
+      copy._securityName = _securityName;
+      return copy;
     }
   }
 }
