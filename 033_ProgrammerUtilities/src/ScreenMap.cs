@@ -220,7 +220,7 @@ namespace Programmer.Utilities
                 incomingNode.Nodes.Add(new ScreenTreeNode("EZ Dial", typeof(StationSoftDSSGridScreen)));
             }
             incomingNode.Nodes.Add(new ScreenTreeNode("Outgoing CO Line Grp",
-                typeof(Programmer.Screens5.StationOutCOLineGrpMasterScreen)));
+                typeof(StationOutCOLineGrpMasterScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Queuing", typeof(StationQueuingScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Optimized", typeof(StationOptimizedScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Network", typeof(StationNetworkScreen)));

@@ -85,7 +85,7 @@ namespace Programmer.Utilities {
             map.Add(new Programmer.Screens2.StationFeatureAccessScreen());
             map.Add(new Programmer.Screens2.StationSpeedDialMasterScreen());
             map.Add(new StationTextMsgMasterScreen());
-            map.Add(new Programmer.Screens5.StationOutCOLineGrpMasterScreen());
+            map.Add(new Programmer.Screens2.StationOutCOLineGrpMasterScreen());
             map.Add(new Programmer.Screens2.StationQueuingScreen());
             map.Add(new Programmer.Screens2.StationCallFwdScreen());
             map.Add(new StationOptimizedScreen());

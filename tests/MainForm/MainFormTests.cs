@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Programmer.Controls;
 using Programmer.Dialogs;
 using Programmer.Security;
 using Programmer.Tests.Utilities;
@@ -80,6 +82,32 @@ namespace Programmer.Tests.MainForms
 				navbar.SelectedNode = node;
 				Assert.Equal(node.Screen, shown());
 			}
+		}
+
+		/// <summary>
+		/// A screen below a category opens from the tree, and the value set in its grid is written
+		/// to the file.
+		/// </summary>
+		[Fact]
+		public void AScreenUnderACategoryOpensAndItsEditIsWritten()
+		{
+			TreeView navbar = get<TreeView>("navbar");
+			ScreenTreeNode stations = (ScreenTreeNode)navbar.Nodes.Cast<TreeNode>().First(n => n.Text == "Stations");
+			TreeNode more = stations.Nodes.Cast<TreeNode>().First(n => n.Text == "More Stations");
+			navbar.SelectedNode = more.Nodes.Cast<TreeNode>().First(n => n.Text == "Outgoing CO Line Grp");
+			IScreen screen = get<EditPanel>("editPanel").GetScreen();
+			Key key = new Key(10, 21, 1, 1, 1);
+			Assert.True(screen.SelectElement(key));
+			AbstractGridScreen grid = ((Control)screen).Controls.OfType<AbstractGridScreen>().Single();
+			DataGridAbstractFieldColumn day = (DataGridAbstractFieldColumn)grid.TableStyles[0].GridColumnStyles[grid.CurrentCell.ColumnNumber];
+			CurrencyManager rows = (CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
+			Assert.Equal(key, grid.GetSelectKeys().Single());
+			Assert.Equal("Allow", Convert.ToString(grid[0, grid.CurrentCell.ColumnNumber]));
+			day.PropertyDescriptor.SetValue(rows.List[0], "Deny");
+
+			click("menuFileCloseDatabaseFile");
+			using (IElementStore store = FileManager.OpenDatabaseFile(_path))
+				Assert.Equal("Deny", new Database(store)[key][0]);
 		}
 
 		[Fact]

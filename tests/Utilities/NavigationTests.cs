@@ -16,15 +16,16 @@ namespace Programmer.Tests.Utilities
 		static readonly DbVersion Us = new DbVersion(2822, 0, CountryCode.USA);
 
 		/// <summary>
-		/// Screens whose classes or item dimensions the shipped ECS metadata lacks (classes 39 and
-		/// the IP block, item 17.6's fourth index, the cabinet ports past item 1.5): see README.
+		/// Screens over classes or item indices that no shipped metadata holds: class 39; the IP
+		/// block class (2, 1, 2); the Module, ModuleCard and MGS classes; a fourth index of item
+		/// 17.6 and a second of item 17.15; the ECS cabinets' cards 65 to 133 of item 1.8. See README.
 		/// </summary>
 		internal static readonly string[] WaitOnEcsMetadata = {
 			"Class39StationLabelKeyNameMasterScreen", "IPBlockFile1SIPVTrunkMasterScreen",
 			"IPBlockFile1SIP_DNSVTrunkCardScreen", "NetworkIPCampusRemoteScreen",
 			"OptimizedGeneralOfficeCodeMasterECS2Screen", "OptimizedRouting10DigitMasterECS2Screen",
 			"OptimizedRoutingAreaCodeMasterECS2Screen", "OptimizedSpecificByPassMasterECS2Screen",
-			"PortMasterScreen", "StationOutCOLineGrpMasterScreen", "OptimizedRoutingRouteTblECS2Screen" };
+			"PortMasterScreen", "OptimizedRoutingRouteTblECS2Screen" };
 
 		/// <summary>
 		/// A database file made from a version's default data, as File > New makes it.
