@@ -26,27 +26,26 @@ namespace Programmer.Tests.MainForms
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
-			bool exited = false;
+			bool opened = false;
 			Timer timer = new Timer();
 			timer.Interval = 200;
 			timer.Tick += delegate
 			{
+				MainForm main = null;
 				foreach (Form f in Application.OpenForms)
-				{
-					MainForm main = f as MainForm;
-					if (main == null)
-						continue;
-					timer.Stop();
-					exited = true;
-					((MenuItem)typeof(MainForm).GetField("menuFileExit", BindingFlags.NonPublic | BindingFlags.Instance)
-						.GetValue(main)).PerformClick();
-				}
+					main = main ?? f as MainForm;
+				if (main == null)
+					return;
+				timer.Stop();
+				opened = typeof(MainForm).GetField("_database", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main) != null;
+				((MenuItem)typeof(MainForm).GetField("menuFileExit", BindingFlags.NonPublic | BindingFlags.Instance)
+					.GetValue(main)).PerformClick();
 			};
 			timer.Start();
 			try
 			{
 				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { path } });
-				Assert.True(exited);
+				Assert.True(opened);
 				Preferences saved = (Preferences)PreferencesFactory.Load();
 				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());
 			}
