@@ -164,11 +164,11 @@ namespace Programmer.Tests.MainForms
 		}
 	
 		/// <summary>
-		/// Answers the save dialog that the click opens with a file name, from the dialog's own loop.
+		/// Answers the file dialog that the click opens with a file name, from the dialog's own loop.
 		/// </summary>
-		void answerSaveDialog(string menu, string file)
+		void answerFileDialog(string dialogField, string menu, string file)
 		{
-			FileDialog dialog = get<FileDialog>("newDatabaseFileDialog");
+			FileDialog dialog = get<FileDialog>(dialogField);
 			Timer timer = new Timer();
 			timer.Interval = 200;
 			timer.Tick += delegate
@@ -183,10 +183,42 @@ namespace Programmer.Tests.MainForms
 		}
 
 		[Fact]
+		public void OpenThroughTheDialogShowsTheChosenFile()
+		{
+			string other = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			try
+			{
+				answerFileDialog("openDatabaseFileDialog", "menuFileOpenDatabaseFile", other);
+				Assert.Equal(other, get<Database>("_database").DataSource.StoreName);
+			}
+			finally
+			{
+				click("menuFileCloseDatabaseFile");
+				File.Delete(other);
+			}
+		}
+
+		[Fact]
+		public void HistoryListsTheChangedElementAndOpensItsScreen()
+		{
+			Database db = get<Database>("_database");
+			Key key = new Key(10, 4, 1);
+			db[key][0] = "HIST";
+			click("menuViewNavigateByHistory");
+			TreeView navbar = get<TreeView>("navbar");
+			ScreenTreeNode node = Assert.IsType<ScreenTreeNode>(Assert.Single(navbar.Nodes));
+			Assert.Equal(key.ToString(), node.Text);
+			navbar.SelectedNode = node;
+			Assert.Equal(node.Screen, shown());
+			Assert.True(get<EditPanel>("editPanel").IsScreenOpen(key));
+			click("menuViewNavigateByCategory");
+		}
+
+		[Fact]
 		public void NewMakesAFileFromTheFirstVersionsDefaultDataAndOpensIt()
 		{
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-			answerSaveDialog("menuFileNewDatabaseFile", file);
+			answerFileDialog("newDatabaseFileDialog", "menuFileNewDatabaseFile", file);
 			Database db = get<Database>("_database");
 			try
 			{
