@@ -112,9 +112,10 @@ namespace Programmer.Dialogs
 					sci.CheckDBDisplayLoginDialog(ref showLogin, ref showMsgBox, sb);
 					if (showMsgBox)
 						MessageBox.Show(this, sb.Append("\n\n").ToString(), _baseTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-					// The file stays closed unless the login gives access to it.
+					// The file stays closed unless the login gives access to it. The dialog runs only
+					// when no one is logged in, so it checks no level held before.
 					if ((!(sci.isDBLoggedIn || sci.isECSLoggedIn) || showMsgBox)
-						&& (!showLogin || RunSecurityDialog(true, true) == SecurityManager.SecurityLevel.None || !sci.ValidLevel(sci.Level)))
+						&& (!showLogin || RunSecurityDialog(true, false) == SecurityManager.SecurityLevel.None || !sci.ValidLevel(sci.Level)))
 					{
 						store.Dispose();
 						return;
