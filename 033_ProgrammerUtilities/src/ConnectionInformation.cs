@@ -29,7 +29,7 @@ namespace Programmer.Utilities
 		/// The SystemTypes enumerator specifies the type of system being
 		/// connected.
 		/// </summary>
-		public enum SystemTypes { ECS = 0, APSorVS = 1, Mbu8 = 2, Secure = 3,
+		public enum SystemTypes { ECS = 0, APSorVS = 1, Mbu8 = ECS, Secure = 3,
 			PELBETRO_ECS = ECS, APS = APSorVS, EVDOS = APSorVS, I64AndEx = APSorVS }
 
 		// + Fields ------------------------------------------------------------
