@@ -66,10 +66,12 @@ namespace Programmer.Tests.Security
 		{
 			SecurityManager sm = SecurityManager.Instance;
 			// The manager keeps whether it is enabled for the rest of the process; a main window
-			// opened by an earlier test has already asked, so the test starts it afresh.
+			// opened by an earlier test has already asked, and may have left accounts loaded, so the
+			// test starts it afresh.
 			typeof(SecurityManager).GetField("_secManEnabled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 				.SetValue(sm, SecurityManager.SecurityLevel.INVALID);
 			sm.setPreferences(new Preferences());
+			sm.SecurityLogout();
 			sm.ActivateSecurityManager();
 			Assert.True(sm.isSecurityActivated);
 
