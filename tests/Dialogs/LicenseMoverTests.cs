@@ -66,7 +66,11 @@ namespace Programmer.Tests.Dialogs
 		public void ExportWithoutLicenceFilesCopiesNothing()
 		{
 			string target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-			Directory.CreateDirectory(LicenseCache.GetDefaultDirectory());
+			string cache = Directory.CreateDirectory(LicenseCache.GetDefaultDirectory()).FullName;
+			// licence files that a connection of another test cached are put aside meanwhile
+			string aside = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			foreach (string f in Directory.GetFiles(cache))
+				File.Move(f, Path.Combine(aside, Path.GetFileName(f)));
 			try
 			{
 				List<string> shown = CloseDialogs(() => LicenseMover.Export(target));
@@ -77,6 +81,9 @@ namespace Programmer.Tests.Dialogs
 			finally
 			{
 				Directory.Delete(target, true);
+				foreach (string f in Directory.GetFiles(aside))
+					File.Move(f, Path.Combine(cache, Path.GetFileName(f)));
+				Directory.Delete(aside);
 			}
 		}
 	}
