@@ -11,7 +11,7 @@ namespace Pelbetro.Programming
 		Talvolia		= 3,
 		Canceled		= -1,
 		EvdosOnly		= None,
-		NormalUser		= ReadOnly,
+		NormalUser		= ReadWrite,
 		Configurator	= ReadWrite,
 		SecurityAdmin	= Talvolia,
 		LEVEL_3			= Talvolia,
