@@ -86,7 +86,7 @@ class Image:
     """The database image: classes, versions, sizes, passwords, logs, memory, licences, files."""
 
     def __init__(self, path, args):
-        self.classes, self.elements, self.info = {}, {}, {}
+        self.classes, self.info = {}, {}
         if zipfile.is_zipfile(path):
             self.order = '<'
             z = zipfile.ZipFile(path)
@@ -134,6 +134,84 @@ class Image:
     def pack(self, fmt, *v):
         return struct.pack(self.order + fmt, *v)
 
+    def items(self, k):
+        """The item headers of a class record as EvdosClass reads them (28 bytes each in
+        big-endian records, 40 in the others): offset, size, type, structure, mask, shift and the
+        (size, count, type) of the four element levels."""
+        g, out = self.int, []
+        for n in range(g('h', k, 4)):
+            if self.order == '>':
+                b = 12 + n * 28
+                ptr, at, size = k[b + 25] - 1, g('h', k, b), g('h', k, b + 2)
+                kind, struct_ = k[b + 24] & 0xF, k[b + 24] >> 4
+                mask, shift = g('h', k, b + 20), g('h', k, b + 22)
+                levels = [(g('h', k, b + 4 + 2 * i), g('h', k, b + 12 + 2 * i),
+                           k[b + 26 + i // 2] >> (0 if i % 2 else 4) & 0xF) for i in range(4)]
+            else:
+                b = 12 + n * 40
+                sb, t = g('h', k, b + 36), g('h', k, b + 38)
+                ptr, at, size = (sb & 0xFF) - 1, g('i', k, b), g('i', k, b + 4)
+                kind, struct_ = sb >> 8 & 0xF, sb >> 12 & 0xF
+                mask, shift = g('h', k, b + 32), g('h', k, b + 34)
+                levels = [(g('i', k, b + 8 + 4 * i), g('h', k, b + 24 + 2 * i), t >> (3 - i) * 4 & 0xF)
+                          for i in range(4)]
+            out.append((g('i', k, g('i', k, 8) + ptr * 4) + at, size, kind, struct_, mask, shift, levels))
+        return out
+
+    def element(self, k, r, value=None):
+        """Reads (value None) or writes one element of the class record k, named in r as the
+        element transactions name it (class, item, E1..E4), found as EvdosClass finds it."""
+        items, e = self.items(k), [self.int('h', r, 3 + 2 * i) for i in range(4)]
+        if not 0 < r[2] <= len(items):
+            return None
+        at, size, kind, struct_, mask, shift, levels = items[r[2] - 1]
+        if any(e[i] > levels[i][1] for i in range(4)):
+            return None
+        part = None                                         # a bit (1) or a dial nibble (2) of a level
+        if struct_ in (1, 2, 3) and levels[0][2] and e[0]:
+            fixed = struct_ - 1
+            for i in range(fixed):                          # plain fixed-size levels
+                if levels[i][0]:
+                    at += levels[i][0] * (e[i] - 1)
+                if not levels[i + 1][2] or not e[i + 1]:
+                    fixed = 4
+                    break
+            for i in range(fixed, 4):
+                lsize, _, t = levels[i]
+                if t in (1, 2) and e[i]:
+                    part = (t, e[i] - 1 if t == 1 else e[i])
+                    break
+                if t == 3 and e[i] and lsize:
+                    size, at = lsize, at + lsize * (e[i] - 1)
+        if part and part[0] == 2:                           # dial nibble
+            n = part[1] - 1
+            a, s = at + n // 4 * 2 + n // 2 % 2, 4 if n % 2 == 0 else 0
+            if value is None:
+                return bytes([k[a] >> s & 0xF])
+            k[a] = (k[a] & ~(0xF << s) | value[0] << s) & 0xFF
+        elif part or kind == 1:                             # bit
+            n = part[1] if part else shift
+            a, m = at + n // 16 * 2 + ((n // 8 % 2 == 0) == (self.order == '>')), 1 << n % 8
+            if value is None:
+                return bytes([1 if k[a] & m else 0])
+            k[a] = k[a] | m if (value[0] & 1 if part else value[0]) else k[a] & ~m
+        elif kind == 2:                                     # field of a 16-bit word
+            w = self.int('h', k, at)
+            if value is None:
+                v = w >> shift & mask
+                return self.pack('H', v & 0xFFFF) if mask > 8 else bytes([v & 0xFF])
+            v = self.int('h', value, 0) if size > 8 else value[0]
+            k[at:at + 2] = self.pack('H', (w & ((mask << shift) ^ 0xFFFF) | (v & mask) << shift) & 0xFFFF)
+        elif kind == 3:                                     # bytes
+            if value is None:
+                return bytes(k[at:at + size])
+            if len(value) < size:
+                return None
+            k[at:at + size] = value[:size]
+        else:
+            return None
+        return True
+
     def answer(self, r):
         """The reply record to one EVDOS request record, or None when the device says nothing."""
         with self.lock:
@@ -161,11 +239,12 @@ class Image:
                     return REJECT
                 self.classes[r[1]] = bytearray(k)
                 return OK
-            if c == 0x05:                                   # element upload
-                self.elements[bytes(r[1:11])] = bytes(r[11:])
-                return OK
-            if c == 0x54:                                   # element download
-                v = self.elements.get(bytes(r[1:11]))
+            if c == 0x05:                                   # element upload, into its class
+                k = self.classes.get(r[1])
+                return OK if k and self.element(k, r, bytes(r[11:])) else REJECT
+            if c == 0x54:                                   # element download, from its class
+                k = self.classes.get(r[1])
+                v = self.element(k, r) if k else None
                 return b'\x55' + bytes(r[1:11]) + v if v is not None else REJECT
             if c == 0x62:                                   # information download
                 v = self.info.get(self.int('H', r, 1))

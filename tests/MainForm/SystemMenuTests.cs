@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -7,7 +8,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Metadata;
 using Pelbetro.Programming;
+using Programmer.Controls;
 using Programmer.Dialogs;
 using Programmer.Security;
 using Programmer.Tests.Utilities;
@@ -30,6 +33,9 @@ namespace Programmer.Tests.MainForms
 		readonly int _port;
 		readonly Preferences _preferences = new Preferences();
 		readonly MainForm _form;
+		readonly Queue<KeyValuePair<string, Action<Form>>> _answers = new Queue<KeyValuePair<string, Action<Form>>>();
+		readonly List<string> _unexpected = new List<string>();
+		readonly System.Windows.Forms.Timer _dialogs = new System.Windows.Forms.Timer();
 
 		public SystemMenuTests()
 		{
@@ -48,13 +54,18 @@ namespace Programmer.Tests.MainForms
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			_preferences.AutoUploadChanges = false;     // edits wait for the upload menus
 			_form = new MainForm(_preferences, null, _path);
 			_form.Show();
 			Application.DoEvents();
+			_dialogs.Interval = 50;
+			_dialogs.Tick += onDialogs;
+			_dialogs.Start();
 		}
 
 		public void Dispose()
 		{
+			_dialogs.Dispose();
 			_form.Close();
 			_form.Dispose();
 			_pbx.Kill();
@@ -75,7 +86,8 @@ namespace Programmer.Tests.MainForms
 			get<MenuItem>(_form, menu).PerformClick();
 		}
 
-		static bool waitFor(Func<bool> done)
+		/// <summary>Pumps the window's messages until done, or fails naming the boxes it closed.</summary>
+		void waitFor(Func<bool> done)
 		{
 			Stopwatch watch = Stopwatch.StartNew();
 			while (!done() && watch.ElapsedMilliseconds < 15000)
@@ -83,27 +95,35 @@ namespace Programmer.Tests.MainForms
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
-			return done();
+			Assert.True(done(), "unexpected: " + string.Join("; ", _unexpected));
 		}
 
-		/// <summary>Answers the next dialog whose type is named so: fills it, then OK.</summary>
-		static void answer(string type, Action<Form> fill)
+		/// <summary>The next modal dialog is to be of this type: it is filled, then OK'd.</summary>
+		void answer(string type, Action<Form> fill)
 		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
+			_answers.Enqueue(new KeyValuePair<string, Action<Form>>(type, fill));
+		}
+
+		/// <summary>Answers the modal dialogs as queued; any other is cancelled and noted.</summary>
+		void onDialogs(object sender, EventArgs e)
+		{
+			foreach (Form f in Application.OpenForms)
 			{
-				foreach (Form f in Application.OpenForms)
-					if (f.GetType().Name == type && f.Visible)
-					{
-						timer.Stop();
-						timer.Dispose();
-						if (fill != null) fill(f);
-						f.DialogResult = DialogResult.OK;
-						return;
-					}
-			};
-			timer.Start();
+				if (f == _form || !f.Visible || !f.Modal) continue;
+				if (_answers.Count > 0 && _answers.Peek().Key == f.GetType().Name)
+				{
+					Action<Form> fill = _answers.Dequeue().Value;
+					if (fill != null) fill(f);
+					f.DialogResult = DialogResult.OK;
+				}
+				else
+				{
+					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					_unexpected.Add(f.GetType().Name + " " + f.Text + (text != null ? ": " + text.GetValue(f) : ""));
+					f.DialogResult = DialogResult.Cancel;
+				}
+				return;
+			}
 		}
 
 		/// <summary>Connect > Remote system, APS over the network, the password typed at the prompt.</summary>
@@ -117,13 +137,13 @@ namespace Programmer.Tests.MainForms
 			});
 			answer("ConnectionPasswordDialog", d => ((ConnectionPasswordDialog)d).Password = "secret");
 			click("menuConnectRemoteSystem");
-			Assert.True(waitFor(() => connection != null && connection.SwVersion != null));
+			waitFor(() => connection != null && connection.SwVersion != null);
 		}
 
 		void disconnect()
 		{
 			click("menuSystemDisconnect");
-			Assert.True(waitFor(() => connection == null));
+			waitFor(() => connection == null);
 		}
 
 		[Fact]
@@ -139,14 +159,87 @@ namespace Programmer.Tests.MainForms
 			Assert.Single(_preferences.RemoteConnectionHistory.ToArray());
 			MenuItem connect = get<MenuItem>(_form, "menuConnect");
 			connect.MenuItems[get<MenuItem>(_form, "menuConnectDash2").Index + 1].PerformClick();
-			Assert.True(waitFor(() => connection != null && connection.SwVersion != null));
+			waitFor(() => connection != null && connection.SwVersion != null);
 			Assert.Equal(LoginLevels.Configurator, connection.LoginState);
 			disconnect();
 
 			answer("ConnectionHistoryDialog", null);
 			click("menuConnectHistory");
-			Assert.True(waitFor(() => connection != null && connection.SwVersion != null));
+			waitFor(() => connection != null && connection.SwVersion != null);
 			disconnect();
+		}
+
+		/// <summary>Opens the System menu as the user does, then clicks the item, which must be on.</summary>
+		void system(string menu)
+		{
+			typeof(MainForm).GetMethod("menuSystem_Popup", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(_form, new object[] { null, EventArgs.Empty });
+			Assert.True(get<MenuItem>(_form, menu).Enabled, menu);
+			click(menu);
+		}
+
+		[Fact]
+		public void ChangesThePasswordThatTheNextLoginTakes()
+		{
+			connectRemote();
+			answer("ConnectionPasswordDialog", d => ((ConnectionPasswordDialog)d).Password = "newpass");
+			system("menuSystemChangePassword");
+			waitFor(() => connection.Settings.Password == "newpass");
+			disconnect();
+
+			// the history keeps the new password, and the system takes it
+			MenuItem connect = get<MenuItem>(_form, "menuConnect");
+			connect.MenuItems[get<MenuItem>(_form, "menuConnectDash2").Index + 1].PerformClick();
+			waitFor(() => connection != null && connection.SwVersion != null);
+			Assert.Equal(LoginLevels.Configurator, connection.LoginState);
+		}
+
+		static bool isText(Database db, Key k)
+		{
+			try { return k.Class.ClassNo > 1 && db[k].Metadata.FirstField is AsciiMetadata && db[k].Binary.Length >= 8; }
+			catch (NullReferenceException) { return false; }    // an item this version lacks
+		}
+
+		[Fact]
+		public void UploadsAndDownloadsTheSelectionAndUploadsTheChanges()
+		{
+			connectRemote();
+			Database db = get<Database>(_form, "_database");
+			TreeView navbar = get<TreeView>(_form, "navbar");
+			EditPanel panel = get<EditPanel>(_form, "editPanel");
+			click("menuViewNavigateByItem");
+			Key[] texts = new Key[0];
+			for (int i = 0; texts.Length == 0; i++)
+			{
+				navbar.SelectedNode = navbar.Nodes[i];
+				if (panel.GetScreen() is AbstractGridScreen)
+					texts = Array.FindAll(panel.GetScreen().GetElementKeys(), k => isText(db, k));
+			}
+			Key first = null;
+			foreach (Key k in db.GenerateElementKeys(texts[0])) { first = k; break; }
+			Key second = null;
+			foreach (ClassMetadata cm in db.Metadata.Classes)
+				if (second == null && cm != null && cm.ID.Block == PelbetroBlock.EVDOS && cm.ID.ClassNo != first.Class.ClassNo)
+					foreach (ItemMetadata im in cm.Items)
+						if (second == null && im != null && isText(db, new Key(cm.ID, im.ID)))
+							second = new Key(cm.ID, im.ID);
+			Func<Key, byte> onPbx = k => ((IElementStore)connection).GetElement(db.ToRealKeys(new[] { k })[0])[0];
+
+			// the system's value replaces a local edit
+			string before = db[first][0];
+			db[first][0] = "LOCAL";
+			Assert.True(panel.GetScreen().SelectElement(first));
+			system("menuSystemDownloadSelection");
+			waitFor(() => db[first][0] == before);
+
+			db[first][0] = "SELECTED";
+			system("menuSystemUploadSelection");
+			Assert.Equal((byte)'S', onPbx(first));
+
+			db[second][0] = "CHANGED";
+			system("menuSystemUploadChanges");
+			Assert.Equal((byte)'C', onPbx(second));
+			Assert.Empty(_unexpected);
 		}
 	}
 }
