@@ -1195,11 +1195,15 @@ namespace Programmer.Utilities
 				if(_owner.OnProgress != null) _owner.OnProgress(_owner, Name, percentage);
 			}
 
+			/// <summary>The callback runs on a pool thread, so it may wait on further jobs.</summary>
 			public void Finish()
 			{
 				_done.Set();
-				try { if(_callback != null) _callback(this); }
-				catch(Exception x) { Trace.WriteLine("Completion notification failed: " + x); }
+				if(_callback != null) ThreadPool.QueueUserWorkItem(delegate(object o)
+				{
+					try { _callback(this); }
+					catch(Exception x) { Trace.WriteLine("Completion notification failed: " + x); }
+				});
 			}
 		}
 

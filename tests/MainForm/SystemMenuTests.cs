@@ -241,5 +241,27 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal((byte)'C', onPbx(second));
 			Assert.Empty(_unexpected);
 		}
+
+		[Fact]
+		public void ChangesTheSystemSizeAndResetsTheSystem()
+		{
+			connectRemote();
+			SystemSize size = connection.EndSystemSizeDownload(connection.BeginSystemSizeDownload(null, null));
+			answer("SystemSizeDialog", delegate(Form d)
+			{
+				SystemSizeDialog dialog = (SystemSizeDialog)d;
+				waitFor(() => get<Control>(d, "stationBox").Text == size.StationCount.ToString());    // the system's size
+				SystemSize bigger = dialog.Value;
+				bigger.StationCount += 8;
+				bigger.TotalPortCount += 8;
+				dialog.Value = bigger;
+			});
+			system("menuSystemChangeSize");
+
+			// the reset follows the upload; the size is the one the system now gives
+			IAsyncResult r = connection.BeginSystemSizeDownload(null, null);
+			waitFor(() => r.IsCompleted);
+			Assert.Equal(size.StationCount + 8, connection.EndSystemSizeDownload(r).StationCount);
+		}
 	}
 }
