@@ -99,6 +99,7 @@ namespace Programmer.Controls
 				addColumns(style, binder, database, source);
 
 			DataSource = source;
+			_anchor = CurrentCell;      // dropping the old source moved the anchor, not the cell
 			ChangeExtensionMode(_extensionMode);
 		}
 

@@ -82,6 +82,14 @@ def unblock(block, order):
     return bytes(out[:size])
 
 
+class Done(list):
+    """The resets and system commands carried out; each is also printed on a line of its own."""
+
+    def append(self, what):
+        print('did', *what, flush=True)
+        list.append(self, what)
+
+
 class Image:
     """The database image: classes, versions, sizes, passwords, logs, memory, licences, files."""
 
@@ -126,7 +134,7 @@ class Image:
         self.password, self.level3 = args.password, args.level3
         self.errorlog, self.log = bytes(10), 'SYSTEM STARTED'
         self.memory = bytearray(0x10000)
-        self.resets, self.files, self.lock = [], {'/': None}, threading.Lock()
+        self.resets, self.files, self.lock = Done(), {'/': None}, threading.Lock()
 
     def int(self, fmt, data, at):
         return struct.unpack_from(self.order + fmt, data, at)[0]

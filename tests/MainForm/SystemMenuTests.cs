@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
@@ -21,24 +22,42 @@ namespace Programmer.Tests.MainForms
 {
 	/// <summary>
 	/// The Connect and System menus of the main window against the PBX stand-in
-	/// (stubs/pbx/pbx.py) over the EVDOS link; the stand-in and the window each hold a copy of
-	/// the same version's default data.
+	/// (stubs/pbx/pbx.py), over the EVDOS link of an APS system or, for the ECS jobs, over the ECS
+	/// link; the stand-in and the window each hold a copy of the same version's default data.
 	/// </summary>
 	public class SystemMenuTests : IDisposable
 	{
-		static readonly DbVersion Version = new DbVersion(0xa01, 0x200, CountryCode.DEFAULT);
-		readonly string _pbxFile = NavigationTests.NewDatabaseFile(Version);
-		readonly string _path = NavigationTests.NewDatabaseFile(Version);
-		readonly Process _pbx;
-		readonly int _port;
+		static readonly DbVersion Aps = new DbVersion(0xa01, 0x200, CountryCode.DEFAULT);
+		static readonly DbVersion Ecs = new DbVersion(2822, 0, CountryCode.USA);
 		readonly Preferences _preferences = new Preferences();
-		readonly MainForm _form;
-		readonly Queue<KeyValuePair<string, Action<Form>>> _answers = new Queue<KeyValuePair<string, Action<Form>>>();
+		readonly Queue<Tuple<string, Action<Form>, DialogResult>> _answers = new Queue<Tuple<string, Action<Form>, DialogResult>>();
 		readonly List<string> _unexpected = new List<string>();
 		readonly System.Windows.Forms.Timer _dialogs = new System.Windows.Forms.Timer();
+		DbVersion _version;
+		string _pbxFile, _path;
+		Process _pbx;
+		int _port;
+		MainForm _form;
 
 		public SystemMenuTests()
 		{
+			if (FENROREX.Win32.Tapi2App.Instance == null) FENROREX.Win32.Tapi2App.Initialize();
+			SecurityManager security = SecurityManager.Instance;
+			security.setPreferences(_preferences);
+			security.DeactivateSecurityManager();
+			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
+				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			_preferences.AutoUploadChanges = false;     // edits wait for the upload menus
+			_dialogs.Interval = 50;
+			_dialogs.Tick += onDialogs;
+		}
+
+		/// <summary>Starts the stand-in and the main window, each with the version's default data.</summary>
+		void start(DbVersion version)
+		{
+			_version = version;
+			_pbxFile = NavigationTests.NewDatabaseFile(version);
+			_path = NavigationTests.NewDatabaseFile(version);
 			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/pbx/pbx.py");
 			if (!File.Exists(script)) script = Path.Combine(Directory.GetCurrentDirectory(), "../stubs/pbx/pbx.py");
 			ProcessStartInfo start = new ProcessStartInfo("python3",
@@ -48,30 +67,27 @@ namespace Programmer.Tests.MainForms
 			_pbx = Process.Start(start);
 			_port = int.Parse(_pbx.StandardOutput.ReadLine().Split(':')[1].Split(' ')[0]);
 
-			if (FENROREX.Win32.Tapi2App.Instance == null) FENROREX.Win32.Tapi2App.Initialize();
-			SecurityManager security = SecurityManager.Instance;
-			security.setPreferences(_preferences);
-			security.DeactivateSecurityManager();
-			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
-			_preferences.AutoUploadChanges = false;     // edits wait for the upload menus
 			_form = new MainForm(_preferences, null, _path);
 			_form.Show();
 			Application.DoEvents();
-			_dialogs.Interval = 50;
-			_dialogs.Tick += onDialogs;
 			_dialogs.Start();
 		}
 
 		public void Dispose()
 		{
 			_dialogs.Dispose();
-			_form.Close();
-			_form.Dispose();
-			_pbx.Kill();
-			_pbx.WaitForExit();
-			File.Delete(_path);
-			File.Delete(_pbxFile);
+			if (_form != null)
+			{
+				_form.Close();
+				_form.Dispose();
+			}
+			if (_pbx != null)
+			{
+				_pbx.Kill();
+				_pbx.WaitForExit();
+			}
+			if (_path != null) File.Delete(_path);
+			if (_pbxFile != null) File.Delete(_pbxFile);
 		}
 
 		static T get<T>(object o, string name)
@@ -98,10 +114,10 @@ namespace Programmer.Tests.MainForms
 			Assert.True(done(), "unexpected: " + string.Join("; ", _unexpected));
 		}
 
-		/// <summary>The next modal dialog is to be of this type: it is filled, then OK'd.</summary>
-		void answer(string type, Action<Form> fill)
+		/// <summary>The next modal dialog is to be of this type: it is filled, then closed with OK.</summary>
+		void answer(string type, Action<Form> fill, DialogResult result = DialogResult.OK)
 		{
-			_answers.Enqueue(new KeyValuePair<string, Action<Form>>(type, fill));
+			_answers.Enqueue(Tuple.Create(type, fill, result));
 		}
 
 		/// <summary>Answers the modal dialogs as queued; any other is cancelled and noted.</summary>
@@ -110,11 +126,11 @@ namespace Programmer.Tests.MainForms
 			foreach (Form f in Application.OpenForms)
 			{
 				if (f == _form || !f.Visible || !f.Modal) continue;
-				if (_answers.Count > 0 && _answers.Peek().Key == f.GetType().Name)
+				if (_answers.Count > 0 && _answers.Peek().Item1 == f.GetType().Name)
 				{
-					Action<Form> fill = _answers.Dequeue().Value;
-					if (fill != null) fill(f);
-					f.DialogResult = DialogResult.OK;
+					Tuple<string, Action<Form>, DialogResult> a = _answers.Dequeue();
+					if (a.Item2 != null) a.Item2(f);
+					f.DialogResult = a.Item3;
 				}
 				else
 				{
@@ -126,12 +142,16 @@ namespace Programmer.Tests.MainForms
 			}
 		}
 
-		/// <summary>Connect > Remote system, APS over the network, the password typed at the prompt.</summary>
-		void connectRemote()
+		/// <summary>
+		/// Starts, then connects through Connect > Remote system, APS (or ECS) over the network,
+		/// the password typed at the prompt.
+		/// </summary>
+		void connectRemote(DbVersion version)
 		{
+			start(version);
 			answer("RemoteConnectionDialog", delegate(Form d)
 			{
-				get<RadioButton>(d, "apsSystemTypeButton").Checked = true;
+				get<RadioButton>(d, version == Ecs ? "ecsSystemTypeButton" : "apsSystemTypeButton").Checked = true;
 				d.GetType().GetField("_defaultIPPort", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, _port);
 				get<FENROREX.GUI.IPAddressBox>(d, "ipAddressBox").Address = IPAddress.Loopback;
 			});
@@ -149,9 +169,9 @@ namespace Programmer.Tests.MainForms
 		[Fact]
 		public void ConnectsThroughTheDialogAndTheHistoryAndDisconnects()
 		{
-			connectRemote();
+			connectRemote(Aps);
 			Assert.Equal(LoginLevels.Configurator, connection.LoginState);
-			Assert.Equal(Version, connection.Version);
+			Assert.Equal(_version, connection.Version);
 			Assert.Contains("127.0.0.1", get<StatusBarPanel>(_form, "connectionStatusPanel").Text);
 			disconnect();
 
@@ -181,7 +201,7 @@ namespace Programmer.Tests.MainForms
 		[Fact]
 		public void ChangesThePasswordThatTheNextLoginTakes()
 		{
-			connectRemote();
+			connectRemote(Aps);
 			answer("ConnectionPasswordDialog", d => ((ConnectionPasswordDialog)d).Password = "newpass");
 			system("menuSystemChangePassword");
 			waitFor(() => connection.Settings.Password == "newpass");
@@ -203,7 +223,7 @@ namespace Programmer.Tests.MainForms
 		[Fact]
 		public void UploadsAndDownloadsTheSelectionAndUploadsTheChanges()
 		{
-			connectRemote();
+			connectRemote(Aps);
 			Database db = get<Database>(_form, "_database");
 			TreeView navbar = get<TreeView>(_form, "navbar");
 			EditPanel panel = get<EditPanel>(_form, "editPanel");
@@ -245,7 +265,7 @@ namespace Programmer.Tests.MainForms
 		[Fact]
 		public void ChangesTheSystemSizeAndResetsTheSystem()
 		{
-			connectRemote();
+			connectRemote(Aps);
 			SystemSize size = connection.EndSystemSizeDownload(connection.BeginSystemSizeDownload(null, null));
 			answer("SystemSizeDialog", delegate(Form d)
 			{
@@ -262,6 +282,45 @@ namespace Programmer.Tests.MainForms
 			IAsyncResult r = connection.BeginSystemSizeDownload(null, null);
 			waitFor(() => r.IsCompleted);
 			Assert.Equal(size.StationCount + 8, connection.EndSystemSizeDownload(r).StationCount);
+		}
+
+		/// <summary>The next reset or system command the stand-in prints that it carried out.</summary>
+		string carriedOut()
+		{
+			Task<string> line = _pbx.StandardOutput.ReadLineAsync();
+			Assert.True(line.Wait(5000), "the stand-in carried out nothing");
+			return line.Result;
+		}
+
+		[Fact]
+		public void ResetsAnMbuAPpuCardAndACircuit()
+		{
+			connectRemote(Ecs);
+			answer("NumberDialog", d => ((NumberDialog)d).Value = 3);
+			system("menuSystemResetMBU");
+			Assert.Equal("did 4 3", carriedOut());
+
+			// the card dialog comes again for the next card, until it is cancelled
+			answer("NumberDialog", d => ((NumberDialog)d).Value = 7);
+			answer("NumberDialog", null, DialogResult.Cancel);
+			system("menuSystemResetPPU");
+			Assert.Equal("did 2 6", carriedOut());
+			waitFor(() => _answers.Count == 0);
+
+			answer("NumberDialog", d => ((NumberDialog)d).Value = 17);
+			system("menuSystemResetCircuit");
+			Assert.Equal("did 3 17", carriedOut());
+			Assert.Empty(_unexpected);
+		}
+
+		[Fact]
+		public void DefaultsTheSystemAfterTheWarning()
+		{
+			connectRemote(Ecs);
+			answer("MessageBoxForm", null);
+			system("menuSystemDefault");
+			Assert.StartsWith("did RCG", carriedOut());
+			Assert.Empty(_unexpected);
 		}
 	}
 }
