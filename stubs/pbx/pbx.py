@@ -82,14 +82,6 @@ def unblock(block, order):
     return bytes(out[:size])
 
 
-class Done(list):
-    """The resets and system commands carried out; each is also printed on a line of its own."""
-
-    def append(self, what):
-        print('did', *what, flush=True)
-        list.append(self, what)
-
-
 class Image:
     """The database image: classes, versions, sizes, passwords, logs, memory, licences, files."""
 
@@ -119,6 +111,7 @@ class Image:
                 if n:
                     self.classes[i + 1] = bytearray(data[ptr:ptr + n])
                     ptr += n
+        self.start = {n: bytes(k) for n, k in self.classes.items()}
         sw = [int(x, 16) for x in args.sw.split('.')]
         o = self.order
         self.info[0x1107] = struct.pack(o + 'i', major << 16 | minor << 4)
@@ -134,7 +127,7 @@ class Image:
         self.password, self.level3 = args.password, args.level3
         self.errorlog, self.log = bytes(10), 'SYSTEM STARTED'
         self.memory = bytearray(0x10000)
-        self.resets, self.files, self.lock = Done(), {'/': None}, threading.Lock()
+        self.resets, self.files, self.lock = [], {'/': None}, threading.Lock()
 
     def int(self, fmt, data, at):
         return struct.unpack_from(self.order + fmt, data, at)[0]
@@ -220,6 +213,11 @@ class Image:
             return None
         return True
 
+    def did(self, reset):
+        """Keeps a reset the system carried out, and prints it on a line of its own."""
+        self.resets.append(reset)
+        print('did', *reset, flush=True)
+
     def answer(self, r):
         """The reply record to one EVDOS request record, or None when the device says nothing."""
         with self.lock:
@@ -300,11 +298,11 @@ class Image:
                 self.memory[a:a + n] = r[8:8 + n]
                 return OK
             if c == 0x5A:                                   # system reset
-                self.resets.append((c, b''))
+                self.did((c, b''))
                 return None
             if c == 0x2E:                                   # reset of system, card or circuit
                 kind = self.int('h', r, 1)
-                self.resets.append((kind, self.int('h', r, 3)))
+                self.did((kind, self.int('h', r, 3)))
                 return OK if kind > 1 else None
             return REJECT
 
@@ -341,6 +339,9 @@ class Image:
                 return [self.info.get(('FRS',) + tuple(params[:2]), '')]
             if name == 'FRS':
                 self.info[('FRS',) + tuple(params[:2])] = params[-1]
+                return []
+            if name == 'RCG':                               # default: back to the image it started with
+                self.classes = {n: bytearray(k) for n, k in self.start.items()}
                 return []
             if name == 'MKD':
                 self.files['/'.join(params)] = None

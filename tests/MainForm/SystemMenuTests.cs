@@ -220,6 +220,17 @@ namespace Programmer.Tests.MainForms
 			catch (NullReferenceException) { return false; }    // an item this version lacks
 		}
 
+		/// <summary>The first text item of a class other than the one given.</summary>
+		static Key textItem(Database db, int otherThan)
+		{
+			foreach (ClassMetadata cm in db.Metadata.Classes)
+				if (cm != null && cm.ID.Block == PelbetroBlock.EVDOS && cm.ID.ClassNo != otherThan)
+					foreach (ItemMetadata im in cm.Items)
+						if (im != null && isText(db, new Key(cm.ID, im.ID)))
+							return new Key(cm.ID, im.ID);
+			return null;
+		}
+
 		[Fact]
 		public void UploadsAndDownloadsTheSelectionAndUploadsTheChanges()
 		{
@@ -237,12 +248,7 @@ namespace Programmer.Tests.MainForms
 			}
 			Key first = null;
 			foreach (Key k in db.GenerateElementKeys(texts[0])) { first = k; break; }
-			Key second = null;
-			foreach (ClassMetadata cm in db.Metadata.Classes)
-				if (second == null && cm != null && cm.ID.Block == PelbetroBlock.EVDOS && cm.ID.ClassNo != first.Class.ClassNo)
-					foreach (ItemMetadata im in cm.Items)
-						if (second == null && im != null && isText(db, new Key(cm.ID, im.ID)))
-							second = new Key(cm.ID, im.ID);
+			Key second = textItem(db, first.Class.ClassNo);
 			Func<Key, byte> onPbx = k => ((IElementStore)connection).GetElement(db.ToRealKeys(new[] { k })[0])[0];
 
 			// the system's value replaces a local edit
@@ -282,6 +288,7 @@ namespace Programmer.Tests.MainForms
 			IAsyncResult r = connection.BeginSystemSizeDownload(null, null);
 			waitFor(() => r.IsCompleted);
 			Assert.Equal(size.StationCount + 8, connection.EndSystemSizeDownload(r).StationCount);
+			Assert.Equal("did 90 b''", carriedOut());
 		}
 
 		/// <summary>The next reset or system command the stand-in prints that it carried out.</summary>
@@ -317,9 +324,17 @@ namespace Programmer.Tests.MainForms
 		public void DefaultsTheSystemAfterTheWarning()
 		{
 			connectRemote(Ecs);
+			Database db = get<Database>(_form, "_database");
+			Key k = db.ToRealKeys(new[] { textItem(db, 0) })[0];
+			IElementStore pbx = connection;
+			byte[] before = pbx.GetElement(k), changed = (byte[])before.Clone();
+			changed[0] ^= 1;
+			pbx.SetElement(k, changed);
+			Assert.Equal(changed, pbx.GetElement(k));
+
 			answer("MessageBoxForm", null);
 			system("menuSystemDefault");
-			Assert.StartsWith("did RCG", carriedOut());
+			Assert.Equal(before, pbx.GetElement(k));
 			Assert.Empty(_unexpected);
 		}
 	}
