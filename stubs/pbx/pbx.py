@@ -116,7 +116,7 @@ class Image:
         self.info[0x1107] = struct.pack(o + 'i', major << 16 | minor << 4)
         self.info[0x1103] = struct.pack(o + 'i', sw[0] << 16 | sw[1])
         self.info[0x1101] = struct.pack(o + 'i', country - 1)
-        self.info[0x1104] = b'SN' + b'%08X' % (major << 16 | minor)
+        self.info[0x1104] = b'CCSU%08d' % ((major << 16 | minor) % 10 ** 8)  # board number: 12 characters
         self.info[0x1105] = ('%x.%x' % tuple(sw)).encode()
         self.info[0x1106] = ('MPU %x.%x' % tuple(sw)).encode()
         self.info[0x2101] = struct.pack(o + 'i', 0)

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Configuration.Internal;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pelbetro.Data;
+using Programmer.Dialogs;
+using Programmer.Security;
+using Programmer.Tests.Utilities;
+using Programmer.Utilities;
+using Xunit;
+
+namespace Programmer.Tests.Programming
+{
+	/// <summary>
+	/// The System menu jobs of the main window over the ECS link, against the PBX stand-in
+	/// (stubs/pbx/pbx.py) started with the default data of the version the window has open.
+	/// </summary>
+	public class EcsMenuTests : IDisposable
+	{
+		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+		readonly string _path = NavigationTests.NewDatabaseFile(new DbVersion(2822, 0, CountryCode.USA));
+		readonly string _image = NavigationTests.NewDatabaseFile(new DbVersion(2822, 0, CountryCode.USA));
+		readonly Process _pbx;
+		readonly int _port, _ftpPort;
+		readonly MainForm _form;
+
+		public EcsMenuTests()
+		{
+			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/pbx/pbx.py");
+			if (!File.Exists(script)) script = Path.Combine(Directory.GetCurrentDirectory(), "../stubs/pbx/pbx.py");
+			ProcessStartInfo start = new ProcessStartInfo("python3",
+				"\"" + script + "\" \"" + _image + "\" --port 0 --ftp-port 0 --control-port 0 --password secret");
+			start.UseShellExecute = false;
+			start.RedirectStandardOutput = true;
+			_pbx = Process.Start(start);
+			string[] line = _pbx.StandardOutput.ReadLine().Split(':', ' ', ')', ',');
+			_port = int.Parse(line[Array.IndexOf(line, "127.0.0.1") + 1]);
+			_ftpPort = int.Parse(line[Array.IndexOf(line, "(ftp") + 1]);
+			flag("pbx-ftp-port", _ftpPort.ToString());
+
+			Preferences preferences = new Preferences();
+			SecurityManager security = SecurityManager.Instance;
+			security.setPreferences(preferences);
+			security.DeactivateSecurityManager();
+			typeof(SecurityManager).GetField("_secManEnabled", Private).SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			_form = new MainForm(preferences, null, _path);
+			_form.Show();
+			Application.DoEvents();
+
+			ConnectionInformation info = new ConnectionInformation();
+			info.SystemType = ConnectionInformation.SystemTypes.PELBETRO_ECS;
+			info.ConnectionType = ConnectionInformation.ConnectionTypes.Ethernet;
+			info.IPAddress = IPAddress.Loopback;
+			info.IPPort = _port;
+			info.Password = "secret";
+			typeof(MainForm).GetMethod("openConnection", Private).Invoke(_form, new object[] { new PelbetroConnection(info) });
+			until(() => connection.SwVersion != null);
+		}
+
+		public void Dispose()
+		{
+			_form.Close();
+			_form.Dispose();
+			_pbx.Kill();
+			_pbx.WaitForExit();
+			File.Delete(_path);
+			File.Delete(_image);
+		}
+
+		/// <summary>Sets a control flag of the program's configuration, over what its file says.</summary>
+		static void flag(string key, string value)
+		{
+			FieldInfo system = Array.Find(typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static),
+				f => f.FieldType == typeof(IInternalConfigSystem));
+			Flags flags = system.GetValue(null) as Flags;
+			if (flags == null)
+				system.SetValue(null, flags = new Flags((IInternalConfigSystem)system.GetValue(null)));
+			flags.Values[key] = value;
+		}
+
+		sealed class Flags : IInternalConfigSystem
+		{
+			readonly IInternalConfigSystem _file;
+			public readonly NameValueCollection Values = new NameValueCollection();
+
+			public Flags(IInternalConfigSystem file) { _file = file; }
+
+			public object GetSection(string name)
+			{
+				object section = _file.GetSection(name);
+				if (name != "ControlFlags") return section;
+				NameValueCollection flags = new NameValueCollection((NameValueCollection)section);
+				foreach (string key in Values) flags[key] = Values[key];
+				return flags;
+			}
+
+			public void RefreshConfig(string name) { _file.RefreshConfig(name); }
+
+			public bool SupportsUserConfig { get { return _file.SupportsUserConfig; } }
+		}
+
+		PelbetroConnection connection { get { return get<PelbetroConnection>(_form, "_connection"); } }
+
+		static T get<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+		}
+
+		void click(string menu)
+		{
+			get<MenuItem>(_form, menu).PerformClick();
+		}
+
+		/// <summary>Pumps the window's messages until the condition holds.</summary>
+		static void until(Func<bool> condition)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				Assert.True(clock.ElapsedMilliseconds < 20000, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>
+		/// Handles the dialog of type T that the next click opens: once ready(dialog) holds,
+		/// act(dialog) fills it and closes it.
+		/// </summary>
+		static void answer<T>(Func<T, bool> ready, Action<T> act) where T : Form
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					T dialog = f as T;
+					if (dialog != null && dialog.Visible && ready(dialog))
+					{
+						timer.Stop();
+						act(dialog);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		static T open<T>() where T : Form
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f is T && f.Visible)
+					return (T)f;
+			return null;
+		}
+
+		PelbetroConnection another()
+		{
+			ConnectionInformation info = new ConnectionInformation();
+			info.IPAddress = IPAddress.Loopback;
+			info.IPPort = _port;
+			PelbetroConnection c = new PelbetroConnection(info);
+			Assert.Null(c.EndConnect(c.BeginConnect(null, null)));
+			return c;
+		}
+
+		[Fact]
+		public void InstallLicensesListsTheBoardAndUninstallsItsKeys()
+		{
+			using (PelbetroConnection other = another())
+				Assert.Null(other.EndLicenseKeyUpload(other.BeginLicenseKeyUpload(new[] { "NOKEY" }, 0, null, null), null)[0]);
+			flag("uninstall-licenses-button", "True");
+			click("menuSystemInstallLicenses");
+			flag("uninstall-licenses-button", "false");
+			InstallLicensesDialog d = null;
+			until(() => (d = open<InstallLicensesDialog>()) != null
+				&& get<DataGrid>(d, "dataGridInstallLicenses").DataSource != null);
+			// the last six digits of the board number, which keys the licence cache
+			Assert.Equal(((2822 << 16) % 1000000).ToString(), get<Label>(d, "lblCcsuValue").Text);
+
+			get<Button>(d, "buttonUninstall").PerformClick();
+			until(() => d.Cursor == Cursors.Default);
+			using (PelbetroConnection other = another())
+				Assert.Empty(other.EndLicenseKeyDownload(other.BeginLicenseKeyDownload(null, null), null));
+			d.Close();
+		}
+
+		[Fact]
+		public void VeldenexRegistrationIsReadAndWritten()
+		{
+			VeldenexRegistration shown = null;
+			answer<VeldenexRegistrationDialog>(d => get<Button>(d, "accepter").Enabled, d =>
+			{
+				get<NumericUpDown>(d, "systemIdBox").Value = 4321;
+				get<TextBox>(d, "utamBox").Text = "1234567890123456";
+				get<NumericUpDown>(d, "powerDownBox").Value = 7;
+				get<Button>(d, "accepter").PerformClick();
+			});
+			click("menuSystemVeldenexRegistration");
+
+			answer<VeldenexRegistrationDialog>(d => get<Button>(d, "accepter").Enabled, d =>
+			{
+				shown = d.Value;
+				get<Button>(d, "canceller").PerformClick();
+			});
+			click("menuSystemVeldenexRegistration");
+			Assert.Equal(4321, shown.SystemId);
+			Assert.Equal("1234567890123456", shown.UtamCode);
+			Assert.Equal(7, shown.PowerDownCount);
+		}
+	}
+}
