@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
+using FENROREX.Configuring;
 
 namespace Programmer.Dialogs
 {
@@ -31,7 +32,8 @@ namespace Programmer.Dialogs
 
 		private FtpWebRequest request(string file, string method)
 		{
-			FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create("ftp://" + _host + _directory + "/" + file);
+			string port = ConfigurationTools.GetCollectionValue("ControlFlags", "pbx-ftp-port");
+			FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create("ftp://" + _host + (string.IsNullOrEmpty(port) ? "" : ":" + port) + _directory + "/" + file);
 			ftp.Method = method;
 			ftp.Credentials = new NetworkCredential(_user, _password);
 			ftp.UsePassive = _passive;

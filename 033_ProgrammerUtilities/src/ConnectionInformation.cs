@@ -30,7 +30,7 @@ namespace Programmer.Utilities
 		/// connected.
 		/// </summary>
 		public enum SystemTypes { ECS = 0, APSorVS = 1, Mbu8 = 2, Secure = 3,
-			PELBETRO_ECS = ECS, APS = APSorVS, EVDOS = APSorVS, I64AndEx = APSorVS }
+			PELBETRO_ECS = ECS, APS = APSorVS, EVDOS = ECS, I64AndEx = APSorVS }
 
 		// + Fields ------------------------------------------------------------
 

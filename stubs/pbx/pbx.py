@@ -12,6 +12,9 @@ reconnect of the program sends. All on 127.0.0.1.
 
     python3 stubs/pbx/pbx.py DATABASE.sdt|DATABASE.pbx [--port 5001] [--ftp-port 2121]
         [--control-port 4511] [--password PASSWORD] [--level3 PASSWORD] [--sw 1.2]
+        [--telnet-port 2323]
+The SMC telnet port that the program opens and closes (port 23 on the system) listens on
+--telnet-port.
 """
 import argparse, socket, socketserver, struct, threading, time, zipfile
 
@@ -127,6 +130,7 @@ class Image:
         self.errorlog, self.log = bytes(10), 'SYSTEM STARTED'
         self.memory = bytearray(0x10000)
         self.resets, self.files, self.lock = [], {'/': None}, threading.Lock()
+        self.telnet_port, self.telnet_server = args.telnet_port, None
 
     def int(self, fmt, data, at):
         return struct.unpack_from(self.order + fmt, data, at)[0]
@@ -176,7 +180,9 @@ class Image:
                     self.info[n] += v.rstrip(b'\0') + b'\n'
                 elif n == 0x2202:
                     self.info[0x2201] = b''
-                elif n in (0x2301, 0x2302, 0x2303):
+                elif n == 0x2301:                           # SMC telnet port: 1 opens, 2 closes
+                    self.telnet(self.int('h', v, 0) == 1)
+                elif n in (0x2302, 0x2303):
                     self.resets.append((n, v))
                 else:
                     self.info[n] = v
@@ -221,6 +227,16 @@ class Image:
                 return OK if kind > 1 else None
             return REJECT
 
+    def telnet(self, open_):
+        """Opens or closes the telnet port of the SMC: a listener that greets and hangs up."""
+        if self.telnet_server:
+            self.telnet_server.shutdown()
+            self.telnet_server.server_close()
+            self.telnet_server = None
+        if open_:
+            self.telnet_server = Server(('127.0.0.1', self.telnet_port), Telnet)
+            threading.Thread(target=self.telnet_server.serve_forever, daemon=True).start()
+
     def command(self, name, params):
         """The reply parameters to one ECS text command."""
         with self.lock:
@@ -256,9 +272,17 @@ class Image:
                 self.info[('FRS',) + tuple(params[:2])] = params[-1]
                 return []
             if name == 'MKD':
-                self.files['/'.join(params)] = None
+                self.files['/' + '/'.join(params)] = None
                 return []
-            if name in ('LGO', 'RCG', 'SFB', 'DLS', 'PDW'):
+            if name == 'SFB':                               # system files to the backup folder
+                self.files['/ata0a/backup'] = None
+                self.files['/ata0a/backup/calctl05.dbf'] = b''.join(bytes(k) for k in self.classes.values())
+                self.log += '\nSYSTEM FILE BACKUP'
+                return []
+            if name == 'DLS':                               # delayed command: mode, date, time, SFU
+                self.log += '\nDELAYED %s AT %s %s' % (' '.join(params[3:]), params[1], params[2])  # no commas: they part the reply
+                return []
+            if name in ('LGO', 'RCG', 'PDW'):
                 self.resets.append((name, params))
                 return []
             return None
@@ -383,7 +407,8 @@ class Link(socketserver.BaseRequestHandler):
 
 
 class Ftp(socketserver.StreamRequestHandler):
-    """The ECS FTP server: USER, CWD, MKD, DELE, PASV, PORT, STOR, RETR, QUIT."""
+    """The ECS FTP server: USER, PASS, TYPE, SYST, PWD, CWD, MKD, DELE, PASV, PORT, STOR, RETR,
+    NLST, LIST, QUIT."""
 
     def say(self, line):
         self.wfile.write((line + '\r\n').encode('ascii'))
@@ -395,8 +420,14 @@ class Ftp(socketserver.StreamRequestHandler):
             cmd, _, arg = line.decode('ascii').strip().partition(' ')
             cmd = cmd.upper()
             path = arg if arg.startswith('/') else cwd.rstrip('/') + '/' + arg
-            if cmd == 'USER':
+            if cmd in ('USER', 'PASS'):
                 self.say('230 Logged in')
+            elif cmd == 'TYPE':
+                self.say('200 Type set')
+            elif cmd == 'SYST':
+                self.say('215 UNIX Type: L8')
+            elif cmd == 'PWD':
+                self.say('257 "%s"' % cwd)
             elif cmd == 'CWD':
                 cwd = path
                 self.say('250 CWD done')
@@ -414,6 +445,15 @@ class Ftp(socketserver.StreamRequestHandler):
                 h = arg.split(',')
                 data = lambda a=('.'.join(h[:4]), int(h[4]) * 256 + int(h[5])): socket.create_connection(a)
                 self.say('200 PORT done')
+            elif cmd in ('NLST', 'LIST') and data:         # the names in a directory
+                d = path.rstrip('/') + '/'
+                names = sorted({k[len(d):].split('/')[0] for k in files if k.startswith(d) and k != d})
+                self.say('150 Opening data connection')
+                s = data()
+                s.sendall(''.join(n + '\r\n' for n in names).encode('ascii'))
+                s.close()
+                data = None
+                self.say('226 Transfer complete')
             elif cmd in ('STOR', 'RETR') and data:
                 if cmd == 'RETR' and not files.get(path):
                     self.say('550 No such file')
@@ -452,6 +492,11 @@ class Control(socketserver.BaseRequestHandler):
             self.request.sendall(b'ICM000000000ACK ')
 
 
+class Telnet(socketserver.BaseRequestHandler):
+    def handle(self):
+        self.request.sendall(b'PBX stand-in SMC telnet\r\n')
+
+
 class Server(socketserver.ThreadingTCPServer):
     daemon_threads = allow_reuse_address = True
 
@@ -465,6 +510,7 @@ def main():
     a.add_argument('--password', default='')
     a.add_argument('--level3', default='LEVEL3')
     a.add_argument('--sw', default='1.0')
+    a.add_argument('--telnet-port', type=int, default=2323)
     args = a.parse_args()
     image = Image(args.database, args)
     servers = []

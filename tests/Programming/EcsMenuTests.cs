@@ -4,7 +4,9 @@ using System.Configuration;
 using System.Configuration.Internal;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,7 +29,7 @@ namespace Programmer.Tests.Programming
 		readonly string _path = NavigationTests.NewDatabaseFile(new DbVersion(2822, 0, CountryCode.USA));
 		readonly string _image = NavigationTests.NewDatabaseFile(new DbVersion(2822, 0, CountryCode.USA));
 		readonly Process _pbx;
-		readonly int _port, _ftpPort;
+		readonly int _port, _ftpPort, _telnetPort = freePort();
 		readonly MainForm _form;
 
 		public EcsMenuTests()
@@ -35,7 +37,7 @@ namespace Programmer.Tests.Programming
 			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/pbx/pbx.py");
 			if (!File.Exists(script)) script = Path.Combine(Directory.GetCurrentDirectory(), "../stubs/pbx/pbx.py");
 			ProcessStartInfo start = new ProcessStartInfo("python3",
-				"\"" + script + "\" \"" + _image + "\" --port 0 --ftp-port 0 --control-port 0 --password secret");
+				"\"" + script + "\" \"" + _image + "\" --port 0 --ftp-port 0 --control-port 0 --password secret --telnet-port " + _telnetPort);
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			_pbx = Process.Start(start);
@@ -105,6 +107,45 @@ namespace Programmer.Tests.Programming
 			public bool SupportsUserConfig { get { return _file.SupportsUserConfig; } }
 		}
 
+		static int freePort()
+		{
+			TcpListener unused = new TcpListener(IPAddress.Loopback, 0);
+			unused.Start();
+			int port = ((IPEndPoint)unused.LocalEndpoint).Port;
+			unused.Stop();
+			return port;
+		}
+
+		/// <summary>Waits until the jobs queued on the window's connection have run.</summary>
+		void settle()
+		{
+			PelbetroConnection c = connection;
+			c.EndSWVersionCheck(c.BeginSWVersionCheck(null, null));
+			Application.DoEvents();
+		}
+
+		/// <summary>The names in a directory of the system's compact flash, over its FTP.</summary>
+		string[] ftpList(string directory)
+		{
+			FtpWebRequest r = (FtpWebRequest)WebRequest.Create("ftp://127.0.0.1:" + _ftpPort + directory);
+			r.Method = WebRequestMethods.Ftp.ListDirectory;
+			using (StreamReader reader = new StreamReader(r.GetResponse().GetResponseStream()))
+				return reader.ReadToEnd().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
+		/// <summary>Waits for the message box that a job shows, closes it and gives its text.</summary>
+		static string messageBox()
+		{
+			string text = null;
+			answer<Form>(f => f.GetType().Name == "MessageBoxForm", box =>
+			{
+				text = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+				box.BeginInvoke(new MethodInvoker(box.Close));
+			});
+			until(() => text != null);
+			return text;
+		}
+
 		PelbetroConnection connection { get { return get<PelbetroConnection>(_form, "_connection"); } }
 
 		static T get<T>(object owner, string name)
@@ -131,21 +172,23 @@ namespace Programmer.Tests.Programming
 
 		/// <summary>
 		/// Handles the dialog of type T that the next click opens: once ready(dialog) holds,
-		/// act(dialog) fills it and closes it.
+		/// act(dialog) fills it and closes it. A dialog that is not ready in time is closed.
 		/// </summary>
 		static void answer<T>(Func<T, bool> ready, Action<T> act) where T : Form
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			Stopwatch clock = Stopwatch.StartNew();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
 				{
 					T dialog = f as T;
-					if (dialog != null && dialog.Visible && ready(dialog))
+					if (dialog != null && dialog.Visible && (ready(dialog) || clock.ElapsedMilliseconds > 20000))
 					{
 						timer.Stop();
-						act(dialog);
+						if (clock.ElapsedMilliseconds > 20000) dialog.Close();
+						else act(dialog);
 						return;
 					}
 				}
@@ -169,6 +212,15 @@ namespace Programmer.Tests.Programming
 			PelbetroConnection c = new PelbetroConnection(info);
 			Assert.Null(c.EndConnect(c.BeginConnect(null, null)));
 			return c;
+		}
+
+		[Fact]
+		public void SystemMenuOffersTheEcsJobsOnAnEcsLink()
+		{
+			typeof(MainForm).GetMethod("menuSystem_Popup", Private).Invoke(_form, new object[] { null, EventArgs.Empty });
+			foreach (string item in new[] { "menuSystemInstallLicenses", "menuSystemFileBackup", "mnuUploadFlashFiles", "menuSystemDownloadFlash" })
+				Assert.True(get<MenuItem>(_form, item).Visible, item);
+			Assert.True(get<MenuItem>(_form, "menuSystemMKD").Enabled);
 		}
 
 		[Fact]
@@ -214,6 +266,115 @@ namespace Programmer.Tests.Programming
 			Assert.Equal(4321, shown.SystemId);
 			Assert.Equal("1234567890123456", shown.UtamCode);
 			Assert.Equal(7, shown.PowerDownCount);
+		}
+
+		[Fact]
+		public void FileBackupCopiesTheSystemFiles()
+		{
+			click("menuSystemFileBackup");
+			settle();
+			Assert.Contains("calctl05.dbf", ftpList("/ata0a/backup/"));
+		}
+
+		[Fact]
+		public void MakeDirectoryCreatesItOnTheCompactFlash()
+		{
+			answer<MKDDialog>(d => true, d =>
+			{
+				get<TextBox>(d, "pathBox").Text = "/ata0a/newdir";
+				get<Button>(d, "accepter").PerformClick();
+			});
+			click("menuSystemMKD");
+			Assert.Equal("Directory \"/ata0a/newdir\" Successfully created.", messageBox());
+			Assert.Contains("newdir", ftpList("/ata0a/"));
+		}
+
+		[Fact]
+		public void DelayedCommandIsScheduled()
+		{
+			answer<DLS_SFUDateTime>(d => true, d =>
+			{
+				get<Control>(d, "dateBox").Text = "30/12/31";
+				get<Control>(d, "timeBox").Text = "23:45";
+				get<Button>(d, "btnOK").PerformClick();
+			});
+			click("menuSystemDelCmdExe");
+			settle();
+			string log = connection.EndErrorLogDownload(connection.BeginErrorLogDownload(null, null, 0));
+			Assert.Contains("DELAYED SFU 0 0 0 AT 2030-12-31 23:45", log);
+		}
+
+		[Fact]
+		public void TelnetPortOpensAndCloses()
+		{
+			click("menuECSTelnetPortOpen");
+			Assert.Equal("ECS Telnet Port Open", messageBox());
+			using (TcpClient telnet = new TcpClient("127.0.0.1", _telnetPort))
+				Assert.StartsWith("PBX", new StreamReader(telnet.GetStream()).ReadLine());
+
+			click("menuECSTelnetPortClose");
+			Assert.Equal("ECS Telnet Port Close", messageBox());
+			Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", _telnetPort));
+		}
+
+		[Fact]
+		public void FlashFilesAreUploadedToTheCompactFlash()
+		{
+			FlashLoader loader = FlashLoader.Instance;
+			loader.SetCFSystemType(FlashLoader.IXSystem.XPort);
+			string version = Guid.NewGuid().ToString("N") + "_V0990000000";
+			string folder = Path.Combine(loader.CFDirectory + version, "database");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "flash.csv"), "FLASH");
+			try
+			{
+				answer<FlashImportUploadDialog>(d => true, d =>
+				{
+					ListBox versions = get<ListBox>(d, "lbxCFListing");
+					versions.SelectedItem = versions.Items.Cast<string>().First(v => v.EndsWith(version));
+					get<Button>(d, "btnUploadCF").PerformClick();
+				});
+				click("mnuUploadFlashFiles");
+				Assert.Contains("LAN2", messageBox());
+				Assert.Contains("flash.csv", ftpList("/ata0a/database/"));
+			}
+			finally
+			{
+				Directory.Delete(loader.CFDirectory + version, true);
+			}
+		}
+
+		[Fact]
+		public void FlashFilesAreDownloadedFromTheCompactFlash()
+		{
+			FtpWebRequest store = (FtpWebRequest)WebRequest.Create("ftp://127.0.0.1:" + _ftpPort + "/ata0a/flash.txt");
+			store.Method = WebRequestMethods.Ftp.UploadFile;
+			using (Stream s = store.GetRequestStream())
+				s.Write(new byte[] { 70, 76 }, 0, 2);
+			store.GetResponse().Close();
+			string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(target);
+			try
+			{
+				answer<Form>(f => f.GetType().Name == "DialogForm", f =>
+				{
+					CommonDialog folder = get<CommonDialog>(f, "owner");
+					folder.GetType().GetField("selectedPath", Private).SetValue(folder, target);
+					f.DialogResult = DialogResult.OK;
+				});
+				answer<FtpDownloadDialog>(d => get<ListBox>(d, "fileList").Items.Contains("flash.txt"), d =>
+				{
+					get<ListBox>(d, "fileList").SelectedItem = "flash.txt";
+					get<Button>(d, "downloader").PerformClick();
+					d.Close();
+				});
+				click("menuSystemDownloadFlash");
+				Assert.Equal("FL", File.ReadAllText(Path.Combine(target, "flash.txt")));
+			}
+			finally
+			{
+				Directory.Delete(target, true);
+			}
 		}
 	}
 }
