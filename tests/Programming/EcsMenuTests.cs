@@ -184,13 +184,12 @@ namespace Programmer.Tests.Programming
 				foreach (Form f in Application.OpenForms)
 				{
 					T dialog = f as T;
-					if (dialog != null && dialog.Visible && (ready(dialog) || clock.ElapsedMilliseconds > 20000))
-					{
-						timer.Stop();
-						if (clock.ElapsedMilliseconds > 20000) dialog.Close();
-						else act(dialog);
-						return;
-					}
+					if (dialog == null || !dialog.Visible) continue;
+					if (ready(dialog)) act(dialog);
+					else if (clock.ElapsedMilliseconds > 20000 && f.GetType() == typeof(T)) dialog.Close();
+					else continue;
+					timer.Stop();
+					return;
 				}
 			};
 			timer.Start();
