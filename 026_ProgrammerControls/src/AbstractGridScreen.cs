@@ -13,9 +13,9 @@ using Pelbetro.DB;
 namespace Programmer.Controls
 {
 	/// <summary>
-	/// A grid screen: one row per IObjectID of the list GetDataSource returns, the RowHeaderStyle
-	/// column first, then one column per binder (a repeated binder gives one column per index of
-	/// its property's indexer).
+	/// A grid screen: one row per IObjectID of the list GetDataSource returns, the RowHeaderStyle's
+	/// values in the row headers, and one column per binder from column 0 (a repeated binder gives
+	/// one column per index of its property's indexer).
 	/// </summary>
 	public abstract class AbstractGridScreen : DataGrid, IScreen
 	{
@@ -43,6 +43,20 @@ namespace Programmer.Controls
 		public ColumnBindingDescriptorList Binders { get { return _binders; } }
 
 		public DataGridColumnStyle RowHeaderStyle { get { return _rowHeaderStyle; } set { _rowHeaderStyle = value; } }
+
+		/// <summary>
+		/// A new source (a screen's table switch) takes the table style along: the style maps the
+		/// source's type name, as PelbetroDataGridTableStyle does for the first source.
+		/// </summary>
+		public new object DataSource
+		{
+			get { return base.DataSource; }
+			set {
+				if (value != null && TableStyles.Count > 0)
+					TableStyles[0].MappingName = value.GetType().Name;
+				base.DataSource = value;
+			}
+		}
 
 		#endregion
 
@@ -93,7 +107,7 @@ namespace Programmer.Controls
 			TableStyles.Clear();
 			TableStyles.Add(style);
 			if (_rowHeaderStyle != null)
-				style.GridColumnStyles.Add(_rowHeaderStyle);
+				RowHeaderWidth = _rowHeaderStyle.Width;
 
 			foreach (ColumnBindingDescriptor binder in _binders)
 				addColumns(style, binder, database, source);
@@ -145,7 +159,7 @@ namespace Programmer.Controls
 				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
 			foreach (DataGridCell cell in selectedCells()) {
 				DataGridAbstractFieldColumn column = columns[cell.ColumnNumber] as DataGridAbstractFieldColumn;
-				keys.Add(column == null ? null : KeyForCell(cell.RowNumber, cell.ColumnNumber - headerColumns(), column));
+				keys.Add(column == null ? null : KeyForCell(cell.RowNumber, cell.ColumnNumber, column));
 			}
 			return (Key[]) keys.ToArray(typeof(Key));
 		}
@@ -201,11 +215,6 @@ namespace Programmer.Controls
 			return value >= Math.Min(a, b) && value <= Math.Max(a, b);
 		}
 
-		private int headerColumns()
-		{
-			return _rowHeaderStyle != null && TableStyles.Count > 0 && TableStyles[0].GridColumnStyles.Contains(_rowHeaderStyle) ? 1 : 0;
-		}
-
 		private ArrayList fieldColumns()
 		{
 			ArrayList list = new ArrayList();
@@ -229,7 +238,7 @@ namespace Programmer.Controls
 		}
 
 		/// <summary>
-		/// Selected rows give all their columns but the row header; otherwise the selected block.
+		/// Selected rows give all their columns; otherwise the selected block.
 		/// </summary>
 		private ArrayList selectedCells()
 		{
@@ -237,7 +246,7 @@ namespace Programmer.Controls
 			ArrayList rows = selectedRows();
 			int columns = TableStyles[0].GridColumnStyles.Count;
 			for (int row = 0; row < ListManager.Count; row++) {
-				for (int col = rows.Count > 0 ? headerColumns() : 0; col < columns; col++) {
+				for (int col = 0; col < columns; col++) {
 					if (rows.Count > 0 ? rows.Contains(row) : IsSelected(new DataGridCell(row, col)))
 						cells.Add(new DataGridCell(row, col));
 				}
@@ -287,7 +296,7 @@ namespace Programmer.Controls
 			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
 			ArrayList rows = selectedRows();
 			bool rowPaste = rows.Count > 0;
-			int firstCol = rowPaste ? headerColumns() : CurrentCell.ColumnNumber;
+			int firstCol = rowPaste ? 0 : CurrentCell.ColumnNumber;
 			if (!rowPaste) {
 				for (int i = 0; i < data.Length && CurrentCell.RowNumber + i < ListManager.Count; i++)
 					rows.Add(CurrentCell.RowNumber + i);
@@ -382,6 +391,22 @@ namespace Programmer.Controls
 					_tip.SetToolTip(this, text);
 			}
 			base.OnMouseMove(e);
+		}
+
+		/// <summary>
+		/// Draws the RowHeaderStyle's caption and each visible row's value in the row headers.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			PropertyDescriptor header = _rowHeaderStyle != null && ListManager != null && VisibleColumnCount > 0 ? ListManager.GetItemProperties()[_rowHeaderStyle.MappingName] : null;
+			using (Brush brush = new SolidBrush(ForeColor))
+			for (int row = VertScrollBar.Value; header != null && row < ListManager.Count && row <= VertScrollBar.Value + VisibleRowCount; row++) {
+				Rectangle cell = GetCellBounds(row, 0);
+				if (row == VertScrollBar.Value)
+					e.Graphics.DrawString(_rowHeaderStyle.HeaderText, HeaderFont, brush, new RectangleF(0, cell.Y - HeaderFont.Height - 6, RowHeaderWidth, HeaderFont.Height + 6));
+				e.Graphics.DrawString(Convert.ToString(header.GetValue(ListManager.List[row])), Font, brush, new RectangleF(0, cell.Y, RowHeaderWidth, cell.Height));
+			}
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,6 +1,10 @@
+using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Metadata;
 using Programmer.Controls;
 using Programmer.Screens2;
 using Xunit;
@@ -10,6 +14,19 @@ namespace Programmer.Tests.Controls
 	public class GridScreenTests
 	{
 		static readonly DbVersion US = new DbVersion(0xa03, 0, (CountryCode)2);
+
+		/// <summary>
+		/// A new database file made from the US version's defaults.
+		/// </summary>
+		static Database defaults()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sdt");
+			Stream data = Factory.GetDatabaseVersion(new DbVersion(0xa02, 0x200, CountryCode.DEFAULT)).DefaultDataStream;
+			data.Position = 0;
+			using (FileStream fs = File.Create(path))
+				data.CopyTo(fs);
+			return new Database(SdtFile.Open(path));
+		}
 
 		[Fact]
 		public void ParkOrbitGridShowsRowsUnderTheirKeysAndWritesAnEditIntoTheDatabase()
@@ -24,13 +41,13 @@ namespace Programmer.Tests.Controls
 				screen.BindDatabase(db);
 				Application.DoEvents();
 
-				Assert.Equal("702", screen[1, 1]);
+				Assert.Equal("702", screen[1, 0]);
 				Assert.Contains(new Key(7, 1), screen.GetElementKeys());
 				Assert.True(screen.SelectElement(new Key(7, 1, 3)));
-				Assert.Equal(new DataGridCell(2, 1), screen.CurrentCell);
+				Assert.Equal(new DataGridCell(2, 0), screen.CurrentCell);
 				Assert.Equal(new Key(7, 1, 3), screen.GetSelectKeys()[0]);
 
-				screen[2, 1] = "703";
+				screen[2, 0] = "703";
 				Assert.Equal("703", db[new Key(7, 1, 3)][0]);
 			}
 		}
@@ -72,9 +89,46 @@ namespace Programmer.Tests.Controls
 				form.Controls.Add(panel);
 				form.Show();
 				panel.OpenScreen(typeof(ParkOrbitsScreen), db, new Programmer.Utilities.Preferences(), null);
-				((ParkOrbitsScreen)panel.GetScreen())[2, 1] = "703";
+				((ParkOrbitsScreen)panel.GetScreen())[2, 0] = "703";
 				panel.OpenScreen(typeof(SystemCOOptionsScreen), db, new Programmer.Utilities.Preferences(), null);
 				Assert.IsType<SystemCOOptionsScreen>(panel.GetScreen());
+			}
+		}
+
+		[Fact]
+		public void TollRestrictionPlanColumnsCountFromTheRestrictionMethodAndADialTableCellOpensItsExceptions()
+		{
+			Database db = defaults();
+			db[new Key(6, 2, 1)][1] = "2";
+			using (Form form = new Form())
+			using (TollRestrictionTableMasterScreen screen = new TollRestrictionTableMasterScreen())
+			{
+				form.Controls.Add(screen);
+				form.Show();
+				screen.BindDatabase(db);
+				FieldInfo plan = typeof(TollRestrictionTableMasterScreen).GetField("table0602", BindingFlags.NonPublic | BindingFlags.Instance);
+				TollRestrictionTable0602Screen grid = (TollRestrictionTable0602Screen)plan.GetValue(screen);
+				grid.CurrentCell = new DataGridCell(0, 0);
+				Assert.Equal("Deny", grid[0, 0]);
+				grid.CurrentCell = new DataGridCell(0, 1);
+				FieldInfo exceptions = typeof(TollRestrictionTableMasterScreen).GetField("table0603_1", BindingFlags.NonPublic | BindingFlags.Instance);
+				Assert.Equal(2, ((TollRestrictionTable0603Screen)exceptions.GetValue(screen)).TableIndex);
+			}
+		}
+
+		[Fact]
+		public void AfterTheStationSwitchTheGroupColumnsStayAndWriteIntoThatStation()
+		{
+			Database db = defaults();
+			using (Form form = new Form())
+			using (StationOutCOLineGrpScreen screen = new StationOutCOLineGrpScreen())
+			{
+				form.Controls.Add(screen);
+				form.Show();
+				screen.BindDatabase(db);
+				screen.TableIndex = 1;
+				screen[2, 1] = "Deny";
+				Assert.Equal("Deny", db[new Key(10, 21, 2, 2, 3)][0]);
 			}
 		}
 	}

@@ -50,8 +50,8 @@ namespace Programmer.Tests.Screens1
 			JaltetraGrid218Screen grid = open<JaltetraGrid218Screen>(db);
 
 			Assert.Equal(db.Metadata.Classes[2].Items[18].Dimensions[0], grid.BindingContext[grid.DataSource].Count);
-			Assert.Equal(db[new Key(2, 18, 4)][0], grid[3, 1]);
-			grid[3, 1] = "05/05";
+			Assert.Equal(db[new Key(2, 18, 4)][0], grid[3, 0]);
+			grid[3, 0] = "05/05";
 			Assert.Equal("05/05", db[new Key(2, 18, 4)][0]);
 
 			// RowForKey: the element's E1 picks the row; KeyForCell: the row's ID is the key's E1.
@@ -82,18 +82,18 @@ namespace Programmer.Tests.Screens1
 			AbstractGridScreen[] grids = all(master).OfType<AbstractGridScreen>().ToArray();
 			AbstractGridScreen day = grids.Single(g => g.Name == "day"), night = grids.Single(g => g.Name == "night");
 
-			day[4, 1] = "123";
+			day[4, 0] = "123";
 			Assert.Equal("123", db[new Key(25, 1, 1, 5)][0]);
-			Assert.NotEqual("123", night[4, 1]);
+			Assert.NotEqual("123", night[4, 0]);
 
-			day.CurrentCell = new DataGridCell(4, 1);
+			day.CurrentCell = new DataGridCell(4, 0);
 			Assert.Equal(new Key(25, 1, 1, 5), day.GetSelectKeys().Single());
 
 			Assert.False(night.Visible);
 			all(master).OfType<RadioButton>().Single(r => r.Name == "radioNight").Checked = true;
 			Assert.True(night.Visible);
 			Assert.False(day.Visible);
-			night.CurrentCell = new DataGridCell(4, 1);
+			night.CurrentCell = new DataGridCell(4, 0);
 			Assert.Equal(new Key(25, 1, 2, 5), night.GetSelectKeys().Single());
 		}
 	}
