@@ -28,6 +28,7 @@ namespace Programmer.Controls
 		private bool _extensionMode;
 		private bool _showTips;
 		private DataGridCell _anchor;
+		private bool _entering;
 
 		#endregion
 
@@ -194,6 +195,23 @@ namespace Programmer.Controls
 				_anchor = CurrentCell;
 			base.OnCurrentCellChanged(e);
 			Invalidate();
+		}
+
+		/// <summary>
+		/// Mono enters the grid again when the cell's editor takes focus while the grid is being
+		/// entered, and a late-bound column makes a new editor on each edit: enter only once.
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			if (_entering)
+				return;
+			_entering = true;
+			try {
+				base.OnEnter(e);
+			}
+			finally {
+				_entering = false;
+			}
 		}
 
 		private static bool between(int value, int a, int b)

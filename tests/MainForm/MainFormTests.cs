@@ -111,6 +111,21 @@ namespace Programmer.Tests.MainForms
 				Assert.Equal("Deny", new Database(store)[key][0]);
 		}
 
+		/// <summary>
+		/// The port table's cells take their editor from each row's metadata, a new one per edit.
+		/// </summary>
+		[Fact]
+		public void ThePortTableTakesTheCurrentCell()
+		{
+			TreeView navbar = get<TreeView>("navbar");
+			TreeNode system = navbar.Nodes.Cast<TreeNode>().First(n => n.Text == "System");
+			TreeNode hardware = system.Nodes.Cast<TreeNode>().First(n => n.Text == "Hardware");
+			navbar.SelectedNode = hardware.Nodes.Cast<TreeNode>().First(n => n.Text == "Port Table");
+			DataGrid grid = (DataGrid)get<EditPanel>("editPanel").GetScreen();
+			grid.CurrentCell = new DataGridCell(2, 1);
+			Assert.Equal(new DataGridCell(2, 1), grid.CurrentCell);
+		}
+
 		[Fact]
 		public void BackAndForwardFollowTheScreensShown()
 		{
