@@ -218,10 +218,11 @@ namespace Programmer.Screens2
             extensionBox.Metadata = database.Metadata[new Key(10, 2)].FirstField;
             extensionBox.SetTooltip("Station Access Number");
 
-            portBox.Min = 1;
             // The largest logical station number is read from element (1,6), field 0, and the text
-            // must parse as an integer.
+            // must parse as an integer. It is set before Min: under Mono, raising Min shows the
+            // box's number, which with the default Max of 100 is past a smaller system's stations.
             portBox.Max = Int32.Parse(database[new Key(1, 6)][0]);
+            portBox.Min = 1;
             portBox.SetTooltip("Station Logical Number");
 
             patternBox.Metadata = database.Metadata[new Key(10, 12)].FirstField;

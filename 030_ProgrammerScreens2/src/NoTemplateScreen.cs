@@ -40,7 +40,8 @@ namespace Programmer.Screens2
 
 		private ElementWrapper[] keys(int index)
 		{
-			int count = _db.Metadata[_class][1].Dimensions[1];
+			// a version without the pattern class (its master shows no pattern range) has no keys
+			int count = _db.Metadata.Classes[_class] != null ? _db.Metadata[_class][1].Dimensions[1] : 0;
 			ElementWrapper[] rows = new ElementWrapper[count];
 			for (int i = 0; i < count; i++)
 				rows[i] = new ElementWrapper(_db, new Key(_class, 1, index + 1, i + 1));

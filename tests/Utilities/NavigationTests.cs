@@ -28,6 +28,14 @@ namespace Programmer.Tests.Utilities
 			"PortMasterScreen", "OptimizedRoutingRouteTblECS2Screen" };
 
 		/// <summary>
+		/// The 2.512 metadata sets no optimized route table count, so item 17.6 holds no route table
+		/// for the route table grid of these screens. See README.
+		/// </summary>
+		internal static readonly string[] WaitOn2512RouteTables = {
+			"OptimizedRoutingAreaCodeMasterScreen", "OptimizedGeneralOfficeCodeMasterScreen",
+			"OptimizedSpecificByPassMasterScreen" };
+
+		/// <summary>
 		/// A database file made from a version's default data, as File > New makes it.
 		/// </summary>
 		internal static string NewDatabaseFile(DbVersion version)
@@ -51,15 +59,18 @@ namespace Programmer.Tests.Utilities
 
 		/// <summary>
 		/// Only US metadata exists in the tree; the Japanese and EU maps are built from it under
-		/// their country.
+		/// their country. The oldest version (2.512) has fewer stations and no key pattern classes
+		/// 16 and 33.
 		/// </summary>
 		[Theory]
-		[InlineData(CountryCode.USA)]
-		[InlineData(CountryCode.Japan)]
-		[InlineData(CountryCode.Europe)]
-		public void MapsBuildAndEveryNodeOpensItsScreen(CountryCode country)
+		[InlineData(CountryCode.USA, 2822, 0)]
+		[InlineData(CountryCode.USA, 2, 512)]
+		[InlineData(CountryCode.Japan, 2822, 0)]
+		[InlineData(CountryCode.Europe, 2822, 0)]
+		public void MapsBuildAndEveryNodeOpensItsScreen(CountryCode country, int major, int minor)
 		{
-			string path = NewDatabaseFile(Us);
+			DbVersion version = new DbVersion(major, minor, CountryCode.USA);
+			string path = NewDatabaseFile(version);
 			Database db = new Database(FileManager.OpenDatabaseFile(path));
 			try
 			{
@@ -69,7 +80,7 @@ namespace Programmer.Tests.Utilities
 				else
 				{
 					DatabaseMetadata dm = (DatabaseMetadata)db.Metadata.Clone();
-					dm.Version = new DbVersion(Us.Major, Us.Minor, country);
+					dm.Version = new DbVersion(major, minor, country);
 					map = new JaltetraScreenMap(dm, JaltetraScreenItemMap.BuildMap(dm));
 				}
 				Assert.NotEmpty(map.Categories);
@@ -92,7 +103,8 @@ namespace Programmer.Tests.Utilities
 								Assert.IsAssignableFrom<Programmer.Controls.IScreen>(screen);
 							continue;
 						}
-						if (Array.IndexOf(WaitOnEcsMetadata, node.Screen.Name) >= 0)
+						if (Array.IndexOf(WaitOnEcsMetadata, node.Screen.Name) >= 0
+							|| major == 2 && Array.IndexOf(WaitOn2512RouteTables, node.Screen.Name) >= 0)
 							continue;
 						panel.OpenScreen(node.Screen, db, preferences, null);
 						Assert.True(panel.IsScreenOpen(node.Screen), node.Text);
