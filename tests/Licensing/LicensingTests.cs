@@ -1,7 +1,10 @@
 using System;
+using System.Configuration;
+using System.Configuration.Internal;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Web.Services.Protocols;
 using FENROREX.Licensing;
 using LicenseServiceStandIn;
@@ -62,6 +65,11 @@ namespace Programmer.Tests.Licensing
 			free.Start();
 			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
 			free.Stop();
+			// Mono's web service client puts the web configuration in place of the program's one;
+			// the program's one is given back for the tests that follow.
+			FieldInfo system = Array.Find(typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static),
+				f => f.FieldType == typeof(IInternalConfigSystem));
+			object configuration = system.GetValue(null);
 			using (new RefusingLicenseService(url))
 			{
 				WebServiceClient client = new WebServiceClient(url + "LicenseService.asmx");
@@ -70,6 +78,7 @@ namespace Programmer.Tests.Licensing
 				Assert.Null(client.ResponseStatus);
 				Assert.Throws<SoapException>(() => client.GetStatusCode());
 			}
+			system.SetValue(null, configuration);
 		}
 	}
 }

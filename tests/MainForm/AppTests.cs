@@ -51,6 +51,11 @@ namespace Programmer.Tests.MainForms
 			}
 			finally
 			{
+				// the start's handlers would show a message box for a later test's exception
+				Application.ThreadException -= (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(
+					typeof(System.Threading.ThreadExceptionEventHandler), typeof(App).GetMethod("onGuiThreadException", BindingFlags.NonPublic | BindingFlags.Static));
+				AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(
+					typeof(UnhandledExceptionEventHandler), typeof(App).GetMethod("onBackgroundThreadException", BindingFlags.NonPublic | BindingFlags.Static));
 				File.Delete(path);
 			}
 		}
