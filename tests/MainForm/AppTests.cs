@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROREX.Configuring;
@@ -26,17 +28,26 @@ namespace Programmer.Tests.MainForms
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
-			bool opened = false;
+			bool opened = false, exited = false;
+			string shown = null;
+			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer();
 			timer.Interval = 200;
 			timer.Tick += delegate
 			{
-				MainForm main = null;
-				foreach (Form f in Application.OpenForms)
-					main = main ?? f as MainForm;
-				if (main == null)
+				foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).ToList())
+				{
+					if (f is MainForm)
+						continue;
+					// a message box of the start: the job went wrong
+					shown = shown ?? f.GetType().Name + " " + f.Text;
+					f.Close();
 					return;
-				timer.Stop();
+				}
+				MainForm main = Application.OpenForms.OfType<MainForm>().Except(before.OfType<MainForm>()).FirstOrDefault();
+				if (main == null || exited)
+					return;
+				exited = true;
 				opened = typeof(MainForm).GetField("_database", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main) != null;
 				((MenuItem)typeof(MainForm).GetField("menuFileExit", BindingFlags.NonPublic | BindingFlags.Instance)
 					.GetValue(main)).PerformClick();
@@ -45,12 +56,15 @@ namespace Programmer.Tests.MainForms
 			try
 			{
 				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { path } });
+				timer.Stop();
+				Assert.Null(shown);
 				Assert.True(opened);
 				Preferences saved = (Preferences)PreferencesFactory.Load();
 				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());
 			}
 			finally
 			{
+				timer.Dispose();
 				// the start's handlers would show a message box for a later test's exception
 				Application.ThreadException -= (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(
 					typeof(System.Threading.ThreadExceptionEventHandler), typeof(App).GetMethod("onGuiThreadException", BindingFlags.NonPublic | BindingFlags.Static));
