@@ -40,7 +40,8 @@ namespace Programmer.Tests.MainForms
 					if (f is MainForm)
 						continue;
 					// a message box of the start: the job went wrong
-					shown = shown ?? f.GetType().Name + " " + f.Text;
+					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					shown = shown ?? (text != null ? text.GetValue(f).ToString() : f.Text);
 					f.Close();
 					return;
 				}
@@ -57,7 +58,7 @@ namespace Programmer.Tests.MainForms
 			{
 				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { path } });
 				timer.Stop();
-				Assert.Null(shown);
+				Assert.True(shown == null, shown);
 				Assert.True(opened);
 				Preferences saved = (Preferences)PreferencesFactory.Load();
 				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());

@@ -188,8 +188,10 @@ namespace Programmer.Tests.MainForms
 			timer.Interval = 200;
 			timer.Tick += delegate
 			{
-				timer.Stop();
 				Type t = typeof(FileDialog);
+				if (!((Form)t.GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Visible)
+					return;
+				timer.Stop();
 				((ComboBox)t.GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
 				((Button)t.GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
 			};

@@ -73,6 +73,12 @@ namespace Programmer.Tests.Programming
 			_pbx.WaitForExit();
 			File.Delete(_path);
 			File.Delete(_image);
+			// the tests after these read the program's own flags
+			FieldInfo system = Array.Find(typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static),
+				f => f.FieldType == typeof(IInternalConfigSystem));
+			Flags flags = system.GetValue(null) as Flags;
+			if (flags != null)
+				system.SetValue(null, flags.File);
 		}
 
 		/// <summary>Sets a control flag of the program's configuration, over what its file says.</summary>
@@ -88,23 +94,23 @@ namespace Programmer.Tests.Programming
 
 		sealed class Flags : IInternalConfigSystem
 		{
-			readonly IInternalConfigSystem _file;
+			public readonly IInternalConfigSystem File;
 			public readonly NameValueCollection Values = new NameValueCollection();
 
-			public Flags(IInternalConfigSystem file) { _file = file; }
+			public Flags(IInternalConfigSystem file) { File = file; }
 
 			public object GetSection(string name)
 			{
-				object section = _file.GetSection(name);
+				object section = File.GetSection(name);
 				if (name != "ControlFlags") return section;
 				NameValueCollection flags = new NameValueCollection((NameValueCollection)section);
 				foreach (string key in Values) flags[key] = Values[key];
 				return flags;
 			}
 
-			public void RefreshConfig(string name) { _file.RefreshConfig(name); }
+			public void RefreshConfig(string name) { File.RefreshConfig(name); }
 
-			public bool SupportsUserConfig { get { return _file.SupportsUserConfig; } }
+			public bool SupportsUserConfig { get { return File.SupportsUserConfig; } }
 		}
 
 		static int freePort()
