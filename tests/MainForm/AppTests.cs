@@ -28,6 +28,9 @@ namespace Programmer.Tests.MainForms
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			// the start sets up TAPI itself, once a run
+			if (FENROREX.Win32.Tapi2App.Instance != null)
+				FENROREX.Win32.Tapi2App.Shutdown();
 			bool opened = false, exited = false;
 			string shown = null;
 			List<Form> before = Application.OpenForms.Cast<Form>().ToList();

@@ -253,6 +253,8 @@ namespace Programmer.Tests.MainForms
 			{
 				click("menuFileCloseDatabaseFile");
 				File.Delete(db.DataSource.StoreName);
+				// the security manager takes the next files as new ones until the program ends
+				SecurityManager.Instance.NewDBFile = false;
 			}
 		}
 
