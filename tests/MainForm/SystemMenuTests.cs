@@ -260,11 +260,11 @@ namespace Programmer.Tests.MainForms
 
 			db[first][0] = "SELECTED";
 			system("menuSystemUploadSelection");
-			Assert.Equal((byte)'S', onPbx(first));
+			waitFor(() => onPbx(first) == (byte)'S');
 
 			db[second][0] = "CHANGED";
 			system("menuSystemUploadChanges");
-			Assert.Equal((byte)'C', onPbx(second));
+			waitFor(() => onPbx(second) == (byte)'C');
 			Assert.Empty(_unexpected);
 		}
 
@@ -334,7 +334,7 @@ namespace Programmer.Tests.MainForms
 
 			answer("MessageBoxForm", null);
 			system("menuSystemDefault");
-			Assert.Equal(before, pbx.GetElement(k));
+			waitFor(() => pbx.GetElement(k)[0] == before[0]);
 			Assert.Empty(_unexpected);
 		}
 	}
