@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using FENROREX.Configuring;
+using Programmer.Utilities;
 
 namespace Programmer.Dialogs
 {
@@ -32,8 +32,7 @@ namespace Programmer.Dialogs
 
 		private FtpWebRequest request(string file, string method)
 		{
-			string port = ConfigurationTools.GetCollectionValue("ControlFlags", "pbx-ftp-port");
-			FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create("ftp://" + _host + (string.IsNullOrEmpty(port) ? "" : ":" + port) + _directory + "/" + file);
+			FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create("ftp://" + _host + ":" + PelbetroConnection.FtpPort + _directory + "/" + file);
 			ftp.Method = method;
 			ftp.Credentials = new NetworkCredential(_user, _password);
 			ftp.UsePassive = _passive;

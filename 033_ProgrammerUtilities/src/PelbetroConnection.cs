@@ -702,6 +702,16 @@ namespace Programmer.Utilities
 
 		// + FTP ---------------------------------------------------------------
 
+		/// <summary>The port of the system's FTP server: the "pbx-ftp-port" control flag, 21 when unset.</summary>
+		public static int FtpPort
+		{
+			get
+			{
+				string p = ConfigurationTools.GetCollectionValue("ControlFlags", "pbx-ftp-port");
+				return string.IsNullOrEmpty(p) ? DefaultFtpPort : int.Parse(p);
+			}
+		}
+
 		/// <summary>
 		/// Opens the FTP link to the system: the address of the settings, the port of the
 		/// "pbx-ftp-port" control flag (21 when unset), data ports from FTPDataPort (0: passive).
@@ -711,9 +721,8 @@ namespace Programmer.Utilities
 			return begin("FTP", delegate(Job j)
 			{
 				if(_ftp != null) return null;
-				string p = ConfigurationTools.GetCollectionValue("ControlFlags", "pbx-ftp-port");
 				Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-				s.Connect(_settings.IPAddress, string.IsNullOrEmpty(p) ? DefaultFtpPort : int.Parse(p));
+				s.Connect(_settings.IPAddress, FtpPort);
 				_ftp = new Connection(new EcsFTPAddress(s, ByteArrays.LE), _settings.FTPDataPort, _settings.FTPDataPort + 16);
 				ftp(new FtpUser("anonymous"), j);
 				return null;
