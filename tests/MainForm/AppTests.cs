@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FENROREX.Configuring;
 using Pelbetro.Data;
 using Programmer.Dialogs;
-using Programmer.Security;
 using Programmer.Tests.Utilities;
 using Programmer.Utilities;
 using Xunit;
@@ -23,11 +22,7 @@ namespace Programmer.Tests.MainForms
 		public void ExitSavesThePreferencesWithTheFileOpened()
 		{
 			string path = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
-			SecurityManager security = SecurityManager.Instance;
-			security.setPreferences(new Preferences());
-			security.DeactivateSecurityManager();
-			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			MainWindowJobs.SecurityOff(new Preferences());
 			// the start sets up TAPI itself, once a run
 			if (FENROREX.Win32.Tapi2App.Instance != null)
 				FENROREX.Win32.Tapi2App.Shutdown();

@@ -26,12 +26,7 @@ namespace Programmer.Tests.MainForms
 		public MainFormTests()
 		{
 			Preferences preferences = new Preferences();
-			// the file opens without a login, as after View > Preferences > Use Security Manager
-			SecurityManager security = SecurityManager.Instance;
-			security.setPreferences(preferences);
-			security.DeactivateSecurityManager();
-			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			MainWindowJobs.SecurityOff(preferences);
 			_form = new MainForm(preferences, null, _path);
 			_form.Show();
 			Application.DoEvents();

@@ -13,7 +13,6 @@ using Pelbetro.Metadata;
 using Pelbetro.Programming;
 using Programmer.Controls;
 using Programmer.Dialogs;
-using Programmer.Security;
 using Programmer.Tests.Utilities;
 using Programmer.Utilities;
 using Xunit;
@@ -42,11 +41,7 @@ namespace Programmer.Tests.MainForms
 		public SystemMenuTests()
 		{
 			if (FENROREX.Win32.Tapi2App.Instance == null) FENROREX.Win32.Tapi2App.Initialize();
-			SecurityManager security = SecurityManager.Instance;
-			security.setPreferences(_preferences);
-			security.DeactivateSecurityManager();
-			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			MainWindowJobs.SecurityOff(_preferences);
 			_preferences.AutoUploadChanges = false;     // edits wait for the upload menus
 			_dialogs.Interval = 50;
 			_dialogs.Tick += onDialogs;

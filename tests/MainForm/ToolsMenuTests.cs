@@ -35,14 +35,23 @@ namespace Programmer.Tests.MainForms
 			Version = version;
 			DatabaseFile = NavigationTests.NewDatabaseFile(version);
 			Preferences preferences = new Preferences();
+			SecurityOff(preferences);
+			Window = new MainForm(preferences, null, DatabaseFile);
+			Window.Show();
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Files open without a login, as after View > Preferences > Use Security Manager is cleared
+		/// and the program started again.
+		/// </summary>
+		internal static void SecurityOff(Preferences preferences)
+		{
 			SecurityManager security = SecurityManager.Instance;
 			security.setPreferences(preferences);
 			security.DeactivateSecurityManager();
 			typeof(SecurityManager).GetField("_secManEnabled", BindingFlags.NonPublic | BindingFlags.Instance)
 				.SetValue(security, SecurityManager.SecurityLevel.INVALID);
-			Window = new MainForm(preferences, null, DatabaseFile);
-			Window.Show();
-			Application.DoEvents();
 		}
 
 		public virtual void Dispose()

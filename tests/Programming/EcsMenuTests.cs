@@ -12,7 +12,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Programmer.Dialogs;
-using Programmer.Security;
 using Programmer.Tests.Utilities;
 using Programmer.Utilities;
 using Xunit;
@@ -47,10 +46,7 @@ namespace Programmer.Tests.Programming
 			flag("pbx-ftp-port", _ftpPort.ToString());
 
 			Preferences preferences = new Preferences();
-			SecurityManager security = SecurityManager.Instance;
-			security.setPreferences(preferences);
-			security.DeactivateSecurityManager();
-			typeof(SecurityManager).GetField("_secManEnabled", Private).SetValue(security, SecurityManager.SecurityLevel.INVALID);
+			Programmer.Tests.MainForms.MainWindowJobs.SecurityOff(preferences);
 			_form = new MainForm(preferences, null, _path);
 			_form.Show();
 			Application.DoEvents();
