@@ -8,7 +8,8 @@ using Pelbetro.Data;
 namespace Programmer.Screens2
 {
 	/// <summary>
-	/// TrunkAbstractScreen without the access number column: the row header and the trunks only.
+	/// The trunk grid without the access number column (TrunkAbstractScreen adds it): the row
+	/// header and the trunks only.
 	/// </summary>
 	public class TrunkAbstractNoAccessNoScreen : AbstractGridScreen
 	{
@@ -20,6 +21,8 @@ namespace Programmer.Screens2
 			rhs.MappingName = "ID";
 			rhs.ReadOnly = true;
 			rhs.Width = 34;
+			// The row header shows each trunk's ID, read only, so a row can be identified while
+			// its editable fields change.
 			this.RowHeaderStyle = rhs;
 		}
 		protected override IList GetDataSource(Database database)

@@ -10,7 +10,7 @@ namespace Programmer.Screens2
 	/// <summary>
 	/// Summary description for TrunkAbstractScreen.
 	/// </summary>
-	public class TrunkAbstractScreen:AbstractGridScreen
+	public class TrunkAbstractScreen:TrunkAbstractNoAccessNoScreen
 	{
         /// <summary>
         /// Base screen for every per-trunk grid. Subclasses add their own columns after the access
@@ -18,22 +18,9 @@ namespace Programmer.Screens2
         /// </summary>
         public TrunkAbstractScreen()
         {            
-            CaptionText = "Trunks";           
             // When pasted down a column the access number counts up, and whole-row pastes leave it
             // alone so that two trunks never end up with copied access numbers.
             Binders.Add(new ColumnBindingDescriptor(new ItemNumber(11, 2), "AccessNumber").SetAutoIncrementOnPaste().SetIgnoreOnRowPaste());
-            DataGridColumnStyle rhs = new DataGridTextBoxColumn();
-            rhs.HeaderText = "Log #";
-            rhs.MappingName = "ID";
-            rhs.ReadOnly = true;
-            rhs.Width = 34;
-            // The row header shows each trunk's ID, read only, so a row can be identified while
-            // its editable fields change.
-            this.RowHeaderStyle = rhs;
-        }
-        protected override IList GetDataSource(Database database)
-        {
-            return new SettingsFactory(database).GetTrunks();
         }
     }
 
