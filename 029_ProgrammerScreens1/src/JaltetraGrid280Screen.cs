@@ -1,37 +1,10 @@
-using System.Collections;
-using System.Windows.Forms;
-using Pelbetro.Data;
-using Pelbetro.DB;
-using Programmer.Controls;
-using Programmer.Models;
-
 namespace Programmer.Screens1
 {
 	/// <summary>
-	/// One row per element of item 2.80, keyed by a one-based index.
+	/// One row per element of item 2.80.
 	/// </summary>
-	public class JaltetraGrid280Screen : AbstractGridScreen
+	public class JaltetraGrid280Screen : Programmer.Screens2.ElementGridScreen
 	{
-		public JaltetraGrid280Screen()
-		{
-			CaptionText = "2.80";
-			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(2, 80), "FirstField").SetWidth(125));
-
-			DataGridColumnStyle rowHeaderStyle = new DataGridTextBoxColumn();
-			rowHeaderStyle.HeaderText = "#";
-			rowHeaderStyle.MappingName = "ID";
-			rowHeaderStyle.ReadOnly = true;
-			rowHeaderStyle.Width = 30;
-			RowHeaderStyle = rowHeaderStyle;
-		}
-
-		protected override IList GetDataSource(Database database)
-		{
-			int dimension = database.Metadata.Classes[2].Items[80].Dimensions[0];
-			ElementWrapper[] elements = new ElementWrapper[dimension];
-			for (int i = 0; i < dimension; i++)
-				elements[i] = new ElementWrapper(database, new Key(2, 80, 1+i));
-			return elements;
-		}
+		public JaltetraGrid280Screen() : base(2, 80, "2.80") { }
 	}
 }

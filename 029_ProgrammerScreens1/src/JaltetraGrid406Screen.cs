@@ -1,37 +1,10 @@
-using System.Collections;
-using System.Windows.Forms;
-using Pelbetro.Data;
-using Pelbetro.DB;
-using Programmer.Controls;
-using Programmer.Models;
-
 namespace Programmer.Screens1
 {
 	/// <summary>
-	/// One row per element of item 4.06, keyed by a one-based index.
+	/// One row per element of item 4.06.
 	/// </summary>
-	public class JaltetraGrid406Screen : AbstractGridScreen
+	public class JaltetraGrid406Screen : Programmer.Screens2.ElementGridScreen
 	{
-		public JaltetraGrid406Screen()
-		{
-			CaptionText = "4.06";
-			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(4, 6), "FirstField").SetWidth(125));
-
-			DataGridColumnStyle rowHeaderStyle = new DataGridTextBoxColumn();
-			rowHeaderStyle.HeaderText = "#";
-			rowHeaderStyle.MappingName = "ID";
-			rowHeaderStyle.ReadOnly = true;
-			rowHeaderStyle.Width = 30;
-			RowHeaderStyle = rowHeaderStyle;
-		}
-
-		protected override IList GetDataSource(Database database)
-		{
-			int dimension = database.Metadata.Classes[4].Items[6].Dimensions[0];
-			ElementWrapper[] elements = new ElementWrapper[dimension];
-			for (int i = 0; i < dimension; i++)
-				elements[i] = new ElementWrapper(database, new Key(4, 6, 1+i));
-			return elements;
-		}
+		public JaltetraGrid406Screen() : base(4, 6, "4.06") { }
 	}
 }

@@ -1,37 +1,10 @@
-using System.Collections;
-using System.Windows.Forms;
-using Pelbetro.Data;
-using Pelbetro.DB;
-using Programmer.Controls;
-using Programmer.Models;
-
 namespace Programmer.Screens1
 {
 	/// <summary>
-	/// One row per element of item 4.77, keyed by a one-based index.
+	/// One row per element of item 4.77.
 	/// </summary>
-	public class JaltetraGrid477Screen : AbstractGridScreen
+	public class JaltetraGrid477Screen : Programmer.Screens2.ElementGridScreen
 	{
-		public JaltetraGrid477Screen()
-		{
-			CaptionText = "4.77";
-			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(4, 77), "FirstField").SetWidth(125));
-
-			DataGridColumnStyle rowHeaderStyle = new DataGridTextBoxColumn();
-			rowHeaderStyle.HeaderText = "#";
-			rowHeaderStyle.MappingName = "ID";
-			rowHeaderStyle.ReadOnly = true;
-			rowHeaderStyle.Width = 30;
-			RowHeaderStyle = rowHeaderStyle;
-		}
-
-		protected override IList GetDataSource(Database database)
-		{
-			int dimension = database.Metadata.Classes[4].Items[77].Dimensions[0];
-			ElementWrapper[] elements = new ElementWrapper[dimension];
-			for (int i = 0; i < dimension; i++)
-				elements[i] = new ElementWrapper(database, new Key(4, 77, 1+i));
-			return elements;
-		}
+		public JaltetraGrid477Screen() : base(4, 77, "4.77") { }
 	}
 }

@@ -1,37 +1,10 @@
-using System.Collections;
-using System.Windows.Forms;
-using Pelbetro.Data;
-using Pelbetro.DB;
-using Programmer.Controls;
-using Programmer.Models;
-
 namespace Programmer.Screens1
 {
 	/// <summary>
-	/// One row per element of item 6.04, keyed by a one-based index.
+	/// One row per element of item 6.04.
 	/// </summary>
-	public class JaltetraGrid604Screen : AbstractGridScreen
+	public class JaltetraGrid604Screen : Programmer.Screens2.ElementGridScreen
 	{
-		public JaltetraGrid604Screen()
-		{
-			CaptionText = "6.04";
-			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(6, 4), "FirstField").SetWidth(125));
-
-			DataGridColumnStyle rowHeaderStyle = new DataGridTextBoxColumn();
-			rowHeaderStyle.HeaderText = "#";
-			rowHeaderStyle.MappingName = "ID";
-			rowHeaderStyle.ReadOnly = true;
-			rowHeaderStyle.Width = 30;
-			RowHeaderStyle = rowHeaderStyle;
-		}
-
-		protected override IList GetDataSource(Database database)
-		{
-			int dimension = database.Metadata.Classes[6].Items[4].Dimensions[0];
-			ElementWrapper[] elements = new ElementWrapper[dimension];
-			for (int i = 0; i < dimension; i++)
-				elements[i] = new ElementWrapper(database, new Key(6, 4, 1+i));
-			return elements;
-		}
+		public JaltetraGrid604Screen() : base(6, 4, "6.04") { }
 	}
 }
