@@ -604,11 +604,16 @@ namespace Programmer.Dialogs
 		}
 
 		/// <summary>
-		/// Runs on the completion thread and writes straight into the dialog passed as AsyncState,
-		/// which the shown code does not marshal to the UI thread.
+		/// Fills the dialog passed as AsyncState, on the UI thread like the other callbacks.
 		/// </summary>
 		private void onSizeDownload(IAsyncResult r)
 		{
+			if(this.InvokeRequired)
+			{
+				this.BeginInvoke(new SetAsyncResultCallback(onSizeDownload),new object[]{r});
+				return;
+			}
+
 			SystemSizeDialog dialog = (SystemSizeDialog)r.AsyncState;
 			dialog.Value  = _connection.EndSystemSizeDownload(r);
 		}
