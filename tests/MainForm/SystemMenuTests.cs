@@ -254,6 +254,7 @@ namespace Programmer.Tests.MainForms
 			waitFor(() => db[first][0] == before);
 
 			db[first][0] = "SELECTED";
+			Assert.True(panel.GetScreen().SelectElement(first));   // the download's refresh rebinds the screen
 			system("menuSystemUploadSelection");
 			waitFor(() => onPbx(first) == (byte)'S');
 
