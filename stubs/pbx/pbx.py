@@ -370,7 +370,7 @@ class Image:
             if name == 'DLS':                               # delayed command: mode, date, time, SFU
                 self.log += '\nDELAYED %s AT %s %s' % (' '.join(params[3:]), params[1], params[2])  # no commas: they part the reply
                 return []
-            if name in ('LGO', 'RCG', 'PDW'):
+            if name in ('LGO', 'PDW'):
                 self.resets.append((name, params))
                 return []
             return None
