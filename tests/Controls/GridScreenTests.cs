@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
@@ -7,6 +5,8 @@ using Pelbetro.DB;
 using Pelbetro.Metadata;
 using Programmer.Controls;
 using Programmer.Screens2;
+using Programmer.Tests.Utilities;
+using Programmer.Utilities;
 using Xunit;
 
 namespace Programmer.Tests.Controls
@@ -20,12 +20,8 @@ namespace Programmer.Tests.Controls
 		/// </summary>
 		static Database defaults()
 		{
-			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sdt");
-			Stream data = Factory.GetDatabaseVersion(new DbVersion(0xa02, 0x200, CountryCode.DEFAULT)).DefaultDataStream;
-			data.Position = 0;
-			using (FileStream fs = File.Create(path))
-				data.CopyTo(fs);
-			return new Database(SdtFile.Open(path));
+			string path = NavigationTests.NewDatabaseFile(new DbVersion(0xa02, 0x200, CountryCode.DEFAULT));
+			return new Database(FileManager.OpenDatabaseFile(path));
 		}
 
 		[Fact]
