@@ -75,14 +75,14 @@ namespace FENROREX.Win32 {
 		}
 
 		/// <summary>
-		/// Wraps the event handle TAPI owns. Dispose is a no-op so that the wrapper never closes
-		/// that handle itself.
+		/// Wraps the event handle TAPI owns. Dispose is a no-op and the SafeWaitHandle does not
+		/// own the handle, so that neither the wrapper nor its finalizer closes that handle.
 		/// </summary>
 		private class WH : WaitHandle 
 		{
 			internal WH(IntPtr h) 
 			{
-				this.SafeWaitHandle = new SafeWaitHandle(h, true);
+				this.SafeWaitHandle = new SafeWaitHandle(h, false);
 			}
 
 			protected override void Dispose(bool b) {}

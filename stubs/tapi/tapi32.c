@@ -1,7 +1,9 @@
 /* Stand-in for the Windows TAPI library (tapi32.dll) under Mono: a telephony service with no
    line devices. Only the functions Tapi2App calls are here; Mono reaches them through the dllmap
    in Programmer.exe.config. The message event it hands out is a Mono ManualResetEvent that is
-   never set, made through Mono's embedding API, because Mono can wait only on its own handles. */
+   never set, made through Mono's embedding API, because Mono can wait only on its own handles.
+   Its handle is never closed: the program keeps a wait registered on it for the whole run, and
+   Mono aborts or corrupts its heap when a handle is closed under a pending wait. */
 #include <stdint.h>
 
 #define LINEERR_OPERATIONFAILED 0x80000048u
@@ -20,7 +22,6 @@ void *mono_class_get_method_from_name(void *klass, const char *name, int param_c
 void *mono_object_new(void *domain, void *klass);
 void *mono_runtime_invoke(void *method, void *obj, void **params, void **exc);
 void *mono_object_unbox(void *obj);
-uint32_t mono_gchandle_new(void *obj, int pinned);
 
 static void *newEvent(void)
 {
@@ -29,10 +30,14 @@ static void *newEvent(void)
 	int32_t initialState = 0;
 	void *args[1] = { &initialState };
 	mono_runtime_invoke(mono_class_get_method_from_name(klass, ".ctor", 1), ev, args, 0);
-	mono_gchandle_new(ev, 0);
-	void *getHandle = mono_class_get_method_from_name(
-		mono_class_from_name(mono_get_corlib(), "System.Threading", "WaitHandle"), "get_Handle", 0);
-	return *(void **)mono_object_unbox(mono_runtime_invoke(getHandle, ev, 0, 0));
+	void *waitHandle = mono_class_from_name(mono_get_corlib(), "System.Threading", "WaitHandle");
+	void *handle = *(void **)mono_object_unbox(
+		mono_runtime_invoke(mono_class_get_method_from_name(waitHandle, "get_Handle", 0), ev, 0, 0));
+	/* the event's SafeWaitHandle lets go of the handle, so no finalizer closes it */
+	void *safe = mono_runtime_invoke(mono_class_get_method_from_name(waitHandle, "get_SafeWaitHandle", 0), ev, 0, 0);
+	mono_runtime_invoke(mono_class_get_method_from_name(mono_class_from_name(mono_get_corlib(),
+		"System.Runtime.InteropServices", "SafeHandle"), "SetHandleAsInvalid", 0), safe, 0, 0);
+	return handle;
 }
 
 /* Starts a session that reports no devices and keeps the asked API version. */
