@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
@@ -276,6 +277,35 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal(text.ToString(), grid[grid.CurrentCell.RowNumber, grid.CurrentCell.ColumnNumber].ToString());
 			Assert.True(grid.CurrentCell.RowNumber <= 2);
 			find.Close();
+		}
+
+		/// <summary>The program named in Mono's registry (README) is started; the value there before is kept.</summary>
+		[Fact]
+		public void SystemInformationStartsTheProgramNamedInTheRegistry()
+		{
+			string program = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			File.WriteAllText(program, "#!/bin/sh\ntouch \"$0.ran\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
+			RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Shared Tools\MSINFO");
+			object before = key.GetValue("PATH");
+			key.SetValue("PATH", program);
+			try
+			{
+				click("menuHelpSystemInformation");
+				for (int i = 0; i < 100 && !File.Exists(program + ".ran"); i++)
+					System.Threading.Thread.Sleep(100);
+				Assert.True(File.Exists(program + ".ran"));
+			}
+			finally
+			{
+				if (before != null)
+					key.SetValue("PATH", before);
+				else
+					key.DeleteValue("PATH");
+				key.Close();
+				File.Delete(program);
+				File.Delete(program + ".ran");
+			}
 		}
 	}
 }
