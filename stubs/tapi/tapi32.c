@@ -3,7 +3,7 @@
    in Programmer.exe.config. The message event it hands out is a Mono ManualResetEvent that is
    never set, made through Mono's embedding API, because Mono can wait only on its own handles.
    Its handle is never closed: the program keeps a wait registered on it for the whole run, and
-   Mono aborts or corrupts its heap when a handle is closed under a pending wait. */
+   Mono 6.8 stops ("handle ... has ref 0") when a handle is closed under a pending wait. */
 #include <stdint.h>
 
 #define LINEERR_OPERATIONFAILED 0x80000048u
