@@ -3,7 +3,7 @@ namespace Programmer.Models
     using Pelbetro.DB;
     using Pelbetro.Data;
     using Pelbetro.Metadata;
-    using static FENROREX.Primitives.ByteArrays;
+    using FENROREX.Primitives;
 
     /// <summary>
     /// Port definition that allows direct access to specific values by ordinal value.
@@ -210,19 +210,26 @@ namespace Programmer.Models
         /// <param name="value">Class of port to define.</param>
         private void definePort(string value)
         {
+            // The port's element is held until its new number is written: the database keeps
+            // elements only weakly, and a station with number 0 is all zero bytes, which read
+            // back from the file as an unused port if the element were loaded again meanwhile.
+            // Its bits are counted in the byte order of its fields (little-endian in .pbx files).
+            Element port = _db[_key];
+            EndianAware order = port.Metadata.FirstField.Streamer;
+
             // The first 7 bits hold the port type and the next 9 the per-type number. Both are
             // captured before the write below changes them.
-            int curPortType = BE.GetIntBits(_db[_key].Binary, 0, 7);
-            int curPortValue = BE.GetIntBits(_db[_key].Binary, 7, 9);
+            int curPortType = order.GetIntBits(port.Binary, 0, 7);
+            int curPortValue = order.GetIntBits(port.Binary, 7, 9);
             
-            _db[_key][0] = value; // RESET PORT
+            port[0] = value; // RESET PORT
 
             // An unused port keeps whatever number the class write left and gets no new one.
-            if (BE.GetIntBits(_db[_key].Binary, 0, 7) == Unused) return; // EXIT IF PORT TYPE IS UNUSED
+            if (order.GetIntBits(port.Binary, 0, 7) == Unused) return; // EXIT IF PORT TYPE IS UNUSED
 
             // Same type as before keeps the old number instead of taking a new one.
-            if (BE.GetIntBits(_db[_key].Binary, 0, 7) == curPortType) // BYPASS COMPUTATION OF LOGICAL NUMBER IF PORT WAS THE SAME
-                _db[_key][1] = curPortValue.ToString();
+            if (order.GetIntBits(port.Binary, 0, 7) == curPortType) // BYPASS COMPUTATION OF LOGICAL NUMBER IF PORT WAS THE SAME
+                port[1] = curPortValue.ToString();
             else
             {
                 int maxPortNo = 0;
@@ -235,15 +242,15 @@ namespace Programmer.Models
                     {
                         Key key = new Key(1, 3, person);
 
-                        if (BE.GetIntBits(_db[_key].Binary, 0, 7) == BE.GetIntBits(_db[key].Binary, 0, 7))
+                        if (order.GetIntBits(port.Binary, 0, 7) == order.GetIntBits(_db[key].Binary, 0, 7))
                         {
-                            int personPortNo = BE.GetIntBits(_db[key].Binary, 7, 9);
+                            int personPortNo = order.GetIntBits(_db[key].Binary, 7, 9);
                             if (maxPortNo < personPortNo) maxPortNo = personPortNo;
                         }
                     }
                 }
 
-                int maxValue = getMaxValue(BE.GetIntBits(_db[_key].Binary, 0, 7)); // GET NEW MAXIMUM DEFINITION TO HANDLE FULL DEFINITIONS
+                int maxValue = getMaxValue(order.GetIntBits(port.Binary, 0, 7)); // GET NEW MAXIMUM DEFINITION TO HANDLE FULL DEFINITIONS
 
                 // For example, with 10 stations and the highest station number 10, the next would
                 // be 11 and throws. The class field has already been written when this happens.
@@ -254,7 +261,7 @@ namespace Programmer.Models
                     throw new System.ArgumentException(message);
                 }
 
-                _db[_key][1] = (maxPortNo + 1).ToString();
+                port[1] = (maxPortNo + 1).ToString();
             }
         }
 

@@ -5,6 +5,7 @@ namespace Programmer.Models {
 	using Pelbetro.Data;
 	using Pelbetro.DB;
 	using Pelbetro.Metadata;
+	using FENROREX.Primitives;
 	using static FENROREX.Primitives.ByteArrays;
 
 	public class SettingsFactory {
@@ -528,18 +529,21 @@ namespace Programmer.Models {
 					return outList;
 				} else {
 					int ccount = _database.Metadata[1][3].Dimensions[0];
+					// The bits are counted in the byte order of the port fields: big-endian in a
+					// .sdt database, little-endian in a .pbx one.
+					EndianAware order = _database.Metadata[new Key(1, 3)].FirstField.Streamer;
 					ArrayList portList = new ArrayList(ccount);
 					for (int i = 1; i <= ccount; ++i) {
 						byte[] bytes = _database[new Key(1, 3, i)].Binary;
 						// In classic records the first 7 bits give device type (0 station, 1
 						// trunk, 2 misc), then 9 bits of logical number, then 3 bits function and
 						// 3 bits definition.
-						int deviceType = BE.GetIntBits(bytes, 0, 7);
+						int deviceType = order.GetIntBits(bytes, 0, 7);
 						if (deviceType == deviceTypeCode) {
-							int function = BE.GetIntBits(bytes, 16, 3);
-							int definition = BE.GetIntBits(bytes, 19, 3);
+							int function = order.GetIntBits(bytes, 16, 3);
+							int definition = order.GetIntBits(bytes, 19, 3);
 							if (filter(function, definition, bytes, false)) {
-								int logical = BE.GetIntBits(bytes, 7, 9);
+								int logical = order.GetIntBits(bytes, 7, 9);
 								IPortDefinition p = new PortDefinition(i, _database);
 								portList.Add(p);
 							}

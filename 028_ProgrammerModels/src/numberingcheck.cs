@@ -4,7 +4,7 @@ using System.Text;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
-using static FENROREX.Primitives.ByteArrays;
+using FENROREX.Primitives;
 
 namespace Programmer.Models {
 	public class NumberingCheck {
@@ -34,10 +34,11 @@ namespace Programmer.Models {
 		private void addForPELBETROPortCheck(Key key, Hashtable portCheck) {
 			Element element = this._database[key];
 			// The element packs a 7-bit type, a 9-bit port number and a 3-bit function code, read
-			// big-endian from bit 0.
-			int portTypeCode = BE.GetIntBits(element.Binary, 0, 7);
-			int portNumber = BE.GetIntBits(element.Binary, 7, 9);
-			int portFunctionCode = BE.GetIntBits(element.Binary, 16, 3);
+			// from bit 0 in the byte order of its fields (little-endian in a .pbx database).
+			EndianAware order = element.Metadata.FirstField.Streamer;
+			int portTypeCode = order.GetIntBits(element.Binary, 0, 7);
+			int portNumber = order.GetIntBits(element.Binary, 7, 9);
+			int portFunctionCode = order.GetIntBits(element.Binary, 16, 3);
 			// Type 0 with function 0 marks an unused port and is ignored.
 			if (portTypeCode == 0 && portFunctionCode == 0)
 				return;
