@@ -95,9 +95,9 @@ namespace Programmer.Models {
 		}
 
 		public string[] FindStationExtensionsByKeyPattern(int patternNo) {
-			// Only Hong Kong databases use the Station layout; every other country uses the
-			// JaltetraStation layout.
-			if (_database.Metadata.Version.Country == CountryCode.HongKong) {
+			// Only the Jaltetra countries' databases use the JaltetraStation layout; every other
+			// country uses the Station layout.
+			if (!_database.IsJaltetraBased) {
 				return GetStationExtensionsByKeyPattern(patternNo);
 			}
 			return GetJaltetraStationExtensionsByKeyPattern(patternNo);

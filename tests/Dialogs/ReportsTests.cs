@@ -1,5 +1,7 @@
+using System.Linq;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Programmer.Tests.Models;
 using Programmer.Utilities;
 using Xunit;
 
@@ -20,6 +22,23 @@ namespace Programmer.Tests.Dialogs
 			Assert.StartsWith("3\t103\t", word[3]);
 			Assert.StartsWith("No\tStation Numbering\t", excel[0]);
 			Assert.Equal(word[3], excel[3]);
+		}
+
+		[Fact]
+		public void KeyTemplateReportNamesTheStationsOfEachPattern()
+		{
+			Database db = DatabaseToolsTests.DefaultDatabase();
+			PortTableTests.Define(db, "Station", 1, 2, 3);
+			db[new Key(10, 2, 1)][0] = "101";
+			db[new Key(10, 2, 2)][0] = "102";
+			db[new Key(10, 12, 2)][0] = "2";
+			string lines = null, template = null;
+
+			new Reports(db).GetKeyTemplate(new[] { 1, 2 }, "labels", ref lines, ref template);
+
+			string[] rows = lines.Split(new[] { "\r\n" }, System.StringSplitOptions.None);
+			Assert.EndsWith("\t101", rows.First(r => r.StartsWith("1\t1\t")));
+			Assert.EndsWith("\t102", rows.First(r => r.StartsWith("2\t1\t")));
 		}
 
 		[Fact]
