@@ -17,7 +17,7 @@ namespace Programmer.Controls
 	/// values in the row headers, and one column per binder from column 0 (a repeated binder gives
 	/// one column per index of its property's indexer).
 	/// </summary>
-	public abstract class AbstractGridScreen : DataGrid, IScreen
+	public abstract class AbstractGridScreen : DataGrid, IScreen, Clearable
 	{
 		#region Fields
 
@@ -103,8 +103,12 @@ namespace Programmer.Controls
 
 			// The style joins the grid before its columns, so that a column's own descriptor set
 			// after it is added stays (the grid drops descriptors when it takes a style). On a
-			// rebind the old source goes first, or the grid fills the new style with its own columns.
+			// rebind the old source goes first, or the grid fills the new style with its own columns;
+			// and the old style's mapping name goes, or Mono keeps that style current and binds only
+			// its columns, leaving the new columns without descriptors.
 			DataSource = null;
+			if (TableStyles.Count > 0)
+				TableStyles[0].MappingName = "";
 			TableStyles.Clear();
 			TableStyles.Add(style);
 			if (_rowHeaderStyle != null)
@@ -325,21 +329,32 @@ namespace Programmer.Controls
 				string[] values = data[i % data.Length];
 				for (int j = 0; j < values.Length && firstCol + j < columns.Count; j++) {
 					DataGridAbstractFieldColumn column = columns[firstCol + j] as DataGridAbstractFieldColumn;
-					if (column == null || column.ReadOnly || column.PropertyDescriptor == null || (rowPaste && column.IgnoreOnRowPaste && !pasteAllColumns))
+					if (column == null || (rowPaste && column.IgnoreOnRowPaste && !pasteAllColumns))
 						continue;
 					string value = values[j];
 					int number;
 					if (column.AutoIncrementOnPaste && i >= data.Length && int.TryParse(value, out number))
 						value = (number + i / data.Length).ToString();
-					try {
-						column.PropertyDescriptor.SetValue(ListManager.List[(int) rows[i]], value);
-					}
-					catch (Exception x) {
-						System.Diagnostics.Trace.WriteLine(x);
-					}
+					writeCell(column, (int) rows[i], value);
 				}
 			}
 			Invalidate();
+		}
+
+		/// <summary>
+		/// Writes the text into the row's object through the column's descriptor; a read-only or
+		/// unbound column is left alone.
+		/// </summary>
+		private void writeCell(DataGridAbstractFieldColumn column, int row, string value)
+		{
+			if (column.ReadOnly || column.PropertyDescriptor == null)
+				return;
+			try {
+				column.PropertyDescriptor.SetValue(ListManager.List[row], value);
+			}
+			catch (Exception x) {
+				System.Diagnostics.Trace.WriteLine(x);
+			}
 		}
 
 		/// <summary>
@@ -355,6 +370,26 @@ namespace Programmer.Controls
 			for (int i = 0; i < lines.Length; i++)
 				rows[i] = lines[i].Split('\t');
 			return rows;
+		}
+
+		#endregion
+
+		#region Clearable Members
+
+		/// <summary>
+		/// Empties the selected cells, written as a paste writes them.
+		/// </summary>
+		public virtual void ClearValues()
+		{
+			if (TableStyles.Count == 0 || ListManager == null)
+				return;
+			GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;
+			foreach (DataGridCell cell in selectedCells()) {
+				DataGridAbstractFieldColumn column = columns[cell.ColumnNumber] as DataGridAbstractFieldColumn;
+				if (column != null)
+					writeCell(column, cell.RowNumber, "");
+			}
+			Invalidate();
 		}
 
 		#endregion

@@ -76,6 +76,59 @@ namespace Programmer.Tests.Controls
 		}
 
 		[Fact]
+		public void PasteUndoAndPasteAgainWriteBothPastesIntoTheDatabase()
+		{
+			Database db = defaults();
+			using (Form form = new Form())
+			using (SystemSpeedDialListScreen screen = new SystemSpeedDialListScreen())
+			{
+				form.Controls.Add(screen);
+				form.Show();
+				screen.BindDatabase(db);
+				Clipboard.SetDataObject("555", true);
+				screen.CurrentCell = new DataGridCell(1, 1);
+				screen.PasteFromClipboard();
+				screen.RefreshBinding(db);
+				Assert.Equal("555", db[new Key(5, 1, 2)][1]);
+
+				db.Undo();
+				screen.RefreshBinding(db);
+				Assert.Equal("", db[new Key(5, 1, 2)][1]);
+				screen.CurrentCell = new DataGridCell(1, 1);
+				screen.PasteFromClipboard();
+				Assert.Equal("555", db[new Key(5, 1, 2)][1]);
+			}
+		}
+
+		[Fact]
+		public void ClearEmptiesTheTwoSelectedCellsAndUndoBringsThemBack()
+		{
+			Database db = defaults();
+			db[new Key(5, 1, 2)][1] = "555";
+			db[new Key(5, 1, 3)][1] = "556";
+			using (Form form = new Form())
+			using (SystemSpeedDialListScreen screen = new SystemSpeedDialListScreen())
+			{
+				form.Controls.Add(screen);
+				form.Show();
+				screen.BindDatabase(db);
+				screen.CurrentCell = new DataGridCell(2, 1);
+				// the block from row 1 to the current cell, as a Shift click spans it
+				typeof(AbstractGridScreen).GetField("_anchor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, new DataGridCell(1, 1));
+				Assert.True(screen is Clearable);
+				((Clearable)screen).ClearValues();
+				Assert.Equal("", db[new Key(5, 1, 2)][1]);
+				Assert.Equal("", db[new Key(5, 1, 3)][1]);
+				Assert.Equal("1", db[new Key(5, 1, 2)][0]);
+
+				db.Undo();
+				db.Undo();
+				Assert.Equal("555", db[new Key(5, 1, 2)][1]);
+				Assert.Equal("556", db[new Key(5, 1, 3)][1]);
+			}
+		}
+
+		[Fact]
 		public void AfterAGridEditTheNextScreenOpensInTheEditPanel()
 		{
 			Database db = new Database(new MemoryStore(US));
