@@ -177,9 +177,10 @@ namespace Pelbetro.DB
                     {
                         maxCols = 0;
                         maxRows = 0;
-                        // In Program classes the first dimension is element 1 itself, so rows and
-                        // columns come from the next two dimensions.
-                        if (cm.Element1Meaning == Element1Meaning.Program)
+                        // Where the class adds no index of its own (key patterns, ACD tables), the
+                        // first dimension is element 1 itself, so rows and columns come from the
+                        // next two dimensions.
+                        if (im.GetActualDimensions(0, 0, 0).Length == im.Dimensions.Length)
                         {
                             if (im.Dimensions.Length > 1)
                             {

@@ -73,6 +73,27 @@ namespace Programmer.Tests.Dialogs
 		}
 
 		[Fact]
+		public void CopyRangeCopiesKeyPatternOneToPatternsTwoAndThree()
+		{
+			Database db = DefaultDatabase(0xa03, 0);
+			db[new Key(14, 1, 1, 1)].Value = new[] { "Group Park Key", "3" };
+			db[new Key(14, 1, 1, 62)].Value = new[] { "Hunt Group Key", "2" };
+			using (SpecialCopyDialog dlg = new SpecialCopyDialog(db))
+			{
+				dlg.Classes = new[] { new ClassID(14) };
+				dlg.Show();
+				dlg.Controls["stringDestination"].Text = "2-3";
+				db.CopySpecial(dlg.GetSourceClass(), dlg.GetSourceItem(), dlg.GetSourceE1(), dlg.GetDestinationE1());
+			}
+			for (int pattern = 2; pattern <= 3; pattern++)
+			{
+				Assert.Equal(new[] { "Group Park Key", "3" }, db[new Key(14, 1, pattern, 1)].Value);
+				Assert.Equal(new[] { "Hunt Group Key", "2" }, db[new Key(14, 1, pattern, 62)].Value);
+			}
+			Assert.Equal("None", db[new Key(14, 1, 4, 1)][0]);
+		}
+
+		[Fact]
 		public void FlipStationDataExchangesTheSettingsOfTwoStations()
 		{
 			Database db = DefaultDatabase();
