@@ -220,7 +220,10 @@ namespace Programmer.Controls
 			else if( _scroller.Minimum <= val )
 				_scroller.Value = _scroller.Maximum + _scroller.Minimum - val;
 
-			( (NumericFieldBox) sender ).Select();
+			// Typing keeps the focus in the box, and selecting it again would select the whole
+			// text under Mono, so that the next digit replaced it.
+			if( !ContainsFocus )
+				( (NumericFieldBox) sender ).Select();
 		}
 
 		private void _scroller_ValueChanged(object sender, EventArgs e)

@@ -29,6 +29,25 @@ namespace Programmer.Tests.Controls
 		}
 
 		[Fact]
+		public void TypingTwoDigitsIntoAFocusedNumberBoxKeepsBoth()
+		{
+			using (Form form = new Form())
+			{
+				NumericFieldBox number = (NumericFieldBox)DatabaseFieldBox.GetInstance(new IntegerMetadata("Number of Station", 0, 8, 1, 99, 1));
+				form.Controls.Add(number);
+				form.Show();
+				TextBox box = null;
+				foreach (Control c in number.Controls)
+					box = c as TextBox ?? box;
+				box.Focus();
+				box.Text = "";
+				box.SelectedText = "2";
+				box.SelectedText = "4";
+				Assert.Equal("24", number.Text);
+			}
+		}
+
+		[Fact]
 		public void EnumFieldMetadataCanDisableItsBoxAndAddAMenu()
 		{
 			EnumMetadata choice = new EnumMetadata("Ring Mode", 0, 2, new EnumItem(0, "Off"), new EnumItem(1, "On"));
