@@ -253,7 +253,10 @@ namespace Programmer.Controls
 				if(this.hasParameter())
 					{
 					_parameterBox.Show();
-					BeginInvoke(new EventHandler(onParameterText));
+					// Under Mono a box is entered while its screen is bound, before the screen has
+					// a window to run the deferred focus on.
+					if(IsHandleCreated)
+						BeginInvoke(new EventHandler(onParameterText));
 					}
 
 				foreach(Control control in Parent.Controls)

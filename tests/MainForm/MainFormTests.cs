@@ -144,6 +144,22 @@ namespace Programmer.Tests.MainForms
 			Assert.NotEqual(third, shown());
 		}
 
+		/// <summary>
+		/// Key Patterns open from the tree, binding before they are shown, over a pattern whose first
+		/// key takes a parameter, and show that key.
+		/// </summary>
+		[Fact]
+		public void KeyPatternsOpenOverAKeyWithAParameter()
+		{
+			Database db = get<Database>("_database");
+			db[new Key(14, 1, 1, 1)].Value = new[] { "CO Line Key", "3" };
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[1].Nodes.Cast<TreeNode>().First(n => n.Text == "Key Patterns");
+			KeyFieldBox key = (KeyFieldBox)((Control)get<EditPanel>("editPanel").GetScreen()).Controls.Find("k01", true).Single();
+			Assert.Equal("CO Line Key", key.Text);
+			Assert.Equal("3", key.ParameterText);
+		}
+
 		[Fact]
 		public void ClosingTheFileLeavesNoScreenOpen()
 		{
