@@ -300,7 +300,15 @@ namespace Programmer.Dialogs
 				else if (menuViewNavigateByItem.Checked)
 				{
 					foreach (ScreenTreeNode node in _screenMap.ItemNumbers)
-						navbar.Nodes.Add((TreeNode)node.Clone());
+					{
+						// No metadata names a class: its node takes the name of the category that
+						// opens its screen (the screen of its first item that has one).
+						TreeNode copy = (TreeNode)node.Clone();
+						ScreenTreeNode category = node.Screen == null || _screenMap.Categories == _screenMap.ItemNumbers ? null : categoryOf(_screenMap.Categories, node.Screen);
+						if (category != null && node.Text.EndsWith(". "))
+							copy.Text += category.Text;
+						navbar.Nodes.Add(copy);
+					}
 				}
 				else
 				{
@@ -313,6 +321,35 @@ namespace Programmer.Dialogs
 			{
 				navbar.EndUpdate();
 			}
+		}
+
+		/// <summary>
+		/// The first category node, depth first, that opens the screen; null when none does.
+		/// </summary>
+		private static ScreenTreeNode categoryOf(IEnumerable nodes, Type screen)
+		{
+			foreach (ScreenTreeNode node in nodes)
+			{
+				ScreenTreeNode found = node.Screen == screen ? node : categoryOf(node.Nodes, screen);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The caption of a screen as the category tree gives it ("System > System Speed Dial"); the
+		/// screen's type name where no category opens it.
+		/// </summary>
+		private string captionOf(Type screen)
+		{
+			ScreenTreeNode node = categoryOf(_screenMap.Categories, screen);
+			if (node == null)
+				return screen.Name;
+			string caption = node.Text;
+			for (TreeNode parent = node.Parent; parent != null; parent = parent.Parent)
+				caption = parent.Text + " > " + caption;
+			return caption;
 		}
 
 		/// <summary>
@@ -358,7 +395,7 @@ namespace Programmer.Dialogs
 			{
 				NoTemplateType nt = (NoTemplateType)obj;
 				_preferences.KeyPatternNumber = nt.Pattern;
-				showScreen(nt.ScreenType, nt.ScreenType.Name, true);
+				showScreen(nt.ScreenType, captionOf(nt.ScreenType), true);
 			}
 			else if (obj is Key && _screenItemMap != null)
 			{
@@ -424,7 +461,7 @@ namespace Programmer.Dialogs
 			Type screen = (Type)_backScreen.Pop();
 			if (_lastViewedScreenType != null)
 				_forwardScreen.Push(_lastViewedScreenType);
-			showScreen(screen, screen.Name, false);
+			showScreen(screen, captionOf(screen), false);
 		}
 
 		private void menuViewForwardScreen_Click(object sender, EventArgs e)
@@ -434,7 +471,7 @@ namespace Programmer.Dialogs
 			Type screen = (Type)_forwardScreen.Pop();
 			if (_lastViewedScreenType != null)
 				_backScreen.Push(_lastViewedScreenType);
-			showScreen(screen, screen.Name, false);
+			showScreen(screen, captionOf(screen), false);
 		}
 
 		#endregion

@@ -145,6 +145,25 @@ namespace Programmer.Tests.MainForms
 		}
 
 		/// <summary>
+		/// A screen shown again by Back or Forward has the caption the tree gives it, and the item
+		/// number view names each class after the category of its screen.
+		/// </summary>
+		[Fact]
+		public void BackAndForwardShowTheTreeCaptionAndItemNumbersNameTheClasses()
+		{
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "System Speed Dial");
+			select(1);
+			click("menuViewBackScreen");
+			Assert.Equal("System > System Speed Dial", get<LinkLabel>("editCaption").Text);
+			click("menuViewForwardScreen");
+			Assert.Equal(navbar.Nodes[1].Text, get<LinkLabel>("editCaption").Text);
+
+			click("menuViewNavigateByItem");
+			Assert.Contains("14. Key Patterns", navbar.Nodes.Cast<TreeNode>().Select(n => n.Text));
+		}
+
+		/// <summary>
 		/// Key Patterns open from the tree, binding before they are shown, over a pattern whose first
 		/// key takes a parameter, and show that key.
 		/// </summary>
