@@ -190,7 +190,9 @@ namespace Programmer.Dialogs
 			this.AcceptButton = this.doer;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.aborter;
-			this.ClientSize = new System.Drawing.Size(298, 120);
+			// Under Mono a dialog without a control box loses its caption's height from this
+			// client area; the extra height keeps the OK/Cancel row in sight.
+			this.ClientSize = new System.Drawing.Size(298, 139);
 			this.ControlBox = false;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.stringDestination);

@@ -112,7 +112,9 @@ namespace Programmer.Security
             this.btnHelp.Click += new EventHandler(this.btnHelp_Click);
             this.AcceptButton = this.btnLogin;
             base.AutoScaleBaseSize = new Size(5, 13);
-            base.ClientSize = new Size(0x100, 0xa2);
+            // Under Mono a dialog without a control box loses its caption's and 3D border's
+            // height from this client area; the extra height keeps the buttons in sight.
+            base.ClientSize = new Size(0x100, 0xb9);
             base.ControlBox = false;
             base.Controls.Add(this.btnHelp);
             base.Controls.Add(this.LoginAcctlabel);

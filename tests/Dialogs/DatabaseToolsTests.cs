@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Pelbetro.Data;
@@ -91,6 +92,27 @@ namespace Programmer.Tests.Dialogs
 			Assert.Equal("55", db[new Key(10, 4, 1)][0].Trim());
 			Assert.Equal(string.Empty, db[new Key(10, 4, 2)][0].Trim());
 			Assert.Equal(distance, db[new Key(10, 3, 2)][0]);
+		}
+
+		/// <summary>
+		/// Under Mono the login and Copy Range dialogs, which have no control box, show their
+		/// buttons inside their window.
+		/// </summary>
+		[Fact]
+		public void LoginAndCopyRangeDialogsHoldTheirButtons()
+		{
+			Programmer.Tests.MainForms.MainWindowJobs.SecurityOff(new Preferences());
+			SpecialCopyDialog copy = new SpecialCopyDialog(DefaultDatabase());
+			copy.Classes = new[] { new ClassID(14) };
+			foreach (Form dialog in new Form[] { new Programmer.Security.SecurityLoginDialog(), copy })
+				using (dialog)
+				{
+					dialog.Show();
+					Application.DoEvents();
+					Assert.Equal(dialog.Name == "SpecialCopyDialog" ? 2 : 3, dialog.Controls.OfType<Button>().Count());
+					foreach (Button button in dialog.Controls.OfType<Button>())
+						Assert.True(dialog.ClientRectangle.Contains(button.Bounds), dialog.Name + "." + button.Name);
+				}
 		}
 	}
 }
