@@ -12,7 +12,7 @@ using Programmer.Utilities;
 namespace Programmer.Dialogs
 {
 	/// <summary>
-	/// The start of the programmer: loads the preferences, starts the trace log and runs MainForm.
+	/// The start of the programmer: starts the trace log and TAPI, loads the preferences and runs MainForm.
 	/// </summary>
 	public sealed class App
 	{
@@ -34,11 +34,12 @@ namespace Programmer.Dialogs
 				PreferencesFactory.ManufacturerName = bm.ManufacturerName;
 				PreferencesFactory.ApplicationName = bm.ApplicationName;
 				PreferencesFactory.SetFactory(typeof(Preferences));
-				Preferences preferences = (Preferences)PreferencesFactory.Load();
 
 				TraceLogger logger = new TraceLogger();
 				Trace.Listeners.Add(logger);
 				Tapi2App.Initialize();
+				// After TAPI: reading a saved connection looks its modem up among the TAPI devices.
+				Preferences preferences = (Preferences)PreferencesFactory.Load();
 
 				Application.Run(new MainForm(preferences, logger, args.Length > 0 ? args[0] : null));
 				PreferencesFactory.Persist(preferences);

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROREX.Configuring;
 using Pelbetro.Data;
+using Programmer.Branding;
 using Programmer.Dialogs;
 using Programmer.Tests.Utilities;
 using Programmer.Utilities;
@@ -22,11 +25,61 @@ namespace Programmer.Tests.MainForms
 		public void ExitSavesThePreferencesWithTheFileOpened()
 		{
 			string path = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			try
+			{
+				bool opened = false;
+				string shown = run(new string[] { path }, main => opened = get<object>(main, "_database") != null);
+				Assert.True(shown == null, shown);
+				Assert.True(opened);
+				Preferences saved = (Preferences)PreferencesFactory.Load();
+				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void StartsWithARemoteConnectionInTheSavedHistory()
+		{
+			BrandingManager bm = BrandingManager.GetInstance();
+			PreferencesFactory.ManufacturerName = bm.ManufacturerName;
+			PreferencesFactory.ApplicationName = bm.ApplicationName;
+			PreferencesFactory.SetFactory(typeof(Preferences));
+			Preferences kept = new Preferences();
+			ConnectionInformation info = new ConnectionInformation();
+			info.SystemType = ConnectionInformation.SystemTypes.I64AndEx;
+			info.ConnectionType = ConnectionInformation.ConnectionTypes.Network;
+			info.IPAddress = IPAddress.Loopback;
+			kept.RemoteConnectionHistory.Add(info, true);
+			PreferencesFactory.Persist(kept);
+
+			int recent = 0;
+			string shown = run(new string[0], delegate(MainForm main)
+			{
+				recent = get<MenuItem>(main, "menuConnectDash3").Index - get<MenuItem>(main, "menuConnectDash2").Index - 1;
+			});
+			Assert.True(shown == null, shown);
+			Assert.Equal(1, recent);
+		}
+
+		static T get<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		/// <summary>
+		/// Runs the program from its start; once its window is open, hands it to look, then leaves
+		/// through File > Exit. Returns the text of a message box the start showed, if any.
+		/// </summary>
+		static string run(string[] args, Action<MainForm> look)
+		{
 			MainWindowJobs.SecurityOff(new Preferences());
 			// the start sets up TAPI itself, once a run
 			if (FENROREX.Win32.Tapi2App.Instance != null)
 				FENROREX.Win32.Tapi2App.Shutdown();
-			bool opened = false, exited = false;
+			bool exited = false;
 			string shown = null;
 			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer();
@@ -47,19 +100,14 @@ namespace Programmer.Tests.MainForms
 				if (main == null || exited)
 					return;
 				exited = true;
-				opened = typeof(MainForm).GetField("_database", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main) != null;
-				((MenuItem)typeof(MainForm).GetField("menuFileExit", BindingFlags.NonPublic | BindingFlags.Instance)
-					.GetValue(main)).PerformClick();
+				look(main);
+				get<MenuItem>(main, "menuFileExit").PerformClick();
 			};
 			timer.Start();
 			try
 			{
-				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { path } });
-				timer.Stop();
-				Assert.True(shown == null, shown);
-				Assert.True(opened);
-				Preferences saved = (Preferences)PreferencesFactory.Load();
-				Assert.Equal(path, saved.RecentDatabaseFiles.Peek());
+				typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+				return shown;
 			}
 			finally
 			{
@@ -69,7 +117,12 @@ namespace Programmer.Tests.MainForms
 					typeof(System.Threading.ThreadExceptionEventHandler), typeof(App).GetMethod("onGuiThreadException", BindingFlags.NonPublic | BindingFlags.Static));
 				AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(
 					typeof(UnhandledExceptionEventHandler), typeof(App).GetMethod("onBackgroundThreadException", BindingFlags.NonPublic | BindingFlags.Static));
-				File.Delete(path);
+				// and its trace log holds the log file, which the next start opens again
+				foreach (TraceListener logger in Trace.Listeners.OfType<FENROREX.Logging.TraceLogger>().ToList())
+				{
+					Trace.Listeners.Remove(logger);
+					logger.Dispose();
+				}
 			}
 		}
 	}
