@@ -14,9 +14,10 @@ reconnect of the program sends. All on 127.0.0.1.
         [--control-port 4511] [--password PASSWORD] [--level3 PASSWORD] [--sw 1.2]
         [--telnet-port 2323]
 The SMC telnet port that the program opens and closes (port 23 on the system) listens on
---telnet-port.
+--telnet-port. --serial LINK also serves the EVDOS frames on a pseudo-terminal (the serial link
+of a local system), linked at LINK (e.g. /dev/ttyS17, a name the serial port list shows).
 """
-import argparse, socket, socketserver, struct, threading, time, zipfile
+import argparse, atexit, os, pty, signal, socket, socketserver, struct, sys, threading, time, tty, zipfile
 
 ENQ, XON, ACK, ERR, START, RESEND = 0x80, 0xD2, 0xC9, 0x83, 0xAD, 0xE4
 OK, REJECT = b'\x81', b'\x83'
@@ -589,6 +590,34 @@ class Server(socketserver.ThreadingTCPServer):
     daemon_threads = allow_reuse_address = True
 
 
+class Pty:
+    """The master side of the pseudo-terminal, read and written as the Link's socket."""
+
+    def __init__(self, fd):
+        self.fd = fd
+
+    def recv(self, n):
+        return os.read(self.fd, n)
+
+    def sendall(self, data):
+        while data:
+            data = data[os.write(self.fd, data):]
+
+
+def serial(link, server):
+    """Serves the EVDOS link on a pseudo-terminal linked at LINK; the stand-in keeps its own slave
+    end open, so the program may close and open the port again."""
+    master, slave = pty.openpty()
+    tty.setraw(slave)
+    if os.path.islink(link):
+        os.unlink(link)
+    os.symlink(os.ttyname(slave), link)
+    atexit.register(os.unlink, link)
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit())
+    threading.Thread(target=lambda: Link(Pty(master), link, server), daemon=True).start()
+    return ', serial %s (%s)' % (link, os.ttyname(slave))
+
+
 def main():
     a = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     a.add_argument('database')
@@ -599,6 +628,7 @@ def main():
     a.add_argument('--level3', default='LEVEL3')
     a.add_argument('--sw', default='1.0')
     a.add_argument('--telnet-port', type=int, default=2323)
+    a.add_argument('--serial', metavar='LINK')
     args = a.parse_args()
     image = Image(args.database, args)
     servers = []
@@ -607,8 +637,9 @@ def main():
         s.image = image
         servers.append(s)
         threading.Thread(target=s.serve_forever, daemon=True).start()
-    print('PBX stand-in on 127.0.0.1:%d (ftp %d, control %d), %d classes'
-          % tuple([s.server_address[1] for s in servers] + [len(image.classes)]), flush=True)
+    line = serial(args.serial, servers[0]) if args.serial else ''
+    print('PBX stand-in on 127.0.0.1:%d (ftp %d, control %d), %d classes%s'
+          % tuple([s.server_address[1] for s in servers] + [len(image.classes), line]), flush=True)
     threading.Event().wait()
 
 

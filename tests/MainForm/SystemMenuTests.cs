@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -33,7 +34,7 @@ namespace Programmer.Tests.MainForms
 		readonly List<string> _unexpected = new List<string>();
 		readonly System.Windows.Forms.Timer _dialogs = new System.Windows.Forms.Timer();
 		DbVersion _version;
-		string _pbxFile, _path;
+		string _pbxFile, _path, _link;
 		Process _pbx;
 		int _port;
 		MainForm _form;
@@ -48,7 +49,7 @@ namespace Programmer.Tests.MainForms
 		}
 
 		/// <summary>Starts the stand-in and the main window, each with the version's default data.</summary>
-		void start(DbVersion version)
+		void start(DbVersion version, string more = "")
 		{
 			_version = version;
 			_pbxFile = NavigationTests.NewDatabaseFile(version);
@@ -56,7 +57,7 @@ namespace Programmer.Tests.MainForms
 			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/pbx/pbx.py");
 			if (!File.Exists(script)) script = Path.Combine(Directory.GetCurrentDirectory(), "../stubs/pbx/pbx.py");
 			ProcessStartInfo start = new ProcessStartInfo("python3",
-				"\"" + script + "\" \"" + _pbxFile + "\" --port 0 --ftp-port 0 --control-port 0 --password secret");
+				"\"" + script + "\" \"" + _pbxFile + "\" --port 0 --ftp-port 0 --control-port 0 --password secret" + more);
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			_pbx = Process.Start(start);
@@ -83,6 +84,7 @@ namespace Programmer.Tests.MainForms
 			}
 			if (_path != null) File.Delete(_path);
 			if (_pbxFile != null) File.Delete(_pbxFile);
+			if (_link != null) File.Delete(_link);
 		}
 
 		static T get<T>(object o, string name)
@@ -98,10 +100,10 @@ namespace Programmer.Tests.MainForms
 		}
 
 		/// <summary>Pumps the window's messages until done, or fails naming the boxes it closed.</summary>
-		void waitFor(Func<bool> done)
+		void waitFor(Func<bool> done, int ms = 15000)
 		{
 			Stopwatch watch = Stopwatch.StartNew();
-			while (!done() && watch.ElapsedMilliseconds < 15000)
+			while (!done() && watch.ElapsedMilliseconds < ms)
 			{
 				Application.DoEvents();
 				Thread.Sleep(10);
@@ -182,6 +184,59 @@ namespace Programmer.Tests.MainForms
 			click("menuConnectHistory");
 			waitFor(() => connection != null && connection.SwVersion != null);
 			disconnect();
+		}
+
+		/// <summary>
+		/// Starts the stand-in on a pseudo-terminal linked in /dev as a serial port (the test settings
+		/// preload its modem-line stand-in into mono).
+		/// </summary>
+		void startSerial()
+		{
+			_link = "/dev/ttyS" + Process.GetCurrentProcess().Id;
+			start(Aps, " --serial " + _link);
+		}
+
+		/// <summary>Clicks the stand-in's port under Connect > Local System.</summary>
+		void connectSerial()
+		{
+			typeof(MainForm).GetMethod("menuConnectLocalSystem_Popup", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(_form, new object[] { null, EventArgs.Empty });
+			foreach (MenuItem port in get<MenuItem>(_form, "menuConnectLocalSystem").MenuItems)
+				if (port.Text == _link)
+					port.PerformClick();
+		}
+
+		[Fact]
+		public void ReadsTheVersionOverTheSerialLink()
+		{
+			answer("ConnectionPasswordDialog", d => ((ConnectionPasswordDialog)d).Password = "secret");
+			startSerial();
+			connectSerial();
+			waitFor(() => connection != null && connection.SwVersion != null);
+			Assert.Equal(_version, connection.Version);
+			Assert.Equal("1.0", connection.SwVersion);
+		}
+
+		[DllImport("libc")]
+		static extern int kill(int pid, int signal);
+
+		[Fact]
+		public void APortWithNoAnswerEndsAsAConnectionWithNoAnswer()
+		{
+			string shown = null;
+			answer("MessageBoxForm", d => shown = get<string>(d, "msgbox_text"));
+			startSerial();
+			kill(_pbx.Id, 19);      // SIGSTOP: the system on the port answers nothing
+			connectSerial();
+			waitFor(() => shown != null, 30000);
+			Assert.Equal("The connection failed.\n\nAnother User is already Connected", shown);
+			Assert.Null(connection);
+
+			// the program connects again, once the system answers
+			kill(_pbx.Id, 18);      // SIGCONT
+			answer("ConnectionPasswordDialog", d => ((ConnectionPasswordDialog)d).Password = "secret");
+			connectSerial();
+			waitFor(() => connection != null && connection.SwVersion != null);
 		}
 
 		/// <summary>Opens the System menu as the user does, then clicks the item, which must be on.</summary>

@@ -14,6 +14,7 @@ namespace Pelbetro.Programming.EVDOS
 		private ReceiveCallback rxCallback;
 		private TimeoutCallback toCallback;
 		private IAsyncResult rxResult;
+		private volatile bool aborted;
 
 		internal Rs232Channel(SerialPort p)
 		{
@@ -68,19 +69,35 @@ namespace Pelbetro.Programming.EVDOS
 			}
 		}
 
+		/// <summary>
+		/// The read runs on a pool thread in short waits rather than through the port stream's
+		/// BeginRead: under Mono that is Stream.BeginRead, which holds every write back until the
+		/// read ends, and DiscardInBuffer does not end a read that gets no answer as PurgeComm does
+		/// on Windows. abortReceive ends it.
+		/// </summary>
 		private IAsyncResult beginReceive()
 		{
-			return port.BaseStream.BeginRead(buffer, 0, buffer.Length, null, null);
+			aborted = false;
+			port.ReadTimeout = 100;
+			Func<int> read = delegate
+			{
+				while (!aborted)
+					try { return port.BaseStream.Read(buffer, 0, buffer.Length); }
+					catch (TimeoutException) { }
+				return 0;
+			};
+			return read.BeginInvoke(null, read);
 		}
 
 		private int endReceive(IAsyncResult ar)
 		{
-			var read = port.BaseStream.EndRead(ar);
-			return read;
+			return ((Func<int>)ar.AsyncState).EndInvoke(ar);
 		}
 
 		private void abortReceive()
 		{
+			aborted = true;
+			rxResult.AsyncWaitHandle.WaitOne();
 			port.DiscardInBuffer();
 		}
 
@@ -100,8 +117,8 @@ namespace Pelbetro.Programming.EVDOS
 			
 			if(timedOut)
 			{
-				// On timeout the input buffer is discarded, but EndRead is never called, so the
-				// pending read is left open.
+				// On timeout the pending read is ended and the input buffer discarded; what the
+				// read got is not taken.
 				abortReceive();
 				toCallback();
 			}
