@@ -221,8 +221,9 @@ namespace Programmer.Controls
 				_scroller.Value = _scroller.Maximum + _scroller.Minimum - val;
 
 			// Typing keeps the focus in the box, and selecting it again would select the whole
-			// text under Mono, so that the next digit replaced it.
-			if( !ContainsFocus )
+			// text under Mono, so that the next digit replaced it. A hidden box (a key's parameter
+			// while its screen is bound) is not selected: under Mono that entered the key box.
+			if( Visible && !ContainsFocus )
 				( (NumericFieldBox) sender ).Select();
 		}
 

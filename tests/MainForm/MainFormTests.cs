@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,7 +167,8 @@ namespace Programmer.Tests.MainForms
 
 		/// <summary>
 		/// Key Patterns open from the tree, binding before they are shown, over a pattern whose first
-		/// key takes a parameter, and show that key.
+		/// key takes a parameter, and show that key; binding enters no key, so the readout above the
+		/// keys names none with the parameter's default.
 		/// </summary>
 		[Fact]
 		public void KeyPatternsOpenOverAKeyWithAParameter()
@@ -178,6 +180,7 @@ namespace Programmer.Tests.MainForms
 			KeyFieldBox key = (KeyFieldBox)((Control)get<EditPanel>("editPanel").GetScreen()).Controls.Find("k01", true).Single();
 			Assert.Equal("CO Line Key", key.Text);
 			Assert.Equal("3", key.ParameterText);
+			Assert.Equal(SystemColors.ControlLight, key.BackColor);
 		}
 
 		[Fact]
