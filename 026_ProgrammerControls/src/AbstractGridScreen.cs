@@ -338,6 +338,10 @@ namespace Programmer.Controls
 					writeCell(column, (int) rows[i], value);
 				}
 			}
+			// The current cell's editor still shows the text it read: end its edit and set the cell
+			// again, so the grid edits it anew (Mono does not edit again a cell it is editing).
+			EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
+			CurrentCell = CurrentCell;
 			Invalidate();
 		}
 
@@ -389,6 +393,8 @@ namespace Programmer.Controls
 				if (column != null)
 					writeCell(column, cell.RowNumber, "");
 			}
+			EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
+			CurrentCell = CurrentCell;
 			Invalidate();
 		}
 

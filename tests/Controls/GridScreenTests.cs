@@ -88,6 +88,7 @@ namespace Programmer.Tests.Controls
 				Clipboard.SetDataObject("555", true);
 				screen.CurrentCell = new DataGridCell(1, 1);
 				screen.PasteFromClipboard();
+				Assert.Equal("555", ((DataGridAbstractFieldColumn) screen.TableStyles[0].GridColumnStyles[1]).Editor.Text);
 				screen.RefreshBinding(db);
 				Assert.Equal("555", db[new Key(5, 1, 2)][1]);
 
@@ -119,6 +120,7 @@ namespace Programmer.Tests.Controls
 				((Clearable)screen).ClearValues();
 				Assert.Equal("", db[new Key(5, 1, 2)][1]);
 				Assert.Equal("", db[new Key(5, 1, 3)][1]);
+				Assert.Equal("", ((DataGridAbstractFieldColumn) screen.TableStyles[0].GridColumnStyles[1]).Editor.Text);
 				Assert.Equal("1", db[new Key(5, 1, 2)][0]);
 
 				db.Undo();
