@@ -99,6 +99,7 @@ namespace Programmer.Controls
 		public void BindDatabase(Database database)
 		{
 			IList source = GetDataSource(database);
+			DataGridCell cell = CurrentCell;
 			PelbetroDataGridTableStyle style = new PelbetroDataGridTableStyle(source);
 
 			// The style joins the grid before its columns, so that a column's own descriptor set
@@ -118,7 +119,12 @@ namespace Programmer.Controls
 				addColumns(style, binder, database, source);
 
 			DataSource = source;
-			_anchor = CurrentCell;      // dropping the old source moved the anchor, not the cell
+			// Dropping the old source moves Mono's current cell to the first one, the old editor staying
+			// at the old cell: a grid being edited goes back to that cell and edits it with the new
+			// column (an edit takes the focus, so a grid without it is left alone).
+			if (ContainsFocus && cell.RowNumber < ListManager.Count)
+				CurrentCell = cell;
+			_anchor = CurrentCell;
 			ChangeExtensionMode(_extensionMode);
 		}
 

@@ -95,9 +95,17 @@ namespace Programmer.Tests.Controls
 				db.Undo();
 				screen.RefreshBinding(db);
 				Assert.Equal("", db[new Key(5, 1, 2)][1]);
-				screen.CurrentCell = new DataGridCell(1, 1);
+				// the rebinds kept the current cell
 				screen.PasteFromClipboard();
 				Assert.Equal("555", db[new Key(5, 1, 2)][1]);
+
+				// Edit > Default: the editor that showed 555 goes, the cell's new one shows the default
+				Control shown = ((DataGridAbstractFieldColumn) screen.TableStyles[0].GridColumnStyles[1]).Editor;
+				screen.SetSelectedToDefault(db);
+				screen.RefreshBinding(db);
+				Assert.Equal("", db[new Key(5, 1, 2)][1]);
+				Assert.False(shown.Visible);
+				Assert.Equal("", ((DataGridAbstractFieldColumn) screen.TableStyles[0].GridColumnStyles[1]).Editor.Text);
 			}
 		}
 
