@@ -344,11 +344,18 @@ namespace Programmer.Controls
 					writeCell(column, (int) rows[i], value);
 				}
 			}
-			// The current cell's editor still shows the text it read: end its edit and set the cell
-			// again, so the grid edits it anew (Mono does not edit again a cell it is editing).
+			editCurrentCellAnew(columns);
+			Invalidate();
+		}
+
+		/// <summary>
+		/// After a write the current cell's editor still shows the text it read: ends its edit and
+		/// sets the cell again, so the grid edits it anew (Mono does not edit again a cell it is editing).
+		/// </summary>
+		private void editCurrentCellAnew(GridColumnStylesCollection columns)
+		{
 			EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
 			CurrentCell = CurrentCell;
-			Invalidate();
 		}
 
 		/// <summary>
@@ -399,8 +406,7 @@ namespace Programmer.Controls
 				if (column != null)
 					writeCell(column, cell.RowNumber, "");
 			}
-			EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
-			CurrentCell = CurrentCell;
+			editCurrentCellAnew(columns);
 			Invalidate();
 		}
 
