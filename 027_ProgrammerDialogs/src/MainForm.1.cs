@@ -103,7 +103,7 @@ namespace Programmer.Dialogs
 					throw;
 				}
 
-				sci.LoadSecurityDataFile(store, true);
+				sci.LoadSecurityDataFile(store, store is ISecureDBFile);
 				if (!sci.Unsecured)
 				{
 					bool showLogin = true;

@@ -209,6 +209,35 @@ namespace Programmer.Tests.Security
 		}
 
 		[Fact]
+		public void AFileThatCannotBeSecuredOpensWithoutALogin()
+		{
+			string sdt = NavigationTests.NewDatabaseFile(new DbVersion(0xa03, 0, CountryCode.USA));
+			try
+			{
+				run(() =>
+				{
+					_form = new MainForm(_prefs, null, sdt);
+					_form.Show();
+				});
+				Assert.NotNull(get<object>(_form, "_database"));
+				Assert.True(_sci.Unsecured);
+			}
+			finally
+			{
+				File.Delete(sdt);
+			}
+		}
+
+		[Fact]
+		public void AFileThatCanBeSecuredStaysClosedWithoutAValidLogin()
+		{
+			start(login("installer", "installer1"),
+				f => { if (!(f is SecurityLoginDialog) || _messages.Count == 0) return false; press(f, "btnCancel"); return true; });
+			Assert.Contains("The password is not correct.", _messages[0]);
+			Assert.Null(get<object>(_form, "_database"));
+		}
+
+		[Fact]
 		public void AnAccountAddedOnTheSystemLogsIn()
 		{
 			connect(system());
