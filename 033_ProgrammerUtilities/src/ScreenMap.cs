@@ -178,7 +178,7 @@ namespace Programmer.Utilities
             }
             nodes[1].Nodes.Add(new ScreenTreeNode("OutDial(CO)", typeof(StationOutDialCOScreen)));
             nodes[1].Nodes.Add(new ScreenTreeNode("Groups", typeof(StationGroupScreen)));
-            nodes[1].Nodes.Add(new ScreenTreeNode("Restriction", typeof(Programmer.Screens5.StationRestrictionScreen)));
+            nodes[1].Nodes.Add(new ScreenTreeNode("Restriction", typeof(StationRestrictionScreen)));
             nodes[1].Nodes.Add(new ScreenTreeNode("Display", typeof(StationDisplayScreen)));
             incomingNode = new ScreenTreeNode("Attendant", typeof(StationAttendantScreen));
             // The Attendant ICON child uses a separate, higher threshold (2821) from the Stations
@@ -251,7 +251,7 @@ namespace Programmer.Utilities
             incomingNode.Nodes.Add(new ScreenTreeNode("Delayed Ringing Stations", 
                 typeof(TrunkDelayedRingingStationScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Call Coverage", typeof (SystemCallCoverageScreen)));
-            incomingNode.Nodes.Add(new ScreenTreeNode("DISA", typeof(Programmer.Screens5.SystemDISAScreen)));
+            incomingNode.Nodes.Add(new ScreenTreeNode("DISA", typeof(SystemDISAScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("DID", typeof (COIncomingDIDMasterScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("ANI", typeof(COIncomingANIMasterScreen)));
             // Uses the same 2822 switch as Trunk Call Processing, so the DNIS screen variant
@@ -496,11 +496,11 @@ namespace Programmer.Utilities
             outgoingNode.Nodes.Add(incomingNode);
             incomingNode = new ScreenTreeNode("Trunk Features", typeof(TrunkOthersScreen));
             incomingNode.Nodes.Add(new ScreenTreeNode("Line Parameter-Dial", typeof(TrunkLineParamDialScreen)));
-            incomingNode.Nodes.Add(new ScreenTreeNode("Line Parameter-Time", typeof(Programmer.Screens5.TrunkLineParamTimeScreen)));
+            incomingNode.Nodes.Add(new ScreenTreeNode("Line Parameter-Time", typeof(TrunkLineParamTimeScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Line Parameter", typeof(TrunkLineParameterScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Restriction Attribute", typeof(TrunkRestrictionAttrScreen)));
-            incomingNode.Nodes.Add(new ScreenTreeNode("Line Attribute", typeof(Programmer.Screens5.TrunkLineAttrScreen)));
-            incomingNode.Nodes.Add(new ScreenTreeNode("Ringing Parameter", typeof(Programmer.Screens5.TrunkRingingParameterScreen)));
+            incomingNode.Nodes.Add(new ScreenTreeNode("Line Attribute", typeof(TrunkLineAttrScreen)));
+            incomingNode.Nodes.Add(new ScreenTreeNode("Ringing Parameter", typeof(TrunkRingingParameterScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("AutoAnswer", typeof(TrunkAutoAnswerScreen)));
             outgoingNode.Nodes.Add(incomingNode);
             #endregion

@@ -118,8 +118,9 @@ namespace Programmer.Tests.Screens5
 		}
 
 		/// <summary>
-		/// The four screens of this part that the US tree names, over stations and a trunk
-		/// defined in the port table: a US database takes the US station and trunk layout.
+		/// The station and trunk grids of this part that the US tree opens (Station/Trunk/Group
+		/// Numbering), over stations and a trunk defined in the port table: a US database takes
+		/// the US station and trunk layout.
 		/// </summary>
 		[Fact]
 		public void UsTreeScreensListTheDefinedStationsAndTrunks()
@@ -129,12 +130,12 @@ namespace Programmer.Tests.Screens5
 			PortTableTests.Define(db, "Trunk", 4);
 			using (EditPanel panel = new EditPanel())
 			{
-				foreach (Type type in new[] { typeof(StationRestrictionScreen), typeof(TrunkLineParamTimeScreen), typeof(TrunkLineAttrScreen), typeof(TrunkRingingParameterScreen) })
+				foreach (Type type in new[] { typeof(StationNumberingScreen), typeof(TrunkNumberingScreen) })
 				{
 					panel.OpenScreen(type, db, new Preferences(), null);
 
 					IList rows = (IList)((AbstractGridScreen)panel.GetScreen()).DataSource;
-					Assert.Equal(type == typeof(StationRestrictionScreen) ? 3 : 1, rows.Count);
+					Assert.Equal(type == typeof(StationNumberingScreen) ? 3 : 1, rows.Count);
 				}
 			}
 		}

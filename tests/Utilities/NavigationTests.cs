@@ -1,11 +1,14 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
+using Programmer.Controls;
 using Programmer.Dialogs;
+using Programmer.Tests.Models;
 using Programmer.Utilities;
 using Xunit;
 
@@ -109,6 +112,52 @@ namespace Programmer.Tests.Utilities
 						panel.OpenScreen(node.Screen, db, preferences, null);
 						Assert.True(panel.IsScreenOpen(node.Screen), node.Text);
 					}
+				}
+			}
+			finally
+			{
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
+		/// Stations > Restriction and Trunk Features > Line Parameter-Time, Line Attribute and
+		/// Ringing Parameter of the US tree, over stations and a trunk of the port table, show a
+		/// setting of the first one as the database holds it and write an edit to it.
+		/// </summary>
+		[Fact]
+		public void UsStationRestrictionAndTrunkFeatureScreensShowAndWriteTheirSettings()
+		{
+			string path = NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			Database db = new Database(FileManager.OpenDatabaseFile(path));
+			try
+			{
+				PortTableTests.Define(db, "Station", 1, 2);
+				PortTableTests.Define(db, "Trunk", 3);
+				ArrayList nodes = new ArrayList();
+				allNodes(new ScreenMap(db, USScreenItemMap.BuildMap(db.Metadata)).Categories, nodes);
+				using (Form form = new Form())
+				{
+					EditPanel panel = new EditPanel();
+					form.Controls.Add(panel);
+					form.Show();
+					Action<string, string, Key, int> edit = (caption, property, key, field) =>
+					{
+						db[key][field] = "3";
+						panel.OpenScreen(nodes.Cast<ScreenTreeNode>().Single(n => n.Text == caption).Screen, db, new Preferences(), null);
+						AbstractGridScreen grid = (AbstractGridScreen)panel.GetScreen();
+						DataGridAbstractFieldColumn column = (DataGridAbstractFieldColumn)grid.TableStyles[0].GridColumnStyles[property];
+						Assert.Equal("3", Convert.ToString(grid[0, grid.TableStyles[0].GridColumnStyles.IndexOf(column)]));
+
+						column.PropertyDescriptor.SetValue(((IList)grid.DataSource)[0], "2");
+
+						Assert.Equal("2", db[key][field]);
+					};
+					edit("Restriction", "TollNight", new Key(10, 23, 1, 2), 1);
+					edit("Line Parameter-Time", "COFlashTime", new Key(11, 15, 1), 0);
+					edit("Line Attribute", "UNARelayNo", new Key(11, 28, 1), 0);
+					edit("Ringing Parameter", "LoudRingerRelayNo", new Key(11, 35, 1), 0);
 				}
 			}
 			finally
