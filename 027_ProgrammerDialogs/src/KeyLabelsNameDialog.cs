@@ -184,7 +184,9 @@ namespace Programmer.Dialogs {
             // KeyLabelsNameDialog
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(336, 373);
+            // Under Mono a dialog without a control box loses its caption's height from this
+            // client area; the extra height keeps the Close button in sight.
+            this.ClientSize = new System.Drawing.Size(336, 392);
             this.ControlBox = false;
             this.Controls.Add(this.aborter);
             this.Controls.Add(this.dataGridKeyLabels);

@@ -249,7 +249,9 @@ namespace Programmer.Dialogs
 			// MultipleSelectionDialog
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(274, 328);
+			// Under Mono a dialog without a control box loses its caption's height from this
+			// client area; the extra height keeps the Select All/OK/Cancel row in sight.
+			this.ClientSize = new System.Drawing.Size(274, 347);
 			this.ControlBox = false;
 			this.Controls.Add(this.bottomPanel);
 			this.Controls.Add(this.treeView);

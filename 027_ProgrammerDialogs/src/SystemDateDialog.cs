@@ -137,7 +137,9 @@ namespace Programmer.Dialogs
 			this.AcceptButton = this.accepter;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.aborter;
-			this.ClientSize = new System.Drawing.Size(210, 96);
+			// Under Mono a dialog without a control box loses its caption's height from this
+			// client area; the extra height keeps the OK/Cancel row in sight.
+			this.ClientSize = new System.Drawing.Size(210, 115);
 			this.ControlBox = false;
 			this.Controls.Add(this.aborter);
 			this.Controls.Add(this.accepter);

@@ -216,7 +216,9 @@ namespace Programmer.Security
             // SecurityAccountForm
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(394, 386);
+            // Under Mono a dialog without a control box loses its caption's height from this
+            // client area; the extra height keeps the button row in sight.
+            this.ClientSize = new System.Drawing.Size(394, 406);
             this.ControlBox = false;
             this.Controls.Add(this.CategoryTreeView);
             this.Controls.Add(this.btnAcctDone);

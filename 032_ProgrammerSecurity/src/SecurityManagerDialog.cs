@@ -270,7 +270,9 @@ namespace Programmer.Security
             this.imageList1.ImageStream = (ImageListStreamer) manager.GetObject("imageList1.ImageStream");
             this.imageList1.TransparentColor = Color.Transparent;
             base.AutoScaleBaseSize = new Size(5, 13);
-            base.ClientSize = new Size(0x1a2, 330);
+            // Under Mono a dialog without a control box loses its caption's height from this
+            // client area; the extra height keeps the Close button in sight.
+            base.ClientSize = new Size(0x1a2, 350);
             base.ControlBox = false;
             base.Controls.Add(this.AccountsListView);
             base.Controls.Add(this.AcctDescLabel);

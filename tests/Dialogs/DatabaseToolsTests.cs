@@ -1,12 +1,15 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
 using Programmer.Dialogs;
+using Programmer.Security;
 using Programmer.Utilities;
 using Xunit;
 
@@ -116,24 +119,40 @@ namespace Programmer.Tests.Dialogs
 		}
 
 		/// <summary>
-		/// Under Mono the login and Copy Range dialogs, which have no control box, show their
-		/// buttons inside their window.
+		/// Under Mono the dialogs without a control box (login, Copy Range, connection password,
+		/// class selection, system date, default key names, security accounts) show their buttons
+		/// inside their window.
 		/// </summary>
 		[Fact]
-		public void LoginAndCopyRangeDialogsHoldTheirButtons()
+		public void DialogsWithoutAControlBoxHoldTheirButtons()
 		{
 			Programmer.Tests.MainForms.MainWindowJobs.SecurityOff(new Preferences());
-			SpecialCopyDialog copy = new SpecialCopyDialog(DefaultDatabase());
+			Database db = DefaultDatabase();
+			SpecialCopyDialog copy = new SpecialCopyDialog(db);
 			copy.Classes = new[] { new ClassID(14) };
-			foreach (Form dialog in new Form[] { new Programmer.Security.SecurityLoginDialog(), copy })
+			// the category tree that the main window gives the security manager
+			FieldInfo categories = typeof(SecurityManager).GetField("_catnodes", BindingFlags.NonPublic | BindingFlags.Instance);
+			object given = categories.GetValue(SecurityManager.Instance);
+			categories.SetValue(SecurityManager.Instance, new TreeNode[0]);
+			foreach (Form dialog in new Form[] { new SecurityLoginDialog(), copy, new ConnectionPasswordDialog(),
+				new MultipleSelectionDialog(), new SystemDateDialog(db.Metadata), new KeyLabelsNameDialog(db, new Preferences()),
+				new SecurityManagerDialog(new ArrayList()), new SecurityAccountForm() })
 				using (dialog)
 				{
 					dialog.Show();
 					Application.DoEvents();
-					Assert.Equal(dialog.Name == "SpecialCopyDialog" ? 2 : 3, dialog.Controls.OfType<Button>().Count());
-					foreach (Button button in dialog.Controls.OfType<Button>())
-						Assert.True(dialog.ClientRectangle.Contains(button.Bounds), dialog.Name + "." + button.Name);
+					Button[] buttons = buttonsIn(dialog).Where(b => b.Visible).ToArray();
+					Assert.NotEmpty(buttons);
+					foreach (Button button in buttons)
+						Assert.True(dialog.ClientRectangle.Contains(dialog.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))),
+							dialog.Name + "." + button.Name);
 				}
+			categories.SetValue(SecurityManager.Instance, given);
+		}
+
+		static IEnumerable<Button> buttonsIn(Control c)
+		{
+			return c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(buttonsIn));
 		}
 	}
 }
