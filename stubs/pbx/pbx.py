@@ -115,6 +115,8 @@ class Image:
                 if n:
                     self.classes[i + 1] = bytearray(data[ptr:ptr + n])
                     ptr += n
+            for item, v in zip((1, 3, 4), self.size[:1] + self.size[2:]):  # items 1.1, 1.3, 1.4: in the header
+                self.element(self.classes[1], bytes([0, 1, item]) + bytes(8), self.pack('H', v))
         self.start = {n: bytes(k) for n, k in self.classes.items()}
         sw = [int(x, 16) for x in args.sw.split('.')]
         o = self.order

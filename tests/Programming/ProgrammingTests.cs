@@ -198,6 +198,33 @@ namespace Programmer.Tests.Programming
 			}
 		}
 
+		/// <summary>
+		/// Class 1 comes down with the capacity the served file keeps in its header (items 1.1,
+		/// 1.3 and 1.4), over a copy whose capacity differs.
+		/// </summary>
+		[Fact]
+		public void ADownloadedClassOneHasTheServedCapacity()
+		{
+			using (PelbetroConnection c = connect("secret"))
+			using (SdtFile served = SdtFile.UseStream(File.OpenRead(_file)))
+			{
+				Assert.Equal(LoginLevels.Configurator, c.EndLogin(c.BeginLogin(null, null, null)));
+				Assert.Equal(Version, c.EndVersionCheck(c.BeginVersionCheck(null, null)));
+				string mine = copyDefaults();
+				SdtFile file = SdtFile.Open(mine);
+				file.SystemSize = 64;
+				file.StationCount = 8;
+				file.TrunkCount = 4;
+				Database db = new Database(file);
+				ClassMetadata[] classes = { db.Metadata.Classes[new ClassID(1)] };
+				Assert.Empty(c.EndClassDownload(c.BeginClassDownload(db, classes, null, null), db));
+				Assert.Equal(new[] { served.SystemSize, served.StationCount, served.TrunkCount },
+					new[] { file.SystemSize, file.StationCount, file.TrunkCount });
+				file.Dispose();
+				File.Delete(mine);
+			}
+		}
+
 		[Fact]
 		public void AWrongPasswordGivesNoAccess()
 		{
