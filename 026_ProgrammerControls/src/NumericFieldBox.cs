@@ -58,6 +58,11 @@ namespace Programmer.Controls
 					// and the next line then sets the real Maximum.
 					_scroller.Minimum = ( (Pelbetro.Metadata.Numeric) value ).Min;
 					_scroller.Maximum = ( (Pelbetro.Metadata.Numeric) value ).Max;
+					// A number shown already (under Mono, set while the old range held) keeps its
+					// place on the bar, so that the arrows step from it.
+					int shown;
+					if( Int32.TryParse( Text, out shown ) && Min <= shown && shown <= Max )
+						_scroller.Value = Max + Min - shown;
 				}
 			}
 		}

@@ -357,6 +357,10 @@ namespace Programmer.Screens2
 				foreach (Binding binding in c.DataBindings)
 					binding.BindingManagerBase.EndCurrentEdit();
 			}
+			// Under Mono a cleared binding stays hooked to the box's Validating event, and would
+			// write the box into the pattern it was bound to: it is set to write nothing.
+			foreach (Binding binding in c.DataBindings)
+				binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 			c.DataBindings.Clear();
 			c.Metadata = first;
 			c.DB = _database;

@@ -131,6 +131,42 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// A key edited on pattern 2 and left by showing patterns 1 and 3 changes pattern 2 only:
+		/// the key boxes are bound again at each pattern, and write into the pattern shown alone.
+		/// </summary>
+		[Fact]
+		public void AKeyEditChangesOnlyThePatternShown()
+		{
+			string path;
+			Database db = open(US, out path);
+			IScreen screen = create("KeyPatternScreen");
+			Form form = show(screen, db);
+			try
+			{
+				Control pattern = all((Control) screen).First(c => c.Name == "patternBox");
+				Func<KeyFieldBox> key3 = () => all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
+				string before = db[new Key(14, 1, 2, 3)][0];
+				pattern.Text = "2";
+				key3().Focus();
+				key3().Text = "CO Line Key";
+				pattern.Text = "1";
+				pattern.Text = "3";
+				key3().Focus();
+				pattern.Focus();
+				Application.DoEvents();
+				Assert.Equal("CO Line Key", db[new Key(14, 1, 2, 3)][0]);
+				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+				Assert.Equal(before, db[new Key(14, 1, 3, 3)][0]);
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
 		/// A wizard page lists the dialed numbers of its own system number only, and the history
 		/// keeps one entry per system, dialed number and route class.
 		/// </summary>
