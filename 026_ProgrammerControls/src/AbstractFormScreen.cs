@@ -670,7 +670,9 @@ namespace Programmer.Controls
 
          void IEditor.RefreshBinding(Database database, FieldMetadata metadata)
          {
-            // A refresh builds a brand new box rather than rebinding the old one.
+            // A refresh builds a brand new box rather than rebinding the old one, and writes
+            // nothing of the old box's text.
+            ((Binding)_editor.DataBindings[0]).DataSourceUpdateMode = DataSourceUpdateMode.Never;
             createEditor();
          }
 
@@ -732,6 +734,8 @@ namespace Programmer.Controls
 
                // force write of data under existing mask
                ((Binding)_editor.DataBindings[0]).BindingManagerBase.EndCurrentEdit();
+               // Under Mono a focused box is validated as it goes, when it has no binding left.
+               _editor.Validating -= new CancelEventHandler(onValidating);
                _editor.Dispose();
             }
 
@@ -857,6 +861,8 @@ namespace Programmer.Controls
          if (this.ActiveControl is Clipboardable)
          {
             (this.ActiveControl as Clipboardable).PasteFromClipboard();
+            // The pasted text is written here, as the refresh after a paste writes nothing.
+            this.saveActiveControlEdits();
          }
       }
 
@@ -1141,7 +1147,9 @@ namespace Programmer.Controls
          // exception
          if (editor.DataBindings["Text"].BindingManagerBase != null)
          {
-            editor.DataBindings["Text"].BindingManagerBase.EndCurrentEdit();
+            // The refresh shows what the database holds and writes nothing: under Mono ending the
+            // edit wrote the box's old text back, and a cleared binding stays hooked to the box.
+            editor.DataBindings["Text"].DataSourceUpdateMode = DataSourceUpdateMode.Never;
             
             // The old binding is cleared before bindEditor adds a new "Text" binding, since one
             // property cannot have two bindings.

@@ -892,8 +892,11 @@ namespace Programmer.Dialogs
 		{
 			if (_database != null && editPanel.IsScreenOpen())
 			{
+				// A screen may name items that this version lacks (its boxes are disabled): they
+				// have nothing to reload.
 				foreach (Key k in editPanel.GetScreen().GetElementKeys())
-					_database.Refresh(k);
+					if (_database.Metadata[k.ToItemNumber()] != null)
+						_database.Refresh(k);
 				editPanel.GetScreen().RefreshBinding(_database);
 			}
 			if (menuViewNavigateByHistory.Checked)

@@ -183,6 +183,29 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal(SystemColors.ControlLight, key.BackColor);
 		}
 
+		/// <summary>
+		/// An edit on a form screen is undone and redone: its box shows what the database holds, and
+		/// the screen's refresh writes nothing back.
+		/// </summary>
+		[Fact]
+		public void AFormScreenEditIsUndoneAndRedone()
+		{
+			Database db = get<Database>("_database");
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Timers");
+			Key key = new Key(4, 9);
+			Control box = ((Control)get<EditPanel>("editPanel").GetScreen()).Controls["editor" + key];
+			string before = db[key][0], after = (int.Parse(before) + 1).ToString();
+			box.Text = after;
+			box.DataBindings[0].WriteValue();
+			click("menuEditUndo");
+			Assert.Equal(before, db[key][0]);
+			Assert.Equal(before, box.Text);
+			click("menuEditRedo");
+			Assert.Equal(after, db[key][0]);
+			Assert.Equal(after, box.Text);
+		}
+
 		[Fact]
 		public void ClosingTheFileLeavesNoScreenOpen()
 		{
