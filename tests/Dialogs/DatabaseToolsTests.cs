@@ -134,8 +134,11 @@ namespace Programmer.Tests.Dialogs
 			FieldInfo categories = typeof(SecurityManager).GetField("_catnodes", BindingFlags.NonPublic | BindingFlags.Instance);
 			object given = categories.GetValue(SecurityManager.Instance);
 			categories.SetValue(SecurityManager.Instance, new TreeNode[0]);
+			// the key label dialog makes its default file in the folder of the last file opened
+			Preferences labels = new Preferences();
+			labels.FileDialogInitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 			foreach (Form dialog in new Form[] { new SecurityLoginDialog(), copy, new ConnectionPasswordDialog(),
-				new MultipleSelectionDialog(), new SystemDateDialog(db.Metadata), new KeyLabelsNameDialog(db, new Preferences()),
+				new MultipleSelectionDialog(), new SystemDateDialog(db.Metadata), new KeyLabelsNameDialog(db, labels),
 				new SecurityManagerDialog(new ArrayList()), new SecurityAccountForm() })
 				using (dialog)
 				{
@@ -148,6 +151,7 @@ namespace Programmer.Tests.Dialogs
 							dialog.Name + "." + button.Name);
 				}
 			categories.SetValue(SecurityManager.Instance, given);
+			Directory.Delete(labels.FileDialogInitialDirectory, true);
 		}
 
 		static IEnumerable<Button> buttonsIn(Control c)
