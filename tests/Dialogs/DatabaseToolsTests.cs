@@ -139,13 +139,13 @@ namespace Programmer.Tests.Dialogs
 			labels.FileDialogInitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 			foreach (Form dialog in new Form[] { new SecurityLoginDialog(), copy, new ConnectionPasswordDialog(),
 				new MultipleSelectionDialog(), new SystemDateDialog(db.Metadata), new KeyLabelsNameDialog(db, labels),
-				new SecurityManagerDialog(new ArrayList()), new SecurityAccountForm() })
+				new SecurityManagerDialog(new ArrayList()), new SecurityAccountForm(string.Empty, true) })
 				using (dialog)
 				{
 					dialog.Show();
 					Application.DoEvents();
 					Button[] buttons = buttonsIn(dialog).Where(b => b.Visible).ToArray();
-					Assert.NotEmpty(buttons);
+					Assert.True(buttons.Length > 0, dialog.Name);
 					foreach (Button button in buttons)
 						Assert.True(dialog.ClientRectangle.Contains(dialog.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))),
 							dialog.Name + "." + button.Name);
