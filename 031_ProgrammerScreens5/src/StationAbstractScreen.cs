@@ -30,21 +30,17 @@ namespace Programmer.Screens5
 			// ********************************************
 			DataGridColumnStyle headerColumn = new DataGridTextBoxColumn();
 			headerColumn.HeaderText = "Log #";
-			// Must match a property on the stations of either layout GetDataSource takes.
+			// Must match a property on the objects from GetJaltetraStations.
 			headerColumn.MappingName = "StationID";
 			headerColumn.ReadOnly = true;
 			headerColumn.Width = 34;
 			RowHeaderStyle = headerColumn;
 		}
 
-		/// <summary>
-		/// The Jaltetra countries' databases take the JaltetraStation layout, the others (the US
-		/// tree names some of these screens) the Station layout.
-		/// </summary>
 		protected override IList GetDataSource(Database database)
 		{
 			SettingsFactory factory = new SettingsFactory(database);
-			return database.IsJaltetraBased ? (IList)factory.GetJaltetraStations() : factory.GetStations();
+			return factory.GetJaltetraStations();
 		}
 
 	}

@@ -88,7 +88,7 @@ namespace Programmer.Screens5
 		/// One row per element of item (7,3); FirstField auto-increments on paste and has no
 		/// explicit width.
 		/// </summary>
-		private sealed class COLineGroupScreen : AbstractGridScreen
+		internal sealed class COLineGroupScreen : AbstractGridScreen
 		{
 			public COLineGroupScreen()
 			{

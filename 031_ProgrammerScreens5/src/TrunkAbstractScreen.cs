@@ -29,22 +29,18 @@ namespace Programmer.Screens5
 			// ********************************************
 			DataGridColumnStyle headerColumn = new DataGridTextBoxColumn();
 			headerColumn.HeaderText = "Log #";
-			// MappingName must match a property on the trunks of either layout GetDataSource
-			// takes, or the header column shows nothing.
+			// MappingName must match a property on the objects returned by GetJaltetraTrunks, or
+			// the header column shows nothing.
 			headerColumn.MappingName = "TrunkID";
 			headerColumn.ReadOnly = true;
 			headerColumn.Width = 34;
 			RowHeaderStyle = headerColumn;
 		}
 
-		/// <summary>
-		/// The Jaltetra countries' databases take the JaltetraTrunk layout, the others (the US
-		/// tree names some of these screens) the Trunk layout.
-		/// </summary>
 		protected override IList GetDataSource(Database database)
 		{
 			SettingsFactory factory = new SettingsFactory(database);
-			return database.IsJaltetraBased ? (IList)factory.GetJaltetraTrunks() : factory.GetTrunks();
+			return factory.GetJaltetraTrunks();
 		}
 	}
 }

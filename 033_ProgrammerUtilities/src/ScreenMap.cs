@@ -97,7 +97,7 @@ namespace Programmer.Utilities
             systemNode.Nodes.Add(new ScreenTreeNode("Help Call", typeof (HelpScreen)));
             incomingNode = new ScreenTreeNode("System Numbering", typeof (SystemNumberingMainScreen));
             incomingNode.Nodes.Add(new ScreenTreeNode("Station/Trunk/Group Numbering",
-                                                      typeof (Programmer.Screens5.StationTrunkGroupNumberingScreen)));
+                                                      typeof (StationTrunkGroupNumberingScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Park/Hunt/Page Numbering",
                                                       typeof (Programmer.Screens5.ParkHuntPageNumberingScreen)));
             incomingNode.Nodes.Add(new ScreenTreeNode("Feat/Ntwk/AcdGrp Numbering",

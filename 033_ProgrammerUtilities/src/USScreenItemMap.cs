@@ -252,7 +252,7 @@ namespace Programmer.Utilities {
 
             map.Add(new CBBlockFile1CongestionLevelMasterScreen());
 
-            map.Add(new Programmer.Screens5.StationTrunkGroupNumberingScreen());
+            map.Add(new Programmer.Screens2.StationTrunkGroupNumberingScreen());
             map.Add(new Programmer.Screens2.ParkHuntPageNumberingScreen());
             map.Add(new Programmer.Screens2.FeatNtwkAcdGrpNumberingScreen());
             map.Add(new Programmer.Screens2.StationIdScreen());

@@ -9,10 +9,7 @@ using Pelbetro.Data;
 using Pelbetro.DB;
 using Pelbetro.Metadata;
 using Programmer.Controls;
-using Programmer.Dialogs;
 using Programmer.Screens5;
-using Programmer.Tests.Models;
-using Programmer.Utilities;
 using Xunit;
 
 namespace Programmer.Tests.Screens5
@@ -114,29 +111,6 @@ namespace Programmer.Tests.Screens5
 				Assert.True(db.CanUndo);
 				db.Undo();
 				Assert.Equal(shown, (string)cell.GetValue(row));
-			}
-		}
-
-		/// <summary>
-		/// The station and trunk grids of this part that the US tree opens (Station/Trunk/Group
-		/// Numbering), over stations and a trunk defined in the port table: a US database takes
-		/// the US station and trunk layout.
-		/// </summary>
-		[Fact]
-		public void UsTreeScreensListTheDefinedStationsAndTrunks()
-		{
-			Database db = create();
-			PortTableTests.Define(db, "Station", 1, 2, 3);
-			PortTableTests.Define(db, "Trunk", 4);
-			using (EditPanel panel = new EditPanel())
-			{
-				foreach (Type type in new[] { typeof(StationNumberingScreen), typeof(TrunkNumberingScreen) })
-				{
-					panel.OpenScreen(type, db, new Preferences(), null);
-
-					IList rows = (IList)((AbstractGridScreen)panel.GetScreen()).DataSource;
-					Assert.Equal(type == typeof(StationNumberingScreen) ? 3 : 1, rows.Count);
-				}
 			}
 		}
 

@@ -167,6 +167,47 @@ namespace Programmer.Tests.Utilities
 			}
 		}
 
+		/// <summary>
+		/// System Numbering > Station/Trunk/Group Numbering of the US tree, over stations and a
+		/// trunk of the port table, shows their access numbers and writes an edit of one.
+		/// </summary>
+		[Fact]
+		public void UsStationTrunkGroupNumberingShowsAndWritesTheAccessNumbers()
+		{
+			string path = NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			Database db = new Database(FileManager.OpenDatabaseFile(path));
+			try
+			{
+				PortTableTests.Define(db, "Station", 1, 2);
+				PortTableTests.Define(db, "Trunk", 3);
+				db[new Key(10, 2, 2)][0] = "102";
+				db[new Key(11, 2, 1)][0] = "801";
+				ArrayList nodes = new ArrayList();
+				allNodes(new ScreenMap(db, USScreenItemMap.BuildMap(db.Metadata)).Categories, nodes);
+				using (Form form = new Form())
+				{
+					EditPanel panel = new EditPanel();
+					form.Controls.Add(panel);
+					form.Show();
+					panel.OpenScreen(nodes.Cast<ScreenTreeNode>().Single(n => n.Text == "Station/Trunk/Group Numbering").Screen, db, new Preferences(), null);
+					AbstractGridScreen[] grids = ((Control)panel.GetScreen()).Controls.OfType<AbstractGridScreen>().ToArray();
+					AbstractGridScreen stations = grids.Single(g => g is Programmer.Screens2.StationNumberingScreen);
+					AbstractGridScreen trunks = grids.Single(g => g is Programmer.Screens2.TrunkNumberingScreen);
+					Assert.Equal("102", Convert.ToString(stations[1, 0]).Trim());
+					Assert.Equal("801", Convert.ToString(trunks[0, 0]).Trim());
+
+					((DataGridAbstractFieldColumn)trunks.TableStyles[0].GridColumnStyles["AccessNumber"]).PropertyDescriptor.SetValue(((IList)trunks.DataSource)[0], "802");
+
+					Assert.Equal("802", db[new Key(11, 2, 1)][0]);
+				}
+			}
+			finally
+			{
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
 		[Fact]
 		public void FileManagerOpensEachFileTypeAndRefusesOthers()
 		{
