@@ -122,12 +122,10 @@ namespace Programmer.Tests.Utilities
 		}
 
 		/// <summary>
-		/// Stations > Restriction and Trunk Features > Line Parameter-Time, Line Attribute and
-		/// Ringing Parameter of the US tree, over stations and a trunk of the port table, show a
-		/// setting of the first one as the database holds it and write an edit to it.
+		/// Runs the job over a 2563 US database whose port table defines stations 1 and 2 and trunk
+		/// 3, with an opener of the US tree's screens, by caption, in an edit panel.
 		/// </summary>
-		[Fact]
-		public void UsStationRestrictionAndTrunkFeatureScreensShowAndWriteTheirSettings()
+		static void overUsPorts(Action<Database, Func<string, IScreen>> job)
 		{
 			string path = NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
 			Database db = new Database(FileManager.OpenDatabaseFile(path));
@@ -142,22 +140,11 @@ namespace Programmer.Tests.Utilities
 					EditPanel panel = new EditPanel();
 					form.Controls.Add(panel);
 					form.Show();
-					Action<string, string, Key, int> edit = (caption, property, key, field) =>
+					job(db, caption =>
 					{
-						db[key][field] = "3";
 						panel.OpenScreen(nodes.Cast<ScreenTreeNode>().Single(n => n.Text == caption).Screen, db, new Preferences(), null);
-						AbstractGridScreen grid = (AbstractGridScreen)panel.GetScreen();
-						DataGridAbstractFieldColumn column = (DataGridAbstractFieldColumn)grid.TableStyles[0].GridColumnStyles[property];
-						Assert.Equal("3", Convert.ToString(grid[0, grid.TableStyles[0].GridColumnStyles.IndexOf(column)]));
-
-						column.PropertyDescriptor.SetValue(((IList)grid.DataSource)[0], "2");
-
-						Assert.Equal("2", db[key][field]);
-					};
-					edit("Restriction", "TollNight", new Key(10, 23, 1, 2), 1);
-					edit("Line Parameter-Time", "COFlashTime", new Key(11, 15, 1), 0);
-					edit("Line Attribute", "UNARelayNo", new Key(11, 28, 1), 0);
-					edit("Ringing Parameter", "LoudRingerRelayNo", new Key(11, 35, 1), 0);
+						return panel.GetScreen();
+					});
 				}
 			}
 			finally
@@ -168,44 +155,54 @@ namespace Programmer.Tests.Utilities
 		}
 
 		/// <summary>
+		/// Stations > Restriction and Trunk Features > Line Parameter-Time, Line Attribute and
+		/// Ringing Parameter of the US tree, over stations and a trunk of the port table, show a
+		/// setting of the first one as the database holds it and write an edit to it.
+		/// </summary>
+		[Fact]
+		public void UsStationRestrictionAndTrunkFeatureScreensShowAndWriteTheirSettings()
+		{
+			overUsPorts((db, open) =>
+			{
+				Action<string, string, Key, int> edit = (caption, property, key, field) =>
+				{
+					db[key][field] = "3";
+					AbstractGridScreen grid = (AbstractGridScreen)open(caption);
+					DataGridAbstractFieldColumn column = (DataGridAbstractFieldColumn)grid.TableStyles[0].GridColumnStyles[property];
+					Assert.Equal("3", Convert.ToString(grid[0, grid.TableStyles[0].GridColumnStyles.IndexOf(column)]));
+
+					column.PropertyDescriptor.SetValue(((IList)grid.DataSource)[0], "2");
+
+					Assert.Equal("2", db[key][field]);
+				};
+				edit("Restriction", "TollNight", new Key(10, 23, 1, 2), 1);
+				edit("Line Parameter-Time", "COFlashTime", new Key(11, 15, 1), 0);
+				edit("Line Attribute", "UNARelayNo", new Key(11, 28, 1), 0);
+				edit("Ringing Parameter", "LoudRingerRelayNo", new Key(11, 35, 1), 0);
+			});
+		}
+
+		/// <summary>
 		/// System Numbering > Station/Trunk/Group Numbering of the US tree, over stations and a
 		/// trunk of the port table, shows their access numbers and writes an edit of one.
 		/// </summary>
 		[Fact]
 		public void UsStationTrunkGroupNumberingShowsAndWritesTheAccessNumbers()
 		{
-			string path = NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
-			Database db = new Database(FileManager.OpenDatabaseFile(path));
-			try
+			overUsPorts((db, open) =>
 			{
-				PortTableTests.Define(db, "Station", 1, 2);
-				PortTableTests.Define(db, "Trunk", 3);
 				db[new Key(10, 2, 2)][0] = "102";
 				db[new Key(11, 2, 1)][0] = "801";
-				ArrayList nodes = new ArrayList();
-				allNodes(new ScreenMap(db, USScreenItemMap.BuildMap(db.Metadata)).Categories, nodes);
-				using (Form form = new Form())
-				{
-					EditPanel panel = new EditPanel();
-					form.Controls.Add(panel);
-					form.Show();
-					panel.OpenScreen(nodes.Cast<ScreenTreeNode>().Single(n => n.Text == "Station/Trunk/Group Numbering").Screen, db, new Preferences(), null);
-					AbstractGridScreen[] grids = ((Control)panel.GetScreen()).Controls.OfType<AbstractGridScreen>().ToArray();
-					AbstractGridScreen stations = grids.Single(g => g is Programmer.Screens2.StationNumberingScreen);
-					AbstractGridScreen trunks = grids.Single(g => g is Programmer.Screens2.TrunkNumberingScreen);
-					Assert.Equal("102", Convert.ToString(stations[1, 0]).Trim());
-					Assert.Equal("801", Convert.ToString(trunks[0, 0]).Trim());
+				AbstractGridScreen[] grids = ((Control)open("Station/Trunk/Group Numbering")).Controls.OfType<AbstractGridScreen>().ToArray();
+				AbstractGridScreen stations = grids.Single(g => g is Programmer.Screens2.StationNumberingScreen);
+				AbstractGridScreen trunks = grids.Single(g => g is Programmer.Screens2.TrunkNumberingScreen);
+				Assert.Equal("102", Convert.ToString(stations[1, 0]).Trim());
+				Assert.Equal("801", Convert.ToString(trunks[0, 0]).Trim());
 
-					((DataGridAbstractFieldColumn)trunks.TableStyles[0].GridColumnStyles["AccessNumber"]).PropertyDescriptor.SetValue(((IList)trunks.DataSource)[0], "802");
+				((DataGridAbstractFieldColumn)trunks.TableStyles[0].GridColumnStyles["AccessNumber"]).PropertyDescriptor.SetValue(((IList)trunks.DataSource)[0], "802");
 
-					Assert.Equal("802", db[new Key(11, 2, 1)][0]);
-				}
-			}
-			finally
-			{
-				db.DataSource.Dispose();
-				File.Delete(path);
-			}
+				Assert.Equal("802", db[new Key(11, 2, 1)][0]);
+			});
 		}
 
 		[Fact]
