@@ -296,6 +296,7 @@ namespace Programmer.Dialogs
 						if (screen != null)
 							navbar.Nodes.Add(new ScreenTreeNode(k.ToString(), screen, k));
 					}
+					leaveOutUnauthorized(navbar.Nodes);
 				}
 				else if (menuViewNavigateByItem.Checked)
 				{
@@ -309,6 +310,7 @@ namespace Programmer.Dialogs
 							copy.Text += category.Text;
 						navbar.Nodes.Add(copy);
 					}
+					leaveOutUnauthorized(navbar.Nodes);
 				}
 				else
 				{
@@ -320,6 +322,23 @@ namespace Programmer.Dialogs
 			finally
 			{
 				navbar.EndUpdate();
+			}
+		}
+
+		/// <summary>
+		/// Leaves out the nodes whose screen is opened only under categories the account may not
+		/// use, as the category tree leaves those categories out; a screen no category opens stays.
+		/// </summary>
+		private void leaveOutUnauthorized(TreeNodeCollection nodes)
+		{
+			ScreenTreeNode[] authorized = Array.FindAll(_screenMap.Categories, sci.CategoryAuthorized);
+			for (int i = nodes.Count - 1; i >= 0; i--)
+			{
+				Type screen = ((ScreenTreeNode)nodes[i]).Screen;
+				if (screen != null && categoryOf(authorized, screen) == null && categoryOf(_screenMap.Categories, screen) != null)
+					nodes.RemoveAt(i);
+				else
+					leaveOutUnauthorized(nodes[i].Nodes);
 			}
 		}
 

@@ -265,6 +265,25 @@ namespace Programmer.Tests.Security
 		}
 
 		[Fact]
+		public void NavigateByItemListsOnlyTheClassesOfTheAccountsCategories()
+		{
+			using (IElementStore file = FileManager.OpenDatabaseFile(_path))
+				((ISecureDBFile)file).SetPbxSecureString(Convert.ToBase64String(Encoding.ASCII.GetBytes(
+					"L3,installer,installer0\r\nL1,clerk,clerk1\r\n\r\nclerk,System,User Stations,Menu Settings\r\n")));
+			start(login("clerk", "clerk1"));
+			click("menuViewNavigateByItem");
+
+			TreeNodeCollection classes = get<TreeView>(_form, "navbar").Nodes;
+			// the System classes, and 03, 07 and 34, whose screens no category opens
+			Assert.Equal(new[] { "01. System", "02. Other System", "03. ", "04. System", "05. System Speed Dial", "07. ",
+				"08. Paging/Hunt Group", "19. Feat/Ntwk/AcdGrp Numbering", "28. Feat/Ntwk/AcdGrp Numbering", "34. ", "35. Mailbox Data" },
+				classes.Cast<TreeNode>().Select(n => n.Text));
+			// a System class keeps its System items, not those opened under Outgoing Calls (Toll Dial)
+			Assert.Contains(classes[3].Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("1. "));
+			Assert.DoesNotContain(classes[3].Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("78. "));
+		}
+
+		[Fact]
 		public void TheAuditLogOfTheSystemIsShown()
 		{
 			const string session = "S: 2024-01-02T03:04:05  E: 2024-01-02T04:00:00  desk  installer  C";
