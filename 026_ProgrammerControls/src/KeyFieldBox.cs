@@ -300,8 +300,9 @@ namespace Programmer.Controls
 			try
 				{
 				// Moving focus into this box's own combo box must not hide the highlight or tear
-				// down the combo box.
-				if(comboBox == null || (comboBox != null && !comboBox.ContainsFocus))
+				// down the combo box. Under Mono the combo box is already its container's active
+				// control, but has no focus yet.
+				if(comboBox == null || (comboBox != null && !comboBox.ContainsFocus && Parent.GetContainerControl().ActiveControl != comboBox))
 					onLeave();
 				}
 			finally

@@ -22,7 +22,7 @@ namespace Programmer.Controls
 
 		/// <summary>
 		/// Typeable metadata sets the length and the characters allowed; Numeric metadata the
-		/// length of its largest value
+		/// length of its largest value, and digits (with the minus sign below 0) as its characters
 		/// </summary>
 		public override FieldMetadata Metadata
 		{
@@ -37,6 +37,7 @@ namespace Programmer.Controls
 				else if (value is Numeric)
 				{
 					_box.MaxLength = Math.Max(((Numeric)value).Max.ToString().Length, ((Numeric)value).Min.ToString().Length);
+					_charSet = ((Numeric)value).Min < 0 ? "-0123456789" : "0123456789";
 				}
 				if (value != null) Tooltip.SetToolTip(_label, this.ToolTipText);
 			}

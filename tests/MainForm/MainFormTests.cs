@@ -206,6 +206,30 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal(after, box.Text);
 		}
 
+		/// <summary>
+		/// A letter typed into a number box of a form screen (Timers, Delayed Ringing) is dropped:
+		/// the box keeps its number, and so does the database.
+		/// </summary>
+		[Fact]
+		public void ALetterTypedIntoAFormScreenNumberBoxIsDropped()
+		{
+			Database db = get<Database>("_database");
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Timers");
+			Key key = new Key(4, 16);
+			Control box = ((Control)get<EditPanel>("editPanel").GetScreen()).Controls["editor" + key];
+			TextBox text = box.Controls.OfType<TextBox>().Single();
+			string before = db[key][0];
+			text.Focus();
+			text.SelectionStart = text.TextLength;
+			// the character message a key press sends to the box
+			object[] wmChar = { Message.Create(text.Handle, 0x0102, (IntPtr)'a', IntPtr.Zero) };
+			typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, wmChar);
+			Assert.Equal(before, box.Text);
+			box.DataBindings[0].WriteValue();
+			Assert.Equal(before, db[key][0]);
+		}
+
 		[Fact]
 		public void ClosingTheFileLeavesNoScreenOpen()
 		{

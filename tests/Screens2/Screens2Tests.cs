@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
@@ -157,6 +158,44 @@ namespace Programmer.Tests.Screens2
 				Assert.Equal("CO Line Key", db[new Key(14, 1, 2, 3)][0]);
 				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
 				Assert.Equal(before, db[new Key(14, 1, 3, 3)][0]);
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
+		/// A right-click on the focused key 3 opens the key type list beside it; the type chosen
+		/// there is written into key 3 of the pattern shown, with its parameter, and no other key.
+		/// </summary>
+		[Fact]
+		public void ARightClickedKeyListsTheTypesAndTheChoiceWritesThatKeyOnly()
+		{
+			string path;
+			Database db = open(US, out path);
+			IScreen screen = create("KeyPatternScreen");
+			Form form = show(screen, db);
+			try
+			{
+				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
+				string before = db[new Key(14, 1, 1, 4)][0];
+				// the window's active control, as a click on the key makes it
+				form.ActiveControl = key3;
+				// what the right-click handler runs past its check of the entry assembly, which the
+				// test host's domain lacks
+				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
+				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
+				Assert.True(list.Focused);
+				list.SelectedIndex = list.FindStringExact("CO Line Key");
+				Assert.Equal("CO Line Key", db[new Key(14, 1, 1, 3)][0]);
+				Assert.Equal(key3.ParameterText, db[new Key(14, 1, 1, 3)][1]);
+				Assert.Equal(before, db[new Key(14, 1, 1, 4)][0]);
+				Assert.Equal(before, db[new Key(14, 1, 2, 3)][0]);
+				all((Control) screen).First(c => c.Name == "patternBox").Focus();
+				Assert.Empty(key3.Parent.Controls.OfType<ComboBox>());
 			}
 			finally
 			{
