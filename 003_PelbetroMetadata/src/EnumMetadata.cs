@@ -210,11 +210,11 @@ namespace Pelbetro.Metadata
 			return _items.ToArray();
 		}
 
-		public string[] ToSortedNamesArray()
+		public EnumItem[] ToSortedNamesArray()
 		{
-			string[] names = _items.ConvertAll(delegate(EnumItem i) { return i.Name; }).ToArray();
-			Array.Sort(names);
-			return names;
+			EnumItem[] items = _items.ToArray();
+			Array.Sort(items, delegate(EnumItem a, EnumItem b) { return string.Compare(a.Name, b.Name); });
+			return items;
 		}
 
 		public IEnumerator GetEnumerator()

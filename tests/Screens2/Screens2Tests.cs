@@ -189,7 +189,9 @@ namespace Programmer.Tests.Screens2
 				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
 				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
 				Assert.True(list.Focused);
-				list.SelectedIndex = list.FindStringExact("CO Line Key");
+				// typed, the list completes the name ("CO L" -> CO Line Key)
+				foreach (char c in "CO L")
+					typeof(ComboBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyPressEventArgs(c) });
 				Assert.Equal("CO Line Key", db[new Key(14, 1, 1, 3)][0]);
 				Assert.Equal(key3.ParameterText, db[new Key(14, 1, 1, 3)][1]);
 				Assert.Equal(before, db[new Key(14, 1, 1, 4)][0]);
