@@ -47,15 +47,17 @@ namespace Programmer.Controls
 
 		/// <summary>
 		/// A new source (a screen's table switch) takes the table style along: the style maps the
-		/// source's type name, as PelbetroDataGridTableStyle does for the first source.
+		/// source's type name, as PelbetroDataGridTableStyle does for the first source. Mono's grid
+		/// binds, and draws, only the columns whose mapping name is one of its list's item
+		/// properties: with repeated columns it gets the source's items in a list that adds them.
 		/// </summary>
 		public new object DataSource
 		{
-			get { return base.DataSource; }
+			get { return base.DataSource is RepeatedColumnList ? ((RepeatedColumnList) base.DataSource).Source : base.DataSource; }
 			set {
 				if (value != null && TableStyles.Count > 0)
 					TableStyles[0].MappingName = value.GetType().Name;
-				base.DataSource = value;
+				base.DataSource = value is IList ? withRepeatedColumns((IList) value) : value;
 			}
 		}
 
@@ -524,6 +526,45 @@ namespace Programmer.Controls
 					column.ElementKeyMask = new Key(binder.ElementKey.Class, binder.ElementKey.Item, binder.ElementKey.E1, i + 1, binder.ElementKey.E3, binder.ElementKey.E4);
 					column.PropertyDescriptor = new PropertyWithIndexerDescriptor(property, i);
 				}
+			}
+		}
+
+		/// <summary>
+		/// The source, or its items with the repeated columns' descriptors among their properties.
+		/// </summary>
+		private object withRepeatedColumns(IList source)
+		{
+			PropertyDescriptorCollection properties = new PropertyDescriptorCollection(null);
+			foreach (DataGridColumnStyle column in fieldColumns()) {
+				if (column.PropertyDescriptor is PropertyWithIndexerDescriptor)
+					properties.Add(column.PropertyDescriptor);
+			}
+			if (properties.Count == 0)
+				return source;
+			foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
+				properties.Add(property);
+			return new RepeatedColumnList(source, properties);
+		}
+
+		private sealed class RepeatedColumnList : ArrayList, ITypedList
+		{
+			public readonly IList Source;
+			private readonly PropertyDescriptorCollection _properties;
+
+			public RepeatedColumnList(IList source, PropertyDescriptorCollection properties) : base(source)
+			{
+				Source = source;
+				_properties = properties;
+			}
+
+			public string GetListName(PropertyDescriptor[] listAccessors)
+			{
+				return Source.GetType().Name;
+			}
+
+			public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+			{
+				return _properties;
 			}
 		}
 

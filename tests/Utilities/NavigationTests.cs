@@ -205,6 +205,32 @@ namespace Programmer.Tests.Utilities
 			});
 		}
 
+		/// <summary>
+		/// Incoming Calls > Delayed Ringing Stations of the US tree, over a trunk of the port table,
+		/// shows one column per delayed ringing station as Mono binds and draws them, and a value
+		/// written into the second column lands in that element only.
+		/// </summary>
+		[Fact]
+		public void UsDelayedRingingStationsShowTheirColumnsAndWriteTheSecondOnly()
+		{
+			overUsPorts((db, open) =>
+			{
+				db[new Key(11, 33, 1, 2)][0] = "2";
+				AbstractGridScreen grid = (AbstractGridScreen)open("Delayed Ringing Stations");
+				GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+				Assert.Equal(db.Metadata.Classes[11].Items[33].Dimensions[0], columns.Count);
+				Assert.True(grid.VisibleColumnCount > 1);
+				Assert.Equal(1, grid.HitTest(grid.GetCellBounds(0, 1).Location + new System.Drawing.Size(2, 2)).Column);
+				Assert.Equal("2", Convert.ToString(grid[0, 1]).Trim());
+				string first = db[new Key(11, 33, 1, 1)][0];
+
+				grid[0, 1] = "1";
+
+				Assert.Equal("1", db[new Key(11, 33, 1, 2)][0]);
+				Assert.Equal(first, db[new Key(11, 33, 1, 1)][0]);
+			});
+		}
+
 		[Fact]
 		public void FileManagerOpensEachFileTypeAndRefusesOthers()
 		{
