@@ -191,10 +191,8 @@ namespace Programmer.Tests.MainForms
 		public void AFormScreenEditIsUndoneAndRedone()
 		{
 			Database db = get<Database>("_database");
-			TreeView navbar = get<TreeView>("navbar");
-			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Timers");
 			Key key = new Key(4, 9);
-			Control box = ((Control)get<EditPanel>("editPanel").GetScreen()).Controls["editor" + key];
+			Control box = timersBox(key);
 			string before = db[key][0], after = (int.Parse(before) + 1).ToString();
 			box.Text = after;
 			box.DataBindings[0].WriteValue();
@@ -214,10 +212,8 @@ namespace Programmer.Tests.MainForms
 		public void ALetterTypedIntoAFormScreenNumberBoxIsDropped()
 		{
 			Database db = get<Database>("_database");
-			TreeView navbar = get<TreeView>("navbar");
-			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Timers");
 			Key key = new Key(4, 16);
-			Control box = ((Control)get<EditPanel>("editPanel").GetScreen()).Controls["editor" + key];
+			Control box = timersBox(key);
 			TextBox text = box.Controls.OfType<TextBox>().Single();
 			string before = db[key][0];
 			text.Focus();
@@ -228,6 +224,16 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal(before, box.Text);
 			box.DataBindings[0].WriteValue();
 			Assert.Equal(before, db[key][0]);
+		}
+
+		/// <summary>
+		/// The box of an item on System > Timers, opened as the tree opens it.
+		/// </summary>
+		private Control timersBox(Key key)
+		{
+			TreeView navbar = get<TreeView>("navbar");
+			navbar.SelectedNode = navbar.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Timers");
+			return ((Control)get<EditPanel>("editPanel").GetScreen()).Controls["editor" + key];
 		}
 
 		[Fact]
