@@ -328,17 +328,24 @@ namespace Programmer.Dialogs
 		/// <summary>
 		/// Leaves out the nodes whose screen is opened only under categories the account may not
 		/// use, as the category tree leaves those categories out; a screen no category opens stays.
+		/// An account with every category keeps every node.
 		/// </summary>
 		private void leaveOutUnauthorized(TreeNodeCollection nodes)
 		{
 			ScreenTreeNode[] authorized = Array.FindAll(_screenMap.Categories, sci.CategoryAuthorized);
+			if (authorized.Length < _screenMap.Categories.Length)
+				leaveOutUnauthorized(nodes, authorized);
+		}
+
+		private void leaveOutUnauthorized(TreeNodeCollection nodes, ScreenTreeNode[] authorized)
+		{
 			for (int i = nodes.Count - 1; i >= 0; i--)
 			{
 				Type screen = ((ScreenTreeNode)nodes[i]).Screen;
 				if (screen != null && categoryOf(authorized, screen) == null && categoryOf(_screenMap.Categories, screen) != null)
 					nodes.RemoveAt(i);
 				else
-					leaveOutUnauthorized(nodes[i].Nodes);
+					leaveOutUnauthorized(nodes[i].Nodes, authorized);
 			}
 		}
 
