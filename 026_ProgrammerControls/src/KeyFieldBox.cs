@@ -623,6 +623,8 @@ namespace Programmer.Controls
 			{
 			if(comboBox != null)
 				{
+				// Under Mono the removal moves the focus and raises the list's Leave again.
+				comboBox.Leave	-= new EventHandler(comboBox_Leave);
 				Parent.Controls.Remove(comboBox);
 
 				comboBox.DataBindings.Clear();

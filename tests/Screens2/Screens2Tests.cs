@@ -208,6 +208,35 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// The key type list opened by a right-click on key 3 closes with no error when the focus
+		/// moves to the key name tree, and key 3 keeps its type.
+		/// </summary>
+		[Fact]
+		public void LeavingTheKeyTypeListForTheKeyNameTreeClosesItAndKeepsTheType()
+		{
+			string path;
+			Database db = open(US, out path);
+			IScreen screen = create("KeyPatternScreen");
+			Form form = show(screen, db);
+			try
+			{
+				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
+				string before = db[new Key(14, 1, 1, 3)][0];
+				form.ActiveControl = key3;
+				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
+				all((Control) screen).First(c => c.Name == "keyList").Focus();
+				Assert.Empty(key3.Parent.Controls.OfType<ComboBox>());
+				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
 		/// A wizard page lists the dialed numbers of its own system number only, and the history
 		/// keeps one entry per system, dialed number and route class.
 		/// </summary>
