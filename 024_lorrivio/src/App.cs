@@ -38,6 +38,7 @@ namespace lorrivio
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(onBackgroundThreadException);
 
             Application.EnableVisualStyles();
+            Application.AddMessageFilter(new FENROREX.GUI.UpDownEditFilter());
             Application.DoEvents();
 
             return true;

@@ -29,6 +29,7 @@ namespace Programmer.Dialogs
 				Application.ThreadException += new ThreadExceptionEventHandler(onGuiThreadException);
 				AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(onBackgroundThreadException);
 				Application.EnableVisualStyles();
+				Application.AddMessageFilter(new FENROREX.GUI.UpDownEditFilter());
 
 				BrandingManager bm = BrandingManager.GetInstance();
 				PreferencesFactory.ManufacturerName = bm.ManufacturerName;

@@ -64,6 +64,34 @@ namespace Programmer.Tests.MainForms
 			Assert.Equal(1, recent);
 		}
 
+		/// <summary>
+		/// A digit typed over the text of a dialog's number box, as the key press's character
+		/// message comes through the program's message loop, is the box's Value.
+		/// </summary>
+		[Fact]
+		public void ADigitTypedIntoANumberBoxIsItsValue()
+		{
+			int value = -1;
+			string shown = run(new string[0], delegate(MainForm main)
+			{
+				using (NumberDialog dialog = new NumberDialog())
+				{
+					dialog.Show(main);
+					TextBox text = get<NumericUpDown>(dialog, "numberBox").Controls.OfType<TextBox>().Single();
+					text.Focus();
+					text.SelectAll();
+					Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+					typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static,
+						null, new Type[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+						.Invoke(null, new object[] { text.Handle, Enum.ToObject(msg, 0x0102), (IntPtr)'5', IntPtr.Zero });
+					Application.DoEvents();
+					value = dialog.Value;
+				}
+			});
+			Assert.True(shown == null, shown);
+			Assert.Equal(5, value);
+		}
+
 		static T get<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
