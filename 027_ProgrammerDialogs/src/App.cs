@@ -41,7 +41,14 @@ namespace Programmer.Dialogs
 				// After TAPI: reading a saved connection looks its modem up among the TAPI devices.
 				Preferences preferences = (Preferences)PreferencesFactory.Load();
 
-				Application.Run(new MainForm(preferences, logger, args.Length > 0 ? args[0] : null));
+				MainForm main = new MainForm(preferences, logger, args.Length > 0 ? args[0] : null);
+				// Under Mono an exception from a key's command processing (ProcessCmdKey) comes out of Application.Run
+				// instead of reaching Application.ThreadException: while the window is open it is shown as there and the loop goes on.
+				for (bool running = true; running; )
+				{
+					try { Application.Run(main); running = false; }
+					catch (Exception ex) when (main.Visible) { handleUnexpectedException(ex); }
+				}
 				PreferencesFactory.Persist(preferences);
 			}
 			catch (Exception ex)

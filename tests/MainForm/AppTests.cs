@@ -41,6 +41,31 @@ namespace Programmer.Tests.MainForms
 		}
 
 		[Fact]
+		public void AnExceptionFromAShortcutKeyIsShownAndTheWindowStaysOpen()
+		{
+			string path = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			try
+			{
+				string shown = run(new string[] { path }, delegate(MainForm main)
+				{
+					get<MenuItem>(main, "menuViewRefresh").Click += delegate { throw new FormatException("by F5"); };
+					// the key as the message loop takes it from the display (WM_KEYDOWN)
+					Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+					xplatUI.GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new Type[] { typeof(IntPtr),
+						typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
+						.Invoke(null, new object[] { main.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero });
+				});
+				Assert.Equal("The requested action was blocked by an unexpected problem:   \"by F5\"", shown);
+				// the window stayed open until File > Exit, which saved the preferences
+				Assert.Equal(path, ((Preferences)PreferencesFactory.Load()).RecentDatabaseFiles.Peek());
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
 		public void StartsWithARemoteConnectionInTheSavedHistory()
 		{
 			BrandingManager bm = BrandingManager.GetInstance();
@@ -70,8 +95,8 @@ namespace Programmer.Tests.MainForms
 		}
 
 		/// <summary>
-		/// Runs the program from its start; once its window is open, hands it to look, then leaves
-		/// through File > Exit. Returns the text of a message box the start showed, if any.
+		/// Runs the program from its start; once its window is open, hands it to look, then (at the
+		/// next tick) leaves through File > Exit. Returns the text of a message box the start showed, if any.
 		/// </summary>
 		static string run(string[] args, Action<MainForm> look)
 		{
@@ -79,7 +104,7 @@ namespace Programmer.Tests.MainForms
 			// the start sets up TAPI itself, once a run
 			if (FENROREX.Win32.Tapi2App.Instance != null)
 				FENROREX.Win32.Tapi2App.Shutdown();
-			bool exited = false;
+			int step = 0;
 			string shown = null;
 			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer();
@@ -97,11 +122,13 @@ namespace Programmer.Tests.MainForms
 					return;
 				}
 				MainForm main = Application.OpenForms.OfType<MainForm>().Except(before.OfType<MainForm>()).FirstOrDefault();
-				if (main == null || exited)
+				if (main == null || step == 2)
 					return;
-				exited = true;
-				look(main);
-				get<MenuItem>(main, "menuFileExit").PerformClick();
+				// look on one tick, File > Exit on the next: what look sends through the message loop comes between
+				if (step++ == 0)
+					look(main);
+				else
+					get<MenuItem>(main, "menuFileExit").PerformClick();
 			};
 			timer.Start();
 			try
