@@ -169,15 +169,15 @@ namespace Programmer.Dialogs
 			int startVal = -1;
 			for(int i=0; i < dirs.Length; i++)
 			{
-				//Find the begnning (the last '\' char) of the file name to display
+				//Find the begnning (the last separator char) of the file name to display
 				for(int j=0; j < dirs[i].Length; j++)
 				{
-					if(dirs[i][j] == '\\')
+					if(dirs[i][j] == Path.DirectorySeparatorChar)
 					{
 						startVal = j;
 					}
 				}
-				// Keeps the text after the last backslash; e.g. "C:\cf\V1.2" shows as "V1.2".
+				// Keeps the text after the last separator; e.g. "C:\cf\V1.2" shows as "V1.2".
 				string section = dirs[i].Substring(startVal + 1, dirs[i].Length - (startVal+1));
 				// Inserting at index 0 shows the folders in the reverse of the order they were
 				// passed in.

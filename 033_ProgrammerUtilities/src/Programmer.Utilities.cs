@@ -235,8 +235,8 @@ namespace Programmer.Utilities
                 }
 
                 // The roots begin with a backslash, so they are appended straight to the AppData
-                // path without a separator.
-                return primaryRoot + s; // defines a custom location in the AppData directory.
+                // path without a separator; their backslashes become the system's separator.
+                return (primaryRoot + s).Replace('\\', Path.DirectorySeparatorChar); // defines a custom location in the AppData directory.
             }
         }
 

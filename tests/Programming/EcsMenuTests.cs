@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
 using Pelbetro.Data;
 using Programmer.Dialogs;
 using Programmer.Tests.Utilities;
@@ -324,15 +325,21 @@ namespace Programmer.Tests.Programming
 			FlashLoader loader = FlashLoader.Instance;
 			loader.SetCFSystemType(FlashLoader.IXSystem.XPort);
 			string version = Guid.NewGuid().ToString("N") + "_V0990000000";
-			string folder = Path.Combine(loader.CFDirectory + version, "database");
-			Directory.CreateDirectory(folder);
-			File.WriteAllText(Path.Combine(folder, "flash.csv"), "FLASH");
+			string zip = Path.Combine(Path.GetTempPath(), version + ".zip");
+			using (ZipOutputStream archive = new ZipOutputStream(File.Create(zip)))
+				foreach (string folder in new[] { "database", "program", "webcontents" })
+				{
+					archive.PutNextEntry(new ZipEntry(version + "/" + folder + "/flash.csv"));
+					archive.Write(new byte[] { 70 }, 0, 1);
+				}
 			try
 			{
-				answer<FlashImportUploadDialog>(d => true, d =>
+				// as the dialog's Import does
+				loader.processCFName(zip);
+				loader.uncompressCFArchive(zip);
+				answer<FlashImportUploadDialog>(d => get<ListBox>(d, "lbxCFListing").Items.Contains(version), d =>
 				{
-					ListBox versions = get<ListBox>(d, "lbxCFListing");
-					versions.SelectedItem = versions.Items.Cast<string>().First(v => v.EndsWith(version));
+					get<ListBox>(d, "lbxCFListing").SelectedItem = version;
 					get<Button>(d, "btnUploadCF").PerformClick();
 				});
 				click("mnuUploadFlashFiles");
@@ -342,6 +349,7 @@ namespace Programmer.Tests.Programming
 			finally
 			{
 				Directory.Delete(loader.CFDirectory + version, true);
+				File.Delete(zip);
 			}
 		}
 
