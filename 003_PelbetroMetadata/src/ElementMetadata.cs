@@ -6,7 +6,7 @@ using Pelbetro.Data;
 namespace Pelbetro.Metadata
 {
 	/// <summary>
-	/// Describes the elements of an item whose last index lies in ID; an element made without an
+	/// Describes the elements of an item whose element index lies in ID; an element made without an
 	/// ID describes every element no other one claims.
 	/// </summary>
 	public class ElementMetadata
@@ -69,7 +69,7 @@ namespace Pelbetro.Metadata
 	}
 
 	/// <summary>
-	/// The numbers From to To of an item's last index.
+	/// The numbers From to To of an item's element index.
 	/// </summary>
 	public class ElementNumberRange
 	{
@@ -106,7 +106,7 @@ namespace Pelbetro.Metadata
 		}
 
 		/// <summary>
-		/// Calls back once for each index combination within dimensions whose last index this
+		/// Calls back once for each index combination within dimensions whose element index this
 		/// range's element describes (a default element skips the numbers others claim); an item
 		/// without dimensions gets one call with no indices.
 		/// </summary>
@@ -123,7 +123,7 @@ namespace Pelbetro.Metadata
 				callback(owner, e[0], e[1], e[2], e[3]);
 				return;
 			}
-			bool last = level == dimensions.Length - 1;
+			bool last = level == owner.ElementIndex - 1;
 			for (int i = 1; i <= dimensions[level]; i++)
 			{
 				if (last && !(Owner == null ? Contains(i) : owner.Elements.Find(i) == Owner))

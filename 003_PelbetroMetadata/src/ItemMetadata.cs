@@ -114,11 +114,20 @@ namespace Pelbetro.Metadata
 		}
 
 		/// <summary>
-		/// The key's last index, the one element descriptions are numbered by.
+		/// The index element descriptions are numbered by (0 for none): the key's last one, but
+		/// the first, the page group, for 08.4 (station groups, then zone groups).
+		/// </summary>
+		internal int ElementIndex
+		{
+			get { return _owner != null && _owner.ID.Equals(new ClassID(8)) && _id == 4 ? 1 : GetActualDimensions(0, 0, 0).Length; }
+		}
+
+		/// <summary>
+		/// The key's index at ElementIndex, the one element descriptions are numbered by.
 		/// </summary>
 		internal int GetElementNumber(Key k)
 		{
-			switch (GetActualDimensions(0, 0, 0).Length)
+			switch (ElementIndex)
 			{
 				case 0: return 0;
 				case 1: return k.E1;

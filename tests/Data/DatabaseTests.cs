@@ -145,6 +145,28 @@ namespace Programmer.Tests.Data
 			File.Delete(path);
 		}
 
+		/// <summary>
+		/// 08.4's descriptions go by page group: station groups, then zone groups, each with all
+		/// its positions.
+		/// </summary>
+		[Fact]
+		public void EveryPositionOfAStationAndAZonePagingGroupIsDescribedAndTheLastKeepsAValue()
+		{
+			string path = create(new DbVersion(2, 0x200, CountryCode.DEFAULT), "sdt");
+			Database db = open(path);
+			int[] dims = db.Metadata[8][4].Dimensions;
+			for (int p = 1; p <= dims[1]; p++)
+			{
+				Assert.Equal("Paging Group - Station", db[new Key(8, 4, 1, p)].Metadata.Name);
+				Assert.Equal("Paging Group - Zone", db[new Key(8, 4, dims[0], p)].Metadata.Name);
+			}
+			Key last = new Key(8, 4, dims[0], dims[1]);
+			db[last][0] = "1";
+			db.DataSource.Dispose();
+			Assert.Equal("1", open(path)[last][0]);
+			File.Delete(path);
+		}
+
 		[Fact]
 		public void CopyingFromAnotherVersionIsRefused()
 		{
