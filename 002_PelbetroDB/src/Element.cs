@@ -55,9 +55,8 @@ namespace Pelbetro.DB
 			if (f is Selectable)
 			{
 				Selectable	s = f as Selectable;
-				int			i = s.ExtractSelection(Binary, 0).Code;
 
-				f = s.EnumItems[i].Dependant;
+				f = s.ExtractSelection(Binary, 0).Dependant;
 			
 				return;
 			}

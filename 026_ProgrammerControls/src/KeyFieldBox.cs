@@ -427,11 +427,13 @@ namespace Programmer.Controls
 					{
 					string	data	= (string)value.GetData(DataFormats.Text);
 					string[]	contents	= data.Split('\t');
-					// setText commits the text through binding 0 before the parameter is set.
+					// setText commits the text through binding 0 before the parameter is set; the
+					// parameter the key then shows is committed after it.
 					setText(contents[0]);
 
 					if(contents.Length > 1)
 						ParameterText	= contents[1];
+					BindingContext[DataBindings[0].DataSource].EndCurrentEdit();
 					}
 				}
 			}

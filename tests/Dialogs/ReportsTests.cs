@@ -42,6 +42,19 @@ namespace Programmer.Tests.Dialogs
 		}
 
 		[Fact]
+		public void KeyTemplateReportPrintsAKeyWhoseParameterIsNoItemOfItsList()
+		{
+			Database db = DatabaseToolsTests.DefaultDatabase();
+			// a Paging Group Key whose page group is still 0, which the list of page groups lacks
+			db[new Key(14, 1, 2, 2)][0] = "Paging Group Key";
+			string lines = null, template = null;
+
+			new Reports(db).GetKeyTemplate(new[] { 2 }, "labels", ref lines, ref template);
+
+			Assert.Contains("\r\n2\t2\tPaging Group Key 0\t", lines);
+		}
+
+		[Fact]
 		public void ClassReportListsTheElementsThatHoldAValue()
 		{
 			Database db = DatabaseToolsTests.DefaultDatabase();

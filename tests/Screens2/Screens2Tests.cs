@@ -168,6 +168,42 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// A type chosen on a key writes the parameter the key then shows: Hunt Group Key from
+		/// the key type list its default hunt group 1, and a Hunt Group Key dropped with hunt
+		/// group 7 that 7.
+		/// </summary>
+		[Fact]
+		public void AKeyTypeChosenOnAKeyWritesTheParameterItShows()
+		{
+			string path;
+			Database db = open(US, out path);
+			IScreen screen = create("KeyPatternScreen");
+			Form form = show(screen, db);
+			try
+			{
+				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
+				KeyFieldBox key4 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "4");
+				form.ActiveControl = key3;
+				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
+				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
+				list.SelectedIndex = list.FindStringExact("Hunt Group Key");
+				Assert.Equal(new[] { "Hunt Group Key", "1" }, db[new Key(14, 1, 1, 3)].Value);
+				all((Control) screen).First(c => c.Name == "patternBox").Focus();
+				// what a drop of a Hunt Group Key with hunt group 7 runs
+				typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key4,
+					new object[] { new DragEventArgs(new DataObject("Hunt Group Key\t7"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy) });
+				Assert.Equal("7", key4.ParameterText);
+				Assert.Equal(new[] { "Hunt Group Key", "7" }, db[new Key(14, 1, 1, 4)].Value);
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
 		/// A right-click on the focused key 3 opens the key type list beside it; the type chosen
 		/// there is written into key 3 of the pattern shown, with its parameter, and no other key.
 		/// </summary>
