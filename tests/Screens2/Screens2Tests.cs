@@ -175,16 +175,9 @@ namespace Programmer.Tests.Screens2
 		[Fact]
 		public void AKeyTypeChosenOnAKeyWritesTheParameterItShows()
 		{
-			string path;
-			Database db = open(US, out path);
-			IScreen screen = create("KeyPatternScreen");
-			Form form = show(screen, db);
-			try
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
 			{
-				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
 				KeyFieldBox key4 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "4");
-				form.ActiveControl = key3;
-				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
 				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
 				list.SelectedIndex = list.FindStringExact("Hunt Group Key");
 				Assert.Equal(new[] { "Hunt Group Key", "1" }, db[new Key(14, 1, 1, 3)].Value);
@@ -194,13 +187,7 @@ namespace Programmer.Tests.Screens2
 					new object[] { new DragEventArgs(new DataObject("Hunt Group Key\t7"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy) });
 				Assert.Equal("7", key4.ParameterText);
 				Assert.Equal(new[] { "Hunt Group Key", "7" }, db[new Key(14, 1, 1, 4)].Value);
-			}
-			finally
-			{
-				form.Dispose();
-				db.DataSource.Dispose();
-				File.Delete(path);
-			}
+			});
 		}
 
 		/// <summary>
@@ -210,19 +197,9 @@ namespace Programmer.Tests.Screens2
 		[Fact]
 		public void ARightClickedKeyListsTheTypesAndTheChoiceWritesThatKeyOnly()
 		{
-			string path;
-			Database db = open(US, out path);
-			IScreen screen = create("KeyPatternScreen");
-			Form form = show(screen, db);
-			try
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
 			{
-				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
 				string before = db[new Key(14, 1, 1, 4)][0];
-				// the window's active control, as a click on the key makes it
-				form.ActiveControl = key3;
-				// what the right-click handler runs past its check of the entry assembly, which the
-				// test host's domain lacks
-				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
 				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
 				Assert.True(list.Focused);
 				// typed, the list completes the name ("CO L" -> CO Line Key)
@@ -234,13 +211,7 @@ namespace Programmer.Tests.Screens2
 				Assert.Equal(before, db[new Key(14, 1, 2, 3)][0]);
 				all((Control) screen).First(c => c.Name == "patternBox").Focus();
 				Assert.Empty(key3.Parent.Controls.OfType<ComboBox>());
-			}
-			finally
-			{
-				form.Dispose();
-				db.DataSource.Dispose();
-				File.Delete(path);
-			}
+			});
 		}
 
 		/// <summary>
@@ -250,6 +221,21 @@ namespace Programmer.Tests.Screens2
 		[Fact]
 		public void LeavingTheKeyTypeListForTheKeyNameTreeClosesItAndKeepsTheType()
 		{
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
+			{
+				string before = db[new Key(14, 1, 1, 3)][0];
+				all((Control) screen).First(c => c.Name == "keyList").Focus();
+				Assert.Empty(key3.Parent.Controls.OfType<ComboBox>());
+				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+			});
+		}
+
+		/// <summary>
+		/// Shows the key pattern screen over a US database with the key type list open on key 3,
+		/// as a right-click on the focused key opens it, and hands them to check.
+		/// </summary>
+		static void withKeyListOnKey3(Action<Database, IScreen, KeyFieldBox> check)
+		{
 			string path;
 			Database db = open(US, out path);
 			IScreen screen = create("KeyPatternScreen");
@@ -257,12 +243,12 @@ namespace Programmer.Tests.Screens2
 			try
 			{
 				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
-				string before = db[new Key(14, 1, 1, 3)][0];
+				// the window's active control, as a click on the key makes it
 				form.ActiveControl = key3;
+				// what the right-click handler runs past its check of the entry assembly, which the
+				// test host's domain lacks
 				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
-				all((Control) screen).First(c => c.Name == "keyList").Focus();
-				Assert.Empty(key3.Parent.Controls.OfType<ComboBox>());
-				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+				check(db, screen, key3);
 			}
 			finally
 			{
