@@ -432,8 +432,10 @@ namespace Programmer.Controls
 					setText(contents[0]);
 
 					if(contents.Length > 1)
+						{
 						ParameterText	= contents[1];
-					BindingContext[DataBindings[0].DataSource].EndCurrentEdit();
+						BindingContext[DataBindings[0].DataSource].EndCurrentEdit();
+						}
 					}
 				}
 			}

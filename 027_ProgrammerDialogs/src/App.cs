@@ -45,9 +45,9 @@ namespace Programmer.Dialogs
 				MainForm main = new MainForm(preferences, logger, args.Length > 0 ? args[0] : null);
 				// Under Mono an exception from a key's command processing (ProcessCmdKey) comes out of Application.Run
 				// instead of reaching Application.ThreadException: while the window is open it is shown as there and the loop goes on.
-				for (bool running = true; running; )
+				while (true)
 				{
-					try { Application.Run(main); running = false; }
+					try { Application.Run(main); break; }
 					catch (Exception ex) when (main.Visible) { handleUnexpectedException(ex); }
 				}
 				PreferencesFactory.Persist(preferences);

@@ -50,10 +50,7 @@ namespace Programmer.Tests.MainForms
 				{
 					get<MenuItem>(main, "menuViewRefresh").Click += delegate { throw new FormatException("by F5"); };
 					// the key as the message loop takes it from the display (WM_KEYDOWN)
-					Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-					xplatUI.GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new Type[] { typeof(IntPtr),
-						typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
-						.Invoke(null, new object[] { main.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero });
+					post(main.Handle, 0x100, (IntPtr)Keys.F5);
 				});
 				Assert.Equal("The requested action was blocked by an unexpected problem:   \"by F5\"", shown);
 				// the window stayed open until File > Exit, which saved the preferences
@@ -105,16 +102,25 @@ namespace Programmer.Tests.MainForms
 					TextBox text = get<NumericUpDown>(dialog, "numberBox").Controls.OfType<TextBox>().Single();
 					text.Focus();
 					text.SelectAll();
-					Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-					typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static,
-						null, new Type[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-						.Invoke(null, new object[] { text.Handle, Enum.ToObject(msg, 0x0102), (IntPtr)'5', IntPtr.Zero });
+					// the key's character (WM_CHAR)
+					post(text.Handle, 0x0102, (IntPtr)'5');
 					Application.DoEvents();
 					value = dialog.Value;
 				}
 			});
 			Assert.True(shown == null, shown);
 			Assert.Equal(5, value);
+		}
+
+		/// <summary>
+		/// Puts a message into the queue of the message loop (Mono's XplatUI), as the display does.
+		/// </summary>
+		static void post(IntPtr window, int message, IntPtr wParam)
+		{
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static,
+				null, new Type[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+				.Invoke(null, new object[] { window, Enum.ToObject(msg, message), wParam, IntPtr.Zero });
 		}
 
 		static T get<T>(object o, string name)
