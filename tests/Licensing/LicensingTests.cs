@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Web.Services.Protocols;
+using FENROREX.Configuring;
 using FENROREX.Licensing;
 using LicenseServiceStandIn;
 using Xunit;
@@ -15,6 +16,10 @@ namespace Programmer.Tests.Licensing
 	public class LicensingTests
 	{
 		const string Key = "0123 4567-89ab cdef-0123 4567-89AB CDEF";
+		// Mono's web service client puts the web configuration in place of the program's one;
+		// the tests give the program's one back for the tests that follow.
+		static readonly FieldInfo ConfigSystem = Array.Find(typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static),
+			f => f.FieldType == typeof(IInternalConfigSystem));
 
 		[Fact]
 		public void LicenseKeyIsNormalisedAndFormattedInGroupsOfFour()
@@ -65,11 +70,7 @@ namespace Programmer.Tests.Licensing
 			free.Start();
 			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
 			free.Stop();
-			// Mono's web service client puts the web configuration in place of the program's one;
-			// the program's one is given back for the tests that follow.
-			FieldInfo system = Array.Find(typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static),
-				f => f.FieldType == typeof(IInternalConfigSystem));
-			object configuration = system.GetValue(null);
+			object configuration = ConfigSystem.GetValue(null);
 			using (new RefusingLicenseService(url))
 			{
 				WebServiceClient client = new WebServiceClient(url + "LicenseService.asmx");
@@ -78,7 +79,25 @@ namespace Programmer.Tests.Licensing
 				Assert.Null(client.ResponseStatus);
 				Assert.Throws<SoapException>(() => client.GetStatusCode());
 			}
-			system.SetValue(null, configuration);
+			ConfigSystem.SetValue(null, configuration);
+		}
+
+		[Fact]
+		public void LicenseServerUrlIsReadAgainUnderTheWebConfiguration()
+		{
+			object configuration = ConfigSystem.GetValue(null);
+			new LicenseService("http://127.0.0.1/");
+			// the web configuration, as loading System.Web puts it (a test before may have put the program's one back)
+			ConfigSystem.SetValue(null, Activator.CreateInstance(typeof(System.Web.HttpContext).Assembly.GetType("System.Web.Configuration.HttpConfigurationSystem"), true));
+			try
+			{
+				Assert.Equal("http://127.0.0.1:8734/LicenseService.asmx", ConfigurationTools.SingleTagAttribute("LicenseServer", "Url"));
+				Assert.Equal("http://127.0.0.1:8734/LicenseService.asmx", ConfigurationTools.SingleTagAttribute("LicenseServer", "Url"));
+			}
+			finally
+			{
+				ConfigSystem.SetValue(null, configuration);
+			}
 		}
 	}
 }
