@@ -16,16 +16,17 @@ namespace FENROREX.Configuring
         private ConfigurationTools() { }
 
         /// <summary>
-        /// Reads from the given ConfigSectionData when one is passed, otherwise the tag's attributes
-        /// in the program's configuration file, as a SingleTagSectionHandler reads them. (Under Mono,
-        /// once System.Web is loaded, ConfigurationManager runs that handler a second time over the
-        /// table it made first, which throws.) A section from ConfigSectionData must be a Hashtable,
-        /// or the cast throws. A missing section throws; a missing attribute returns null.
+        /// Reads from the given ConfigSectionData when one is passed, otherwise from the live
+        /// application configuration. The section must be a Hashtable, as a SingleTagSectionHandler
+        /// section is, or the cast throws. A missing section gives null and the indexer then
+        /// throws; a missing attribute returns null.
         /// </summary>
         public static string SingleTagAttribute(ConfigSectionData csd, string tag, string attr)
         {
+            // the configuration file's tag, through its handler: under Mono, once System.Web is loaded,
+            // ConfigurationManager.GetSection runs the handler again over its first table, which throws
             XmlDocument file = new XmlDocument();
-            file.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            if (csd == null) file.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             object section = csd != null ? csd.GetSection(tag) : new SingleTagSectionHandler().Create(null, null, file.DocumentElement[tag]);
             System.Collections.Hashtable ht = (Hashtable)section;
 
