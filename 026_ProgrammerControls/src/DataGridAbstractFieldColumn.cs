@@ -108,6 +108,9 @@ namespace Programmer.Controls
     {
       // The grid takes focus first, so the box can take focus from it later in this method.
       DataGridTableStyle.DataGrid.Focus();
+      // Moving or hiding the box lays out no grid: a layout takes Mono's grid back to its first
+      // column, and a click then hits the column at that place of the unscrolled grid.
+      DataGridTableStyle.DataGrid.SuspendLayout();
       _rowNum = rowNum;
       _source = source;
       readOnly |= ReadOnly;
@@ -132,6 +135,7 @@ namespace Programmer.Controls
         _box.Focus();
         TextBox.Visible = false;
       }
+      DataGridTableStyle.DataGrid.ResumeLayout(false);
     }
 
 
@@ -247,7 +251,9 @@ namespace Programmer.Controls
         Commit(_source, _rowNum);
         Invalidate();
       }
+      DataGridTableStyle.DataGrid.SuspendLayout();
       ((Control)sender).Hide();
+      DataGridTableStyle.DataGrid.ResumeLayout(false);
     }
 
 

@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Pelbetro.Data;
@@ -5,6 +6,7 @@ using Pelbetro.DB;
 using Pelbetro.Metadata;
 using Programmer.Controls;
 using Programmer.Screens2;
+using Programmer.Tests.MainForms;
 using Programmer.Tests.Utilities;
 using Programmer.Utilities;
 using Xunit;
@@ -189,6 +191,49 @@ namespace Programmer.Tests.Controls
 				screen[2, 1] = "Deny";
 				Assert.Equal("Deny", db[new Key(10, 21, 2, 2, 3)][0]);
 			}
+		}
+
+		/// <summary>
+		/// Station Paging Group of an ECS database, opened as the program opens it and paged to the
+		/// right on its scroll bar: a click (the mouse messages through the message loop) on a cell
+		/// edits the cell under the mouse, and so does a click on another cell while the first is edited.
+		/// </summary>
+		[Fact]
+		public void AClickOnAGridScrolledSidewaysEditsTheCellUnderTheMouse()
+		{
+			Database db = new Database(FileManager.OpenDatabaseFile(NavigationTests.NewDatabaseFile(new DbVersion(0xb05, 0, CountryCode.DEFAULT))));
+			using (Form form = new Form())
+			{
+				Programmer.Dialogs.EditPanel panel = new Programmer.Dialogs.EditPanel();
+				form.Controls.Add(panel);
+				form.Show();
+				panel.OpenScreen(typeof(COIncomingPagingGroupScreen), db, new Programmer.Utilities.Preferences(), null);
+				DataGrid screen = (DataGrid)panel.GetScreen();
+				Control bar = (Control)typeof(DataGrid).GetProperty("HorizScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen, null);
+				// a click on the bar's track right of its thumb: a page to the right
+				click(bar, bar.Width - 30, bar.Height / 2);
+				Assert.True(screen.FirstVisibleColumn > 0);
+
+				// the columns under two points of the first row, as the grid shows them
+				int y = screen.GetCellBounds(0, 0).Y + 5, x1 = screen.Width / 2, x2 = screen.Width * 3 / 4;
+				int column1 = screen.HitTest(x1, y).Column, column2 = screen.HitTest(x2, y).Column;
+				click(screen, x1, y);
+				Assert.Equal(new DataGridCell(0, column1), screen.CurrentCell);
+				// and a click while that cell's editor has the focus
+				click(screen, x2, y);
+				Assert.Equal(new DataGridCell(0, column2), screen.CurrentCell);
+			}
+		}
+
+		/// <summary>
+		/// A left click at the point, as the display sends it.
+		/// </summary>
+		static void click(Control control, int x, int y)
+		{
+			IntPtr at = (IntPtr)((y << 16) | x);
+			AppTests.post(control.Handle, 0x201, (IntPtr)1, at);
+			AppTests.post(control.Handle, 0x202, IntPtr.Zero, at);
+			Application.DoEvents();
 		}
 	}
 }

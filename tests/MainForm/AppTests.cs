@@ -115,12 +115,12 @@ namespace Programmer.Tests.MainForms
 		/// <summary>
 		/// Puts a message into the queue of the message loop (Mono's XplatUI), as the display does.
 		/// </summary>
-		static void post(IntPtr window, int message, IntPtr wParam)
+		internal static void post(IntPtr window, int message, IntPtr wParam, IntPtr lParam = default(IntPtr))
 		{
 			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
 			typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static,
 				null, new Type[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-				.Invoke(null, new object[] { window, Enum.ToObject(msg, message), wParam, IntPtr.Zero });
+				.Invoke(null, new object[] { window, Enum.ToObject(msg, message), wParam, lParam });
 		}
 
 		static T get<T>(object o, string name)
