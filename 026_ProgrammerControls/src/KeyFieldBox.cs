@@ -527,6 +527,9 @@ namespace Programmer.Controls
 			box.Dock				= System.Windows.Forms.DockStyle.Bottom;
 			box.TabStop				= false;
 			box.Visible				= false;
+			// Under Mono the box is given the key's parameter as it is added, and the old box's text
+			// as that one is disposed, both of the old type: it takes values once the old box is gone.
+			binding.ControlUpdateMode	= ControlUpdateMode.Never;
 			box.DataBindings.Add(binding);
 			Controls.Add(box);
 
@@ -540,6 +543,7 @@ namespace Programmer.Controls
 				}
 
 			disposeParameterBox();
+			binding.ControlUpdateMode	= ControlUpdateMode.OnPropertyChanged;
 			_parameterBox	= box;		
 			}
 
@@ -572,6 +576,9 @@ namespace Programmer.Controls
 
 				first.Parse			-= new ConvertEventHandler(binding_Parse);
 				first.Format		-= new ConvertEventHandler(binding_Format);
+				// Under Mono a cleared binding stays hooked to ParameterTextChanged, and would push
+				// the next parameter into the disposed box: it is set to take no more values.
+				first.ControlUpdateMode	= ControlUpdateMode.Never;
 
 				object					dataSource	= _parameterBox.DataBindings[0].DataSource;
 				PropertyManager			bindManager	= (PropertyManager)this.BindingContext[dataSource];

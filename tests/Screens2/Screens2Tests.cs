@@ -231,6 +231,32 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// Key 3 takes types with a number (Hunt Group Key) and a list (Paging Group Key) parameter
+		/// in turn, and patterns whose key 3 holds one or the other, with no error: the type then
+		/// chosen is written into the pattern shown alone.
+		/// </summary>
+		[Fact]
+		public void AKeyTakesNumberAndListParametersInTurnAndWritesThePatternShown()
+		{
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
+			{
+				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
+				list.SelectedIndex = list.FindStringExact("Hunt Group Key");
+				list.SelectedIndex = list.FindStringExact("Paging Group Key");
+				Assert.Equal(new[] { "Paging Group Key", "ALL" }, db[new Key(14, 1, 1, 3)].Value);
+				list.SelectedIndex = list.FindStringExact("Hunt Group Key");
+				db[new Key(14, 1, 2, 3)].Value = new[] { "ACD Group", "ALL" };
+				Control pattern = all((Control) screen).First(c => c.Name == "patternBox");
+				pattern.Text = "2";
+				Assert.Equal("ALL", key3.ParameterText);
+				pattern.Text = "1";
+				list.SelectedIndex = list.FindStringExact("CO Line Key");
+				Assert.Equal("CO Line Key", db[new Key(14, 1, 1, 3)][0]);
+				Assert.Equal(new[] { "ACD Group", "ALL" }, db[new Key(14, 1, 2, 3)].Value);
+			});
+		}
+
+		/// <summary>
 		/// Shows the key pattern screen over a US database with the key type list open on key 3,
 		/// as a right-click on the focused key opens it, and hands them to check.
 		/// </summary>
