@@ -23,16 +23,25 @@ namespace FENROREX.Configuring
         /// </summary>
         public static string SingleTagAttribute(ConfigSectionData csd, string tag, string attr)
         {
-            // the configuration file's tag, through its handler: under Mono, once System.Web is loaded,
-            // ConfigurationManager.GetSection runs the handler again over its first table, which throws
-            XmlDocument file = new XmlDocument();
-            if (csd == null) file.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            object section = csd != null ? csd.GetSection(tag) : new SingleTagSectionHandler().Create(null, null, file.DocumentElement[tag]);
+            object section = csd != null ? csd.GetSection(tag) : configurationFileSection(tag);
             System.Collections.Hashtable ht = (Hashtable)section;
 
             string sval = (string)ht[attr];
             return sval;
         }
+
+        /// <summary>
+        /// The tag of the configuration file, read by its SingleTagSectionHandler: under Mono, once
+        /// System.Web is loaded, ConfigurationManager.GetSection runs the handler again over the table
+        /// it made first, which throws.
+        /// </summary>
+        private static object configurationFileSection(string tag)
+        {
+            XmlDocument file = new XmlDocument();
+            file.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            return new SingleTagSectionHandler().Create(null, null, file.DocumentElement[tag]);
+        }
+
         public static string SingleTagAttribute(string tag, string attr)
         {
             return ConfigurationTools.SingleTagAttribute(null, tag, attr);
