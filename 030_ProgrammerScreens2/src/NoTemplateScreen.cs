@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
+using Pelbetro.Metadata;
 using Programmer.Controls;
 using Programmer.Models;
 
@@ -10,13 +11,15 @@ namespace Programmer.Screens2
 {
 	/// <summary>
 	/// The keys of one key pattern without a template: item 1 of the pattern class, one row per key
-	/// of the pattern TableIndex (0-based) names.
+	/// of the pattern TableIndex (0-based) names, with its type and its parameter.
 	/// </summary>
 	public class NoTemplateScreen : AbstractGridScreen
 	{
 		private readonly int _class;
 		private Database _db;
 		private int _index;
+		private bool _extMode;
+		private NoTemplateKeyPatternPool _pool;
 
 		public NoTemplateScreen(int classNo)
 		{
@@ -29,23 +32,27 @@ namespace Programmer.Screens2
 				ReadOnly = true,
 				Width = 45
 			};
-			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(classNo, 1), "FirstField").SetWidth(150));
+			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(classNo, 1), "KeyName").SetWidth(150));
+			Binders.Add(new ColumnBindingDescriptor(new ItemNumber(classNo, 1), "KeyParameter")
+				.SetLateBinding(new DataGridLateBindingFieldColumn.MetadataRequest(getParameterMetadata))
+				.SetHeaderText("Parameter")
+				.SetWidth(100));
+		}
+
+		/// <summary>
+		/// The row's parameter field; null (a read-only cell) where the key's parameter is constant.
+		/// </summary>
+		private FieldMetadata getParameterMetadata(int row)
+		{
+			return ((NoTemplateKeyField) ListManager.List[row]).KeyParameterMetadata;
 		}
 
 		protected override IList GetDataSource(Database database)
 		{
 			_db = database;
-			return keys(_index);
-		}
-
-		private ElementWrapper[] keys(int index)
-		{
 			// a version without the pattern class (its master shows no pattern range) has no keys
-			int count = _db.Metadata.Classes[_class] != null ? _db.Metadata[_class][1].Dimensions[1] : 0;
-			ElementWrapper[] rows = new ElementWrapper[count];
-			for (int i = 0; i < count; i++)
-				rows[i] = new ElementWrapper(_db, new Key(_class, 1, index + 1, i + 1));
-			return rows;
+			_pool = database.Metadata.Classes[_class] != null ? new NoTemplateKeyPatternPool(database, _class, _extMode) : null;
+			return _pool != null ? _pool.Patterns[_index].Keys : new NoTemplateKeyField[0];
 		}
 
 		/// <summary>
@@ -59,10 +66,23 @@ namespace Programmer.Screens2
 			{
 				if (value < 0) value = 0;
 				_index = value;
-				if (_db == null) return;
-				DataSource = new DataGridBindingList(keys(value), "ID");
+				if (_pool == null) return;
+				DataSource = _pool.Patterns[value].Keys;
 				CaptionText = "Key Pattern " + (value + 1);
 			}
+		}
+
+		/// <summary>
+		/// In extension mode a key whose parameter is a station shows and takes its extension: the
+		/// keys are made again in the new mode.
+		/// </summary>
+		public override void ChangeExtensionMode(bool extensionMode)
+		{
+			bool changed = extensionMode != _extMode;
+			_extMode = extensionMode;
+			base.ChangeExtensionMode(extensionMode);
+			if (changed && _db != null)
+				BindDatabase(_db);
 		}
 
 		protected override Key KeyForCell(int row, int col, DataGridAbstractFieldColumn style)

@@ -138,11 +138,7 @@ namespace Programmer.Tests.Screens2
 		[Fact]
 		public void AKeyEditChangesOnlyThePatternShown()
 		{
-			string path;
-			Database db = open(US, out path);
-			IScreen screen = create("KeyPatternScreen");
-			Form form = show(screen, db);
-			try
+			withScreen("KeyPatternScreen", delegate(Database db, IScreen screen, Form form)
 			{
 				Control pattern = all((Control) screen).First(c => c.Name == "patternBox");
 				Func<KeyFieldBox> key3 = () => all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
@@ -158,13 +154,7 @@ namespace Programmer.Tests.Screens2
 				Assert.Equal("CO Line Key", db[new Key(14, 1, 2, 3)][0]);
 				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
 				Assert.Equal(before, db[new Key(14, 1, 3, 3)][0]);
-			}
-			finally
-			{
-				form.Dispose();
-				db.DataSource.Dispose();
-				File.Delete(path);
-			}
+			});
 		}
 
 		/// <summary>
@@ -262,11 +252,7 @@ namespace Programmer.Tests.Screens2
 		/// </summary>
 		static void withKeyListOnKey3(Action<Database, IScreen, KeyFieldBox> check)
 		{
-			string path;
-			Database db = open(US, out path);
-			IScreen screen = create("KeyPatternScreen");
-			Form form = show(screen, db);
-			try
+			withScreen("KeyPatternScreen", delegate(Database db, IScreen screen, Form form)
 			{
 				KeyFieldBox key3 = all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "3");
 				// the window's active control, as a click on the key makes it
@@ -275,6 +261,22 @@ namespace Programmer.Tests.Screens2
 				// test host's domain lacks
 				typeof(KeyFieldBox).GetMethod("createComboBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3, null);
 				check(db, screen, key3);
+			});
+		}
+
+		/// <summary>
+		/// Shows the screen of that name over a new US database, as the edit panel opens it, and
+		/// hands the database, the screen and its window to check.
+		/// </summary>
+		static void withScreen(string name, Action<Database, IScreen, Form> check)
+		{
+			string path;
+			Database db = open(US, out path);
+			IScreen screen = create(name);
+			Form form = show(screen, db);
+			try
+			{
+				check(db, screen, form);
 			}
 			finally
 			{
@@ -282,6 +284,29 @@ namespace Programmer.Tests.Screens2
 				db.DataSource.Dispose();
 				File.Delete(path);
 			}
+		}
+
+		/// <summary>
+		/// On the No Template Key grid, a key's type and parameter set in its two columns are
+		/// written to that key of the pattern shown, and Copy Range of that pattern copies both.
+		/// </summary>
+		[Fact]
+		public void ANoTemplateKeyTakesItsTypeAndParameterAndCopyRangeCopiesThem()
+		{
+			withScreen("NoTemplate_14MasterScreen", delegate(Database db, IScreen screen, Form form)
+			{
+				all((Control) screen).OfType<NumericUpDown>().Single().Value = 2;
+				AbstractGridScreen grid = all((Control) screen).OfType<AbstractGridScreen>().Single();
+				GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+				columns[0].PropertyDescriptor.SetValue(rows(grid).List[2], "Hunt Group Key");
+				columns[1].PropertyDescriptor.SetValue(rows(grid).List[2], "47");
+				Assert.Equal("47", Convert.ToString(grid[2, 1]));
+				Assert.Equal(new[] { "Hunt Group Key", "47" }, db[new Key(14, 1, 2, 3)].Value);
+				// what Edit > Copy Range... runs for the screen's class, source 2, "4-5"
+				db.CopySpecial(grid.GetElementKeys()[0].Class, -1, 2, new[] { 4, 5 });
+				Assert.Equal(new[] { "Hunt Group Key", "47" }, db[new Key(14, 1, 4, 3)].Value);
+				Assert.Equal(new[] { "Hunt Group Key", "47" }, db[new Key(14, 1, 5, 3)].Value);
+			});
 		}
 
 		/// <summary>
