@@ -88,7 +88,8 @@ namespace Programmer.Controls
 			if(Metadata is Selectable)
 				{
 				EnumItemList	list	= (Metadata as Selectable).EnumItems;
-				setSelection(list[list.Default]);
+				// A key dragged away is reset so, and written as a choice from the list is.
+				setText(list[list.Default].Name);
 				}
 			else
 				{
@@ -181,9 +182,7 @@ namespace Programmer.Controls
 				
 				// Uses the second binding, so a binding for the parameter is expected at index 1
 				// with index 0 for the text.
-				object					dataSource	= this.DataBindings[1].DataSource;
-				PropertyManager			bindManager	= (PropertyManager)this.BindingContext[dataSource];
-				bindManager.EndCurrentEdit();
+				this.DataBindings[1].WriteValue();
 				}
 			}
 
@@ -427,14 +426,14 @@ namespace Programmer.Controls
 					{
 					string	data	= (string)value.GetData(DataFormats.Text);
 					string[]	contents	= data.Split('\t');
-					// setText commits the text through binding 0 before the parameter is set; the
-					// parameter the key then shows is committed after it.
+					// setText writes the type and the parameter it brings before the parameter is
+					// set; the parameter the key then shows is written after it.
 					setText(contents[0]);
 
 					if(contents.Length > 1)
 						{
 						ParameterText	= contents[1];
-						BindingContext[DataBindings[0].DataSource].EndCurrentEdit();
+						DataBindings[1].WriteValue();
 						}
 					}
 				}
@@ -523,6 +522,8 @@ namespace Programmer.Controls
 				meta	= i.Dependant;
 				}
 
+			binding.Parse			+= new ConvertEventHandler(binding_Typed);
+
 			DatabaseFieldBox		box	= DatabaseFieldBox.GetInstance(meta);
 			box.Dock				= System.Windows.Forms.DockStyle.Bottom;
 			box.TabStop				= false;
@@ -551,6 +552,19 @@ namespace Programmer.Controls
 			{
 			string		extID	= e.Value.ToString();
 			e.Value				= _db.GetStationIdByExtension(extID).ToString();
+			}
+
+		/// <summary>
+		/// The key's bindings write nothing by themselves: a parameter typed into the box, taken
+		/// as the box is left, is written here when it is not the key's.
+		/// </summary>
+		private void binding_Typed(object sender, ConvertEventArgs e)
+			{
+			if(_parameterBox != null && sender == _parameterBox.DataBindings[0] && (string) e.Value != _parameter && DataBindings.Count > 1)
+				{
+				_parameter	= (string) e.Value;
+				DataBindings[1].WriteValue();
+				}
 			}
 
 		private void binding_Format(object sender, ConvertEventArgs e)
@@ -661,9 +675,10 @@ namespace Programmer.Controls
 		private void setText(string text)
 			{
 			Text				= text;
-			object					dataSource	= DataBindings[0].DataSource;
-			PropertyManager			bindManager	= (PropertyManager)this.BindingContext[dataSource];
-			bindManager.EndCurrentEdit();
+			// The key's bindings write nothing by themselves (see the screen's binding): the type
+			// and the parameter it brings are written here.
+			foreach(Binding binding in DataBindings)
+				binding.WriteValue();
 			}
 
 		private void setDeleteText()

@@ -349,26 +349,16 @@ namespace Programmer.Screens2
 		private void bindKeySetting(KeyFieldBox c, KeyPattern kp, FieldMetadata first)
 		{
 			int num = int.Parse(c.Tag.ToString());
-			// Pending edits on the focused field are written to the old pattern before its
-			// bindings are cleared.
-			if(c == ActiveControl)
-			{
-                Console.WriteLine(c.Text + c.ParameterText);
-				foreach (Binding binding in c.DataBindings)
-					binding.BindingManagerBase.EndCurrentEdit();
-			}
-			// Under Mono a cleared binding stays hooked to the box's Validating event, and would
-			// write the box into the pattern it was bound to: it is set to write nothing.
-			foreach (Binding binding in c.DataBindings)
-				binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 			c.DataBindings.Clear();
 			c.Metadata = first;
 			c.DB = _database;
 			c.ExtensionMode = _extMode;
 			// Text binds to the key type and ParameterText to the key parameter of entry num in
-			// the pattern.
-			c.DataBindings.Add("Text", kp[num], "KeyType");       
-			c.DataBindings.Add("ParameterText", kp[num], "KeyParameter");       
+			// the pattern. Under Mono a binding writes the box's value whenever the box's edit ends
+			// or it is validated, changed or not (after an Undo, the values it showed before): the
+			// bindings write nothing, and the box writes what the user changes on it.
+			c.DataBindings.Add("Text", kp[num], "KeyType", false, DataSourceUpdateMode.Never);
+			c.DataBindings.Add("ParameterText", kp[num], "KeyParameter", false, DataSourceUpdateMode.Never);
 			c.LabelText = c.Tag.ToString();           
 		}
 	}

@@ -149,7 +149,8 @@ namespace Programmer.Tests.Screens2
 				string before = db[new Key(14, 1, 2, 3)][0];
 				pattern.Text = "2";
 				key3().Focus();
-				key3().Text = "CO Line Key";
+				// what a choice from the key type list runs: the key writes what the user changes
+				typeof(KeyFieldBox).GetMethod("setText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key3(), new object[] { "CO Line Key" });
 				pattern.Text = "1";
 				pattern.Text = "3";
 				key3().Focus();
@@ -253,6 +254,45 @@ namespace Programmer.Tests.Screens2
 				list.SelectedIndex = list.FindStringExact("CO Line Key");
 				Assert.Equal("CO Line Key", db[new Key(14, 1, 1, 3)][0]);
 				Assert.Equal(new[] { "ACD Group", "ALL" }, db[new Key(14, 1, 2, 3)].Value);
+			});
+		}
+
+		/// <summary>
+		/// Hunt Group Key picked on key 3 from the list (its type, then its default parameter) and
+		/// 23 typed into its parameter are undone and redone step by step as Edit > Undo and Redo
+		/// do, the screen rebound and key 3 focused, with no error: each step is shown and held,
+		/// though a step leaves the key with hunt group 0, which it cannot take.
+		/// </summary>
+		[Fact]
+		public void AKeyTypePickedAndItsParameterTypedAreUndoneAndRedoneStepByStep()
+		{
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
+			{
+				Key key = new Key(14, 1, 1, 3);
+				string[] none = db[key].Value;
+				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
+				list.SelectedIndex = list.FindStringExact("Hunt Group Key");
+				// the list is left, and a click on the key focuses its parameter box, which is left
+				// once 23 is typed
+				Control pattern = all((Control) screen).First(c => c.Name == "patternBox");
+				pattern.Focus();
+				key3.FindForm().ActiveControl = key3;
+				Application.DoEvents();
+				key3.Controls.OfType<DatabaseFieldBox>().Single().Text = "23";
+				pattern.Focus();
+				string[][] steps = { none, new[] { "Hunt Group Key", "0" }, new[] { "Hunt Group Key", "1" }, new[] { "Hunt Group Key", "23" } };
+				Assert.Equal(steps[3], db[key].Value);
+				for (int i = 0; i < 6; i++)
+				{
+					Element done = i < 3 ? db.Undo() : db.Redo();
+					screen.RefreshBinding(db);
+					screen.SelectElement(done.Key);
+					int step = i < 3 ? 2 - i : i - 2;
+					Assert.Equal(steps[step], db[key].Value);
+					Assert.Equal(steps[step][0], key3.Text);
+					if (step > 0)
+						Assert.Equal(steps[step][1], key3.ParameterText);
+				}
 			});
 		}
 
