@@ -349,14 +349,6 @@ namespace Programmer.Screens2
 		private void bindKeySetting(KeyFieldBox c, KeyPattern kp, FieldMetadata first)
 		{
 			int num = int.Parse(c.Tag.ToString());
-			// Pending edits on the focused field are written to the old pattern before its
-			// bindings are cleared.
-			if(c == ActiveControl)
-			{
-                Console.WriteLine(c.Text + c.ParameterText);
-				foreach (Binding binding in c.DataBindings)
-					binding.BindingManagerBase.EndCurrentEdit();
-			}
 			c.DataBindings.Clear();
 			c.Metadata = first;
 			c.DB = _database;
