@@ -387,6 +387,10 @@ namespace Programmer.Controls
 				{
 				_clickX	= e.X;
 				_clickY	= e.Y;
+				// Under Mono a click selects a key without giving it the keystrokes once the focused
+				// list has been removed; a key with a parameter gives them to its parameter box.
+				if(! hasParameter())
+					Focus();
 				}
 			finally
 				{
@@ -534,7 +538,8 @@ namespace Programmer.Controls
 			box.DataBindings.Add(binding);
 			Controls.Add(box);
 
-			if(ContainsFocus)
+			// A parameter whose metadata is constant is not shown (see hasParameter).
+			if(ContainsFocus && ! (meta is ConstantMetadata))
 				{
 				try	
 					{box.Show();}

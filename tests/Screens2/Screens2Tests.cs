@@ -248,6 +248,33 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// Once Headset Control Key is picked on key 3 from the list and key 4 is clicked, a click
+		/// on key 3 gives it the keystrokes: Delete resets it, and no parameter box covers it.
+		/// </summary>
+		[Fact]
+		public void AfterTheKeyTypeListAClickedKeyIsResetByDelete()
+		{
+			withKeyListOnKey3(delegate(Database db, IScreen screen, KeyFieldBox key3)
+			{
+				string none = db[new Key(14, 1, 1, 3)][0];
+				ComboBox list = key3.Parent.Controls.OfType<ComboBox>().Single();
+				list.SelectedIndex = list.FindStringExact("Headset Control Key");
+				foreach (KeyFieldBox key in new[] { all((Control) screen).OfType<KeyFieldBox>().First(k => (string) k.Tag == "4"), key3 })
+				{
+					// what a left click runs: the key selected, then its mouse down
+					typeof(Control).GetMethod("Select", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(bool) }, null).Invoke(key, new object[] { true, true });
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+				}
+				Assert.Equal("Headset Control Key", db[new Key(14, 1, 1, 3)][0]);
+				// Delete, as the window system hands it to the control with the keyboard focus
+				foreach (Control focused in all(key3.FindForm()).Where(c => c.Focused))
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { new KeyEventArgs(Keys.Delete) });
+				Assert.Equal(none, db[new Key(14, 1, 1, 3)][0]);
+				Assert.DoesNotContain(key3.Controls.Cast<Control>(), c => c.Visible);
+			});
+		}
+
+		/// <summary>
 		/// Hunt Group Key picked on key 3 from the list (its type, then its default parameter) and
 		/// 23 typed into its parameter are undone and redone step by step as Edit > Undo and Redo
 		/// do, the screen rebound and key 3 focused, with no error: each step is shown and held,
