@@ -96,6 +96,10 @@ namespace Pelbetro.Data
 				// Trailing and leading NUL characters are stripped before splitting, so a
 				// zero-padded buffer gives no extra line.
 				text = text.Trim(nulls);
+				if (text.EndsWith(endLine, StringComparison.Ordinal))
+				{
+					text = text.Substring(0, text.Length - endLine.Length);
+				}
 				initLines();
 				populateLines(Regex.Split(text, endLine));
 			}
