@@ -187,9 +187,14 @@ namespace Pelbetro.Data
                     calculateSingleBitFieldPosition(k), _elementBitCount);
                 return retVal1;
             }
-            byte[] retVal = new byte[1];
-            retVal[0] = (byte)ByteArrays.BE.GetIntBits(_bytes,
+            int n = (_elementBitCount + 7) / 8;
+            byte[] retVal = new byte[n];
+            long v = ByteArrays.BE.GetIntBits(_bytes,
                 calculateMultiBitFieldPosition(k), _elementBitCount);
+            for (int i = 0; i < n; i++)
+            {
+                retVal[n - 1 - i] = (byte)(v >> (8 * i));
+            }
             return retVal;
         }
 
@@ -226,12 +231,18 @@ namespace Pelbetro.Data
                     (int)value[0]);
                 return;
             }
-            if (value.Length != 1)
+            int n = (_elementBitCount + 7) / 8;
+            if (value.Length != n)
             {
-                throw new InvalidValueLengthException(1, value.Length, _class, _item, null);
+                throw new InvalidValueLengthException(n, value.Length, _class, _item, null);
+            }
+            int v = 0;
+            foreach (byte b in value)
+            {
+                v = (v << 8) | b;
             }
             ByteArrays.BE.SetIntBits(_bytes, calculateMultiBitFieldPosition(k), _elementBitCount,
-                (int)value[0]);
+                v);
         }
 
         /// <summary>
