@@ -525,8 +525,8 @@ namespace Pelbetro.DB
         } // method CheckAgainstDefaultCB_IPBlock
 
         /// <summary>
-        /// Returns true only when both values split into four dotted parts and are either both
-        /// blank or both non-blank, where blank is all spaces or all zeros in the padded layout.
+        /// Returns true only when both values split into four dotted parts and are both blank,
+        /// where blank is all spaces or all zeros in the padded layout.
         /// </summary>
         private bool checkBlankIPAddress(string curValue, string defValue)
         {
@@ -542,7 +542,7 @@ namespace Pelbetro.DB
                     curValue == "   .   .   .   " || curValue == "0  .0  .0  .0  ";
             bool defValueContainsBlank =
                     defValue == "   .   .   .   " || defValue == "0  .0  .0  .0  ";
-            if (curValueContainsBlank == defValueContainsBlank)
+            if (curValueContainsBlank && defValueContainsBlank)
             {
                 return true;
             }
