@@ -642,8 +642,8 @@ namespace Pelbetro.DB
 		{
 			this._blockDataPosition = dataPosition;
 			_reader.BaseStream.Seek(dataPosition, SeekOrigin.Begin);
-			// An empty text section is treated as a truncated file.
-			if (_reader.Peek() < 0) throw new ApplicationException("File truncated");
+			// An empty text section holds no block items.
+			if (_reader.Peek() < 0) { _ipBlockDataSplits = new string[0]; return; }
 
 			string inbuf = _reader.ReadToEnd();
 			// Line indices here are the DataPosition values stored in each block item, so blank
