@@ -64,6 +64,24 @@ namespace Pelbetro.DB
 			f = null;
 		}
 
+		private void			getNextField(ref FieldMetadata f, byte[] bytes)
+		{
+			if (f.Next != null)
+			{
+				f = f.Next;
+				return;
+			}
+
+			if (f is Selectable)
+			{
+				Selectable	s = f as Selectable;
+				f = s.ExtractSelection(bytes, 0).Dependant;
+				return;
+			}
+
+			f = null;
+		}
+
 		private FieldMetadata	getField(int field)
 		{
 			FieldMetadata f = Metadata.FirstField;
@@ -154,7 +172,7 @@ namespace Pelbetro.DB
 			
 			for (;;)
 			{
-				getNextField(ref f);
+				getNextField(ref f, bytes);
 				
 				if (f == null)
 					break;
