@@ -103,7 +103,10 @@ namespace Pelbetro.DB
 		/// </summary>
 		public void WriteOptRtPreferences()
 		{
-			writeToDisk();
+			lock(this)
+			{
+				writeToDisk();
+			}
 		}
 
 		string ISecureDBFile.GetPbxSecureString()
@@ -251,6 +254,9 @@ namespace Pelbetro.DB
 
 		private void writeToDisk()
 		{
+			// A store built on a bare stream has no file to replace, so its changes stay in memory.
+			if(_pbxFilename == null)
+				return;
 			// A change is written to a fresh temporary archive first, so the current database file
 			// stays untouched until the new one is complete.
 			string temp = Path.GetTempFileName();
