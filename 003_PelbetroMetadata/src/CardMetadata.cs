@@ -19,7 +19,7 @@ namespace Pelbetro.Metadata {
                 return new CardMetadata((portNumber + 7) / 8 + 4);
             }
 
-            else if (portNumber <= 2 * portCount) {
+            else if (!isOldPELBETRO(portCount) && portNumber <= 2 * portCount) {
                 return new CardMetadata(0);
             }
 
