@@ -170,6 +170,7 @@ namespace Pelbetro.Programming.ECS
     private int index_;
     private String serverMessage_ = String.Empty;
     private bool abort_;
+    private readonly ManualResetEvent accepted_ = new ManualResetEvent(false);
 
     public void Abort()
     {
@@ -423,7 +424,7 @@ namespace Pelbetro.Programming.ECS
       // More is read only when the buffer is full and no CRLF has arrived yet.
       if (available == buffer.Length & !this.serverMessage_.EndsWith(CRLF))
       {
-        this.receiveBytes(buffer, available, cb);
+        this.receiveBytes(buffer, 0, cb);
         return false;
       }
       return true;
@@ -471,7 +472,7 @@ namespace Pelbetro.Programming.ECS
       bool complete = this.serverMessage_.IndexOf(CRLF + response_.code + ' ') > 0;
       if (!complete || !this.serverMessage_.EndsWith(CRLF))
       {
-        this.receiveBytes(buffer, available, cb);
+        this.receiveBytes(buffer, 0, cb);
         return false;
       }
       return true;
@@ -515,6 +516,7 @@ namespace Pelbetro.Programming.ECS
             // The lock keeps the accepted data socket from being used by an upload or download
             // while it is being set up.
             localSocket_ = listener_.EndAccept(ar);
+            accepted_.Set();
             if (tracing_.TraceVerbose)
             {
                 Trace.WriteLine("--> Listener onAccept ");
@@ -601,10 +603,10 @@ namespace Pelbetro.Programming.ECS
         {
             stream.Close();
             localSocket_.Close();
-            receiveCB = null;
-            receiveCB += new ReceiveCallback(onFinishReceive);
-            receiveResponse();
         }
+        receiveCB = null;
+        receiveCB += new ReceiveCallback(onFinishReceive);
+        receiveResponse();
     }
 
     private void onDirSent()
@@ -681,6 +683,10 @@ namespace Pelbetro.Programming.ECS
         // empty payload.
         if (response_.code == 150)
         {
+            if (!passiveMode_)
+            {
+                accepted_.WaitOne();
+            }
             byte[] buff;
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             int count = 0;
