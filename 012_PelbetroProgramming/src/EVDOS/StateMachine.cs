@@ -249,7 +249,7 @@ namespace Pelbetro.Programming.EVDOS
 
 			lock (this)
 			{
-				if (State.Idle != state)
+				if (State.Idle != state || doneCallback != null)
 					throw new InvalidOperationException("Not Idle");
 
 				message = m;
@@ -277,7 +277,7 @@ namespace Pelbetro.Programming.EVDOS
 			MessageDoneCallback dcb = doneCallback;
 			// A completed message is built only on success; on failure the callback receives a
 			// null message together with the exception.
-			Message m = r == null
+			Message m = r == null && message != null
 				? message.ToMessage()
 				: null;
 
