@@ -75,9 +75,13 @@ namespace Pelbetro.Programming {
 					_channel.Progress -= new MessageProgressCallback(onNotifyProgress);
 					if(error != null) _exception = ConnectionException.translateException(error);
 					else _transaction.setResponse(response);
-					// Signal before the callback, so End called from within the callback returns
-					// immediately.
-					_ready.Set();
+				} catch(Exception x) {
+					_exception = new UnexpectedConnectionException(x);
+				}
+				// Signal before the callback, so End called from within the callback returns
+				// immediately.
+				_ready.Set();
+				try {
 					if(_callback != null) _callback(this);
 				} catch(Exception x) {
 					System.Diagnostics.Trace.WriteLine("Transaction callback failed. " + x);
