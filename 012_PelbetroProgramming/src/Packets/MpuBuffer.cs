@@ -258,9 +258,14 @@ namespace Pelbetro.Programming.Packets
 								++sindex;
 								++scount;
 							}
+							tcount += 2;
+              // A run packet that would reach the input size cannot win, so the loop stops.
+              if (ssize <= tcount)
+              {
+                break;
+              }
               _data[targetIndex++] = (byte)pcount;
               _data[targetIndex++] = bval;
-							tcount += 2;
               packetLengthIndex = targetIndex;
 							pcount = 0;
 						}
