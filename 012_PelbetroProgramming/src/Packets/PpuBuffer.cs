@@ -191,8 +191,9 @@ namespace Pelbetro.Programming.Packets
 
 		public void incrementResendCount()
 		{
-			// Characters 2 and 3 are updated, but the trailing checksum is not recomputed.
+			// Characters 2 and 3 are updated, then the trailing checksum is recomputed.
 			byteToChars(++_resendCount, out _data[2], out _data[3]);
+			byteToChars(crc(_data, _length - CrcLength), out _data[_length - 2], out _data[_length - 1]);
 		}
 
 		public int RecordNumber
