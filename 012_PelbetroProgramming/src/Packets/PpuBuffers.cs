@@ -132,7 +132,7 @@ public class PpuBuffers
 		get {
 			int s = 0;
 			for( int i = 0; i < _buffers.Length; i++ ) {
-				s += _buffers[i].Length;
+				s += null == _buffers[i] ? 0 : _buffers[i].Length;
 			}
 			return s;
 		}
