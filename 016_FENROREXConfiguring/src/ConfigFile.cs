@@ -46,7 +46,8 @@ namespace FENROREX.Configuring
 
         public int GetIPAddressValue000(string xpath)
         {
-            return (int)GetValue(xpath, typeof(System.Net.IPAddress));
+            System.Net.IPAddress ip = (System.Net.IPAddress)GetValue(xpath, typeof(System.Net.IPAddress));
+            return ip == null ? 0 : BitConverter.ToInt32(ip.GetAddressBytes(), 0);
         }
 
         /// <summary>
@@ -347,6 +348,7 @@ namespace FENROREX.Configuring
             }
             catch
             {
+                throw;
             }
             finally
             {
