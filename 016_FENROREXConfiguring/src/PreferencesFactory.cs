@@ -21,6 +21,7 @@ namespace FENROREX.Configuring
         private static string _applicationName = "ECS Call Director";
         private static string _preferencesName = null;
         private static Type _preferencesType = null;
+        private static readonly object _persistLock = new object();
 
         public static string ManufacturerName
         {
@@ -84,24 +85,27 @@ namespace FENROREX.Configuring
             {
                 Directory.CreateDirectory(dir);
             }
-            // The file must exist before the swap below, because File.Move of fn to the backup
-            // throws otherwise.
-            if (!File.Exists(fn))
+            lock (_persistLock)
             {
-                File.Create(fn).Close();
-                persist(Activator.CreateInstance(PreferencesType), fn);
+                // The file must exist before the swap below, because File.Move of fn to the backup
+                // throws otherwise.
+                if (!File.Exists(fn))
+                {
+                    File.Create(fn).Close();
+                    persist(Activator.CreateInstance(PreferencesType), fn);
+                }
+
+                // Writing to a temp file first and then swapping keeps the old file intact until the
+                // new one is complete. The thread id in the backup name keeps concurrent threads from
+                // sharing one backup file.
+                string tmpFile = Path.GetTempFileName();
+                persist(obj, tmpFile);
+
+                string bakFile = fn + Thread.CurrentThread.ManagedThreadId;
+                File.Move(fn, bakFile);
+                File.Move(tmpFile, fn);
+                File.Delete(bakFile);
             }
-
-            // Writing to a temp file first and then swapping keeps the old file intact until the
-            // new one is complete. The thread id in the backup name keeps concurrent threads from
-            // sharing one backup file.
-            string tmpFile = Path.GetTempFileName();
-            persist(obj, tmpFile);
-
-            string bakFile = fn + Thread.CurrentThread.ManagedThreadId;
-            File.Move(fn, bakFile);
-            File.Move(tmpFile, fn);
-            File.Delete(bakFile);
         }
 
         public static void DeleteFile()
@@ -149,10 +153,11 @@ namespace FENROREX.Configuring
                 }
                 catch (Exception ex)
                 {
-                    // Serialization errors only reach the console, so the target can be left empty
-                    // or partial. Persist will still swap that file in.
+                    // Serialization errors are written to the console and passed on, so Persist
+                    // does not swap in an empty or partial file.
                     string msg = string.Format("Message: {0}; Inner: {1}", ex.Message, ex.InnerException != null? ex.InnerException.Message : string.Empty);
                     Console.WriteLine(msg);
+                    throw;
                 }
             }
             finally
