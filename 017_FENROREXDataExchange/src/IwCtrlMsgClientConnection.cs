@@ -336,9 +336,10 @@ namespace FENROREX.DataExchange
             }
             catch (Exception exc)
             {
-                // Other exceptions are logged without re-arming the read, so this connection
-                // receives nothing further.
+                // Other exceptions are logged and the connection is closed, since the read is not
+                // re-armed.
                 log.Error("Exception", exc);
+                CloseSocketAndTriggerCallback();
             }
         }
     }
