@@ -144,6 +144,7 @@ namespace FENROREX.DataExchange
                 catch (Exception exception)
                 {
                     log.Error("WriteToFile", exception);
+                    throw;
                 }
             }
         }
