@@ -102,8 +102,8 @@ namespace FENROREX.DataExchange
                     foreach (IwPBEntry pb in pbEntry)
                     {
                         // A later entry with the same trimmed extension replaces the earlier one.
-                        // A null Ext throws here.
-                        key = pb.Ext.Trim();
+                        // A null Ext counts as empty and is skipped.
+                        key = pb.Ext == null ? "" : pb.Ext.Trim();
 
                         if ( key.Length > 0 )
                         {
@@ -221,26 +221,37 @@ namespace FENROREX.DataExchange
                 Trace.WriteLine("IwPhoneBookDataGateway: save() ");
                 Trace.Flush();
             }
-            int i = 0;
-            // Opening the writer truncates the file before serialization; if serializing fails,
-            // the error is swallowed and the file is left empty or partial.
-            StreamWriter file = new StreamWriter(_filename);
-            IwPBEntry[] pb = new IwPBEntry[_entries.Count];
+            lock ( typeof(IwPhoneBookDataGateway) )
+            {
+                int i = 0;
+                // Serialization goes to memory first; if it fails, the error is swallowed and the
+                // file is left as it was.
+                IwPBEntry[] pb = new IwPBEntry[_entries.Count];
 
-            foreach(DictionaryEntry entry in _entries)
-            {
-                pb[i++]=(IwPBEntry)entry.Value;
-            }
-            try
-            {
-                serializer().Serialize(file, pb);
-            }
-            catch(Exception)
-            {
-            }
-            finally
-            {
-                file.Close();
+                foreach(DictionaryEntry entry in _entries)
+                {
+                    pb[i++]=(IwPBEntry)entry.Value;
+                }
+                MemoryStream buffer = new MemoryStream();
+                StreamWriter writer = new StreamWriter(buffer);
+                try
+                {
+                    serializer().Serialize(writer, pb);
+                    writer.Flush();
+                }
+                catch(Exception)
+                {
+                    return;
+                }
+                FileStream file = new FileStream(_filename, FileMode.Create);
+                try
+                {
+                    buffer.WriteTo(file);
+                }
+                finally
+                {
+                    file.Close();
+                }
             }
         }
         #endregion
