@@ -132,11 +132,14 @@ namespace FENROREX.DataExchange
 			
 			List<IwPBEntry> retval = new List<IwPBEntry>();
 			IwPBEntry pbe;
+			lock (_entries)
+			{
 			foreach ( DictionaryEntry de in _entries ) 
 			{
 			    pbe = (IwPBEntry) de.Value;
 			    if ( thresh==0 || pbe.SeqNo > thresh )
 					retval.Add(pbe);
+			}
 			}
 		
 			return retval.ToArray();
@@ -258,14 +261,18 @@ namespace FENROREX.DataExchange
 		
 			int k = 0;
 			StreamWriter sw = _fileInfo.CreateText();
-			IwPBEntry[] pbEntries = new IwPBEntry[_entries.Count];
+			IwPBEntry[] pbEntries;
 			IwPBEntry pbe;
+			lock (_entries)
+			{
+			pbEntries = new IwPBEntry[_entries.Count];
 			foreach ( DictionaryEntry de in _entries )
 			{
 			    pbe = (IwPBEntry) de.Value;
 				pbEntries[k++] = pbe;
 				if ( _seqno < pbe.SeqNo )
 					_seqno = pbe.SeqNo;
+			}
 			}
 			try 
 			{
