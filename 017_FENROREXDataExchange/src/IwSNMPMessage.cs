@@ -23,7 +23,7 @@ namespace FENROREX.DataExchange {
 			}
 			IwSnmpSOLRELORInfo that = (IwSnmpSOLRELORInfo)o;
 			if (this.Ip != that.Ip) {
-				return this.Ip.Length - that.Ip.Length;
+				return this.Ip.Length != that.Ip.Length ? this.Ip.Length - that.Ip.Length : String.CompareOrdinal(this.Ip, that.Ip);
 			}
 			return 0;
 		}
@@ -167,7 +167,7 @@ namespace FENROREX.DataExchange {
 	public class IwSnmpRemoteECSInfo : IComparable, IExtensible
 	{
 		/// <summary>
-		/// Same rule as for the SOLRELOR info: different Ip strings of equal length compare as 0.
+		/// Same rule as for the SOLRELOR info: by Ip length, then ordinally by Ip.
 		/// </summary>
 		int IComparable.CompareTo(Object o)
 		{
@@ -177,7 +177,7 @@ namespace FENROREX.DataExchange {
 			}
 			IwSnmpRemoteECSInfo that = (IwSnmpRemoteECSInfo)o;
 			if (this.Ip != that.Ip) {
-				return this.Ip.Length - that.Ip.Length;
+				return this.Ip.Length != that.Ip.Length ? this.Ip.Length - that.Ip.Length : String.CompareOrdinal(this.Ip, that.Ip);
 			}
 			return 0;
 		}
@@ -217,7 +217,7 @@ namespace FENROREX.DataExchange {
 	public class IwSnmpMACInfo : IComparable, IExtensible
 	{
 		/// <summary>
-		/// Ordering by Ip length only, as in the other network info types.
+		/// Ordering by Ip length, then ordinally by Ip, as in the other network info types.
 		/// </summary>
 		int IComparable.CompareTo(Object o)
 		{
@@ -227,7 +227,7 @@ namespace FENROREX.DataExchange {
 			}
 			IwSnmpMACInfo that = (IwSnmpMACInfo)o;
 			if (this.Ip != that.Ip) {
-				return this.Ip.Length - that.Ip.Length;
+				return this.Ip.Length != that.Ip.Length ? this.Ip.Length - that.Ip.Length : String.CompareOrdinal(this.Ip, that.Ip);
 			}
 			return 0;
 		}
