@@ -73,7 +73,8 @@ namespace FENROREX.DataExchange
                 query = "SELECT TOP(200) * FROM [StationEvents] ORDER BY [Time] DESC";
             List<StationEventsDataRow> list = new List<StationEventsDataRow>();
             IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 0x119a);
-            Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            using (Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+            {
             sock.Connect(remoteEP);
             if (!sock.Connected)
             {
@@ -90,6 +91,7 @@ namespace FENROREX.DataExchange
                 foreach (StationEventsDataRow row in message2.Rows) {
                     list.Add(row);
                 }
+            }
             }
             return list;
         }
