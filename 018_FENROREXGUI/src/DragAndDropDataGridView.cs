@@ -287,9 +287,13 @@ namespace FENROREX.GUI {
                         if (tmpRow != null && DragDropSourceIndex != DragDropTargetIndex)
                         {
                             // The row is removed before it is inserted. After removal, a target
-                            // index greater than the source falls one place later than the row
-                            // hit.
+                            // index greater than the source is moved back by one, so the row
+                            // lands above the row hit.
                             Rows.RemoveAt(DragDropSourceIndex);
+                            if (DragDropTargetIndex > DragDropSourceIndex)
+                            {
+                                DragDropTargetIndex--;
+                            }
                             Rows.Insert(DragDropTargetIndex, tmpRow);
                             Rows[DragDropTargetIndex].Selected = true;
                             // The current cell is set to column 0, which needs at least one
