@@ -29,8 +29,8 @@ namespace FENROREX.GUI
         /// <summary>Return the integer value represented by the attached TextBox</summary>
         public int Value
         {
-            // Empty text reads as 0.
-            get { return _box.TextLength == 0 ? 0 : Int32.Parse(_box.Text); }
+            // Empty or unparsable text reads as 0.
+            get { int v; return Int32.TryParse(_box.Text, out v) ? v : 0; }
             set { _box.Text = value.ToString(); }
         }
 
