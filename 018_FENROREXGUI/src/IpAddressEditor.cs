@@ -56,7 +56,7 @@ namespace FENROREX.GUI
             get { return parseAddress(_box.Text); }
             set
             {
-                if (value == null || value.Equals(IPAddress.Any))
+                if (value == null || value.Equals(IPAddress.Any) || value.Equals(IPAddress.None))
                 {
                     _box.Text = EmptyAddress;
                     return;
