@@ -90,7 +90,7 @@ namespace FENROREX.Office
             // Opens the text as tab-delimited with double-quote qualifiers, so each line becomes a
             // row and each tab a new column.
             mailMergeDataSources.OpenText(path
-             , Excel.XlPlatform.xlWindows  // Origin
+             , 65001            // Origin (UTF-8 code page, matching the file written above)
              , 1                // StartRow
              , Excel.XlTextParsingType.xlDelimited
              , Excel.XlTextQualifier.xlTextQualifierDoubleQuote
@@ -111,10 +111,8 @@ namespace FENROREX.Office
             int endRow = allLines.Length + headerOffset - 1;
             // The column count comes from the first data line only.
             int nFieldsEachRow = allLines[0].Split('\t').Length;
-            Encoding asciiEncoding = Encoding.ASCII;
-            // Turns the count into a letter, 64 + 3 giving "C"; this only works for up to 26
-            // columns.
-            string endColumn = asciiEncoding.GetString(new byte[] { Convert.ToByte(64 + nFieldsEachRow) });
+            // Turns the count into column letters, 3 giving "C" and 27 giving "AA".
+            string endColumn = columnLetters(nFieldsEachRow);
             Excel.Range chartRange;
             chartRange = Datasheet.get_Range("A" + headerOffset.ToString(), endColumn + endRow.ToString());
             chartRange.Borders.Weight = 2;
@@ -128,6 +126,18 @@ namespace FENROREX.Office
             chartRange.Columns.AutoFit();
         }
         #endregion WriteToSheet
+
+        static string columnLetters(int n)
+        {
+            string s = "";
+            while (n > 0)
+            {
+                n--;
+                s = (char)('A' + n % 26) + s;
+                n /= 26;
+            }
+            return s;
+        }
 
         /// <summary>
         /// Shows Excel and gives up ownership, so Dispose will no longer quit it.
