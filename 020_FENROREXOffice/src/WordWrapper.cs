@@ -46,15 +46,18 @@ namespace FENROREX.Office {
             int count;
             foreach (var path in paths) {
                 // The count is read again on every pass because each insert changes it. Each file
-                // goes in at the last sentence as it stands then.
+                // goes in after the last sentence as it stands then.
                 count = wordDoc.Sentences.Count;
-                wordDoc.Sentences.Item(count).InsertFile(path, ref o, ref o, ref o, ref o);
+                var range = wordDoc.Sentences.Item(count);
+                object end = Word.WdCollapseDirection.wdCollapseEnd;
+                range.Collapse(ref end);
+                range.InsertFile(path, ref o, ref o, ref o, ref o);
                 File.Delete(path);
             }
             {
                 // Keeps the first seven characters of the master's name, so "Quarterly.docx" is
-                // saved as "Quarter.docx". A shorter name makes Substring throw.
-                string fileName = System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(masterPath).Substring(0, 7) + System.IO.Path.GetExtension(masterPath);
+                // saved as "Quarter.docx". A shorter name is kept whole.
+                string fileName = System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(masterPath).Substring(0, Math.Min(7, System.IO.Path.GetFileNameWithoutExtension(masterPath).Length)) + System.IO.Path.GetExtension(masterPath);
                 object path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + fileName;
                 wordDoc.SaveAs(ref path,
                     ref o, ref o, ref o, ref o, ref o,
@@ -109,7 +112,7 @@ namespace FENROREX.Office {
             } finally {
                 File.Delete(dspath);
             }
-            float version = float.Parse(_word.Version);
+            float version = float.Parse(_word.Version, System.Globalization.CultureInfo.InvariantCulture);
 
             // The merge result is a new document, and it is the active one once the template is
             // closed.

@@ -10,6 +10,7 @@ namespace Microsoft.Office.Interop.Word
 	public enum WdPaperTray { wdPrinterDefaultBin = 0 }
 	public enum WdMailMergeMainDocType { wdNotAMergeDocument = -1, wdCatalog = 3 }
 	public enum WdMailMergeDestination { wdSendToNewDocument = 0 }
+	public enum WdCollapseDirection { wdCollapseEnd = 0, wdCollapseStart = 1 }
 
 	public interface _Application { void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument); }
 	public interface _Document { void Close(ref object saveChanges, ref object originalFormat, ref object routeDocument); }
@@ -128,12 +129,17 @@ namespace Microsoft.Office.Interop.Word
 	{
 		readonly Document _doc;
 		readonly int _index;
+		object _collapsed;
 		internal Range(Document doc, int index) { _doc = doc; _index = index; }
-		/// <summary>Puts the file's text after this sentence.</summary>
+		public void Collapse(ref object Direction) { _collapsed = Direction; }
+		/// <summary>Puts the file's text in place of this sentence, or, once the range is collapsed,
+		/// before or after it.</summary>
 		public void InsertFile(string FileName, ref object a, ref object b, ref object c, ref object d)
 		{
 			var lines = new List<string>(_doc.Text.Split('\n'));
-			lines.Insert(_index, File.ReadAllText(FileName));
+			if (_collapsed == null) lines.RemoveAt(_index - 1);
+			bool afterIt = _collapsed != null && (WdCollapseDirection)_collapsed == WdCollapseDirection.wdCollapseEnd;
+			lines.Insert(afterIt ? _index : _index - 1, File.ReadAllText(FileName));
 			_doc.Text = string.Join("\n", lines);
 		}
 	}
