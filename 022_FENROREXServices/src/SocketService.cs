@@ -104,10 +104,23 @@ namespace FENROREX.Services
 			}
 			catch (Exception e)
 			{
-				// Any exception, including one thrown by the handler, ends the accept loop because
-				// no further BeginAccept is issued.
+				// Any exception, including one thrown by the handler, is traced and a new accept is
+				// issued while the listener is still open.
 				if (_tracing.TraceError)
 					Trace.WriteLine(e);
+				try
+				{
+					lock (_listener.Lock)
+					{
+						if (_listener.Ref != null)
+							_listener.Ref.BeginAccept(onAccept, this);
+					}
+				}
+				catch (Exception e2)
+				{
+					if (_tracing.TraceError)
+						Trace.WriteLine(e2);
+				}
 			}
 		}
 
@@ -150,11 +163,14 @@ namespace FENROREX.Services
 				try
 				{
 					sock.Shutdown(SocketShutdown.Both);
-					sock.Close();
 				}
 				catch
 				{
 					//ignore
+				}
+				finally
+				{
+					sock.Close();
 				}
 				// Cleared even when Shutdown or Close throws.
 				sock = null;
