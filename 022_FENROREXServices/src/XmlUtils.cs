@@ -106,6 +106,9 @@ namespace FENROREX.Services
                 catch (Exception exc)
                 {
                     log.Error("Serialized XML File Store Failed", exc);
+                    writer.Close();
+                    File.Delete(tmpfn);
+                    return;
                 }
                 finally
                 {
