@@ -271,6 +271,7 @@ namespace FENROREX.Win32
 				Tapi2App.Instance.unregisterCallback(this.Handle);
 				
 				int resp;
+				bool dropped = !idle;
 				if(!idle) {
 					resp = lineDrop(Handle, "", 0);
 					// Errors become exceptions only when disposing is true. On the finalizer path
@@ -283,10 +284,12 @@ namespace FENROREX.Win32
 				}
 
 				uint resp2 = lineDeallocateCall(Handle);
-				if(disposing) {
+				Handle = IntPtr.Zero;
+				// Right after an asynchronous drop the call may not be idle yet; closing the line
+				// device below releases it.
+				if(disposing && !dropped) {
 					Tapi2Exception.CheckReturnCode(resp2);
 				} 
-				Handle = IntPtr.Zero;
 			}
 
 			if(device != null) {
