@@ -277,8 +277,8 @@ namespace FENROREX.Win32
             int offset = Marshal.ReadInt32(pLineDevCaps, offsetFieldOffset);
 
             // Size and offset come from the block itself; the offset is relative to its start.
-            IntPtr item = new IntPtr(((IntPtr)pLineDevCaps).ToInt32() + offset);
-            String str = Marshal.PtrToStringAuto(item, size);
+            IntPtr item = new IntPtr(((IntPtr)pLineDevCaps).ToInt64() + offset);
+            String str = Marshal.PtrToStringAuto(item, size / Marshal.SystemDefaultCharSize);
             int cNull = str.IndexOf("\0");
             // Cuts at the first null; a string that starts with a null or has none yields an empty
             // string.
@@ -294,8 +294,8 @@ namespace FENROREX.Win32
             int size = Marshal.ReadInt32(pLineDevCaps, sizeFieldOffset);
             int offset = Marshal.ReadInt32(pLineDevCaps, offsetFieldOffset);
 
-            IntPtr item = new IntPtr(((IntPtr)pLineDevCaps).ToInt32() + offset);
-            String str = Marshal.PtrToStringAuto(item, size);
+            IntPtr item = new IntPtr(((IntPtr)pLineDevCaps).ToInt64() + offset);
+            String str = Marshal.PtrToStringAuto(item, size / Marshal.SystemDefaultCharSize);
             if (str.Length < 2)
                 return new String[0];
             String awaitingSplit = str.Substring(0, str.IndexOf("\0\0"));
