@@ -1621,6 +1621,7 @@ namespace lorrivio
 					catch
 					{
 						lblStatus.Text = "Write Error";
+						resultBuilder.Append("Write Error\r\n");
 					}
 				}
 				else
@@ -1630,9 +1631,8 @@ namespace lorrivio
 			}
 			finally
 			{
-				// With no failed field, "Write Success" is reported even if the catch set "Write
-				// Error". A failure partway through the writes therefore shows success for the
-				// fields that ran.
+				// With no failed field, "Write Success" is reported. A failure partway through the
+				// writes adds "Write Error" to the failed fields, so that is shown instead.
 				if(resultBuilder.ToString() == string.Empty)
 				{
 					ErrorGenerated errorhandler = new ErrorGenerated(onErrors);
@@ -1700,12 +1700,15 @@ namespace lorrivio
 				return;
 			
 			// Any minus sign resets the value to the minimum, so these controls never take
-			// negative input from typing. This keeps long.Parse below from seeing a sign.
+			// negative input from typing. This keeps the parse below from seeing a sign.
 			if(current.Text.IndexOf('-') >= 0)
 				current.Text = current.Minimum.ToString();
 			
-			// Text that is not numeric makes long.Parse throw out of the event handler.
-			if(long.Parse(current.Text) > current.Maximum)
+			// Text that is not numeric is left for the up-down's own validation.
+			long typed;
+			if(!long.TryParse(current.Text, out typed))
+				return;
+			if(typed > current.Maximum)
 				current.Text = current.Maximum.ToString();
 
 			// Clamps values with too many digits, such as leading zeros, to the maximum. For a
