@@ -677,6 +677,7 @@ namespace lorrivio
                         // execution continues here and builds a zero-length array, so subscribers
                         // receive a second empty list.
                         list = new MACIP[lines.Length - 1];
+                        int count = 0;
 
                         for (int i = 1; i < lines.Length; i++)
                         {
@@ -687,7 +688,7 @@ namespace lorrivio
                             // is MAC, IP, Name, Logical, Ext.
                             if (values.Length > 4)
                             {
-                                list[i - 1] = new MACIP(values[3],
+                                list[count++] = new MACIP(values[3],
                                                         values[4],
                                                         values[0],
                                                         values[2],
@@ -696,9 +697,10 @@ namespace lorrivio
                             } else {
 
                             // A line with fewer than four fields, such as a trailing blank line,
-                            // makes values[2] or values[3] throw IndexOutOfRangeException; the
-                            // finally block still restores the cursor.
-                            list[i - 1] = new MACIP(values[2],
+                            // is skipped.
+                            if (values.Length < 4)
+                                continue;
+                            list[count++] = new MACIP(values[2],
                                                                     values[3],
                                                                     values[0],
                                                                     values[1],
@@ -707,6 +709,7 @@ namespace lorrivio
                                 }
                         }
 
+                        Array.Resize(ref list, count);
                         System.Console.WriteLine("Test");
                         if (onNewMACIPList != null)
                             onNewMACIPList(list);

@@ -78,11 +78,11 @@ namespace Programmer.Tests.Lorrivio
 		}
 
 		[Fact]
-		public void ALineOfFewerThanFourFieldsStopsTheLoad()
+		public void ALineOfFewerThanFourFieldsIsSkipped()
 		{
 			File.WriteAllText(_file, Header + "\r\nLobby\t201\t3\t00-50-51-12-00-01\t10.0.0.3\r\n00-50-51-12-00-02\t10.0.0.4");
-			Assert.Throws<IndexOutOfRangeException>(() => click("menuFileOpen"));
-			Assert.Null(_loaded);
+			click("menuFileOpen");
+			Assert.Equal("Lobby", _loaded.Single().Name);
 		}
 
 		[Fact]
