@@ -32,8 +32,8 @@ namespace Programmer.Branding
 		public abstract int CcsuPartNumber {get;}
 
 		/// <summary>
-		/// Returns null when the "branding-manager" control flag is missing, so callers and GUIText
-		/// fail in that case; any other unrecognized value falls back to TalvoliaVoiceNetworks.
+		/// A missing "branding-manager" control flag or any unrecognized value falls back to
+		/// TalvoliaVoiceNetworks.
 		/// </summary>
 		public static BrandingManager GetInstance()
 		{
@@ -64,6 +64,10 @@ namespace Programmer.Branding
 						{
 							singleton = new Branding.TalvoliaVoiceNetworks.TalvoliaVoiceNetworks();
 						}
+					}
+					else
+					{
+						singleton = new Branding.TalvoliaVoiceNetworks.TalvoliaVoiceNetworks();
 					}
 				}
 			}
