@@ -698,17 +698,16 @@ namespace Programmer.Controls
          {
             if (inExtensionMode != _mode)
             {
+               // The mode flag is set before createEditor, which reads it, so a switch rebuilds
+               // the box in the new mode.
+               _mode = inExtensionMode;
+
                // Before Bind there is nothing to rebuild, so only the mode flag changes. The next
                // Bind then builds the box in that mode.
                if (_database != null && _metadata != null)
                {
                   createEditor();
                }
-
-               // The mode flag is set after createEditor, which reads it. A switch therefore
-               // rebuilds the box in the outgoing mode, and the new mode takes effect on the next
-               // rebuild.
-               _mode = inExtensionMode;
             }
          }
 
@@ -834,9 +833,8 @@ namespace Programmer.Controls
             // This will force any changes to current database field
             // boxes to be written before being destroyed.
             this.saveActiveControlEdits();
-            // The ErrorProvider is static and shared by every screen. Disposing one screen
-            // disposes it for all the others.
-            _warner.Dispose();
+            // The ErrorProvider is static and shared by every screen, so it stays alive for the
+            // others.
             if (components != null)
             {
                components.Dispose();
