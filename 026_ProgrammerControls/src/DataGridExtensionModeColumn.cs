@@ -55,9 +55,12 @@ namespace Programmer.Controls
 				else
 				{
 					this.ChangeEditor(_portEditor);			
-					// This assumes the descriptor is currently the wrapper installed on entering
-					// extension mode.
-					PropertyDescriptor = ((ExtensionPropertyDescriptor) PropertyDescriptor).Original;
+					// Any wrapping still put off is cancelled, and the wrapper installed on entering
+					// extension mode, if present, is removed.
+					this.PropertyDescriptorChanged -= 
+						new EventHandler(propertyDescriptorChanged);
+					if (PropertyDescriptor is ExtensionPropertyDescriptor)
+						PropertyDescriptor = ((ExtensionPropertyDescriptor) PropertyDescriptor).Original;
 				}
 				_mode = extensionMode;
 			}
