@@ -265,7 +265,7 @@ namespace Programmer.Controls
 						// Sibling labels tagged "Name" and "Param" act as a shared readout for
 						// whichever box has focus.
 						if((string)control.Tag == "Name")	// KeyFieldBox のアクティブレイベルと設定します。
-							((Label)control).Text	= _selection.Name;
+							((Label)control).Text	= this.Text;
 						else if((string)control.Tag == "Param")
 							{
 							if(hasParameter())
