@@ -132,7 +132,7 @@ namespace Programmer.Controls
 			// from the wheel turned away from the user, raises the number.
 			if( m.Msg == WM_MOUSEWHEEL )
 			{
-				if( 0 < (int) m.WParam )
+				if( 0 < unchecked( (int) m.WParam.ToInt64() ) )
 				{
 					if( _scroller.Minimum < _scroller.Value )
 						_scroller.Value--;
@@ -212,11 +212,19 @@ namespace Programmer.Controls
 		#region - Cartouches -
 		private void			NumericFieldBox_TextChanged( object sender, EventArgs e )
 		{
-			// Empty text is left alone. Any other text must parse as Int32 or Parse throws.
+			// Empty text is left alone. Text that is not in Int32 format is also left alone.
 			if( Text.Length == 0 )
 				return;
 
-			int	val = Int32.Parse( Text );
+			int	val;
+			try
+			{
+				val = Int32.Parse( Text );
+			}
+			catch( FormatException )
+			{
+				return;
+			}
 
 			// Above Max the text is clamped to Max, which raises TextChanged again. Below Min the
 			// scroller is left unchanged.
