@@ -401,9 +401,9 @@ namespace Programmer.Dialogs
                         count++;
                     }
                 }
-                // Install is enabled only while at least one listed key is not installed. It is
-                // never disabled here.
-                if (count < list.Count)
+                // Install is enabled only while there is a connection and at least one listed key
+                // is not installed. It is never disabled here.
+                if (count < list.Count && _connection != null)
                 {
                     buttonInstall.Enabled = true;
                 }
@@ -426,13 +426,13 @@ namespace Programmer.Dialogs
 
         /// <summary>
         /// Editing or deleting a row rewrites the cache and redisplays the list. An edit also
-        /// enables Install.
+        /// enables Install while there is a connection.
         /// </summary>
         private void listChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged)
             {
-                this.buttonInstall.Enabled = true;
+                this.buttonInstall.Enabled = _connection != null;
 
                 LicenseBindingList list = (LicenseBindingList)sender;
                 LicenseInfo[] licenses = list.GetLicenses();
