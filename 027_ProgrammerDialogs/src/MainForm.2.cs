@@ -344,8 +344,9 @@ namespace Programmer.Dialogs
 		}
 		private void beginDBReload(object sender, EventArgs e)
 		{
-			Console.WriteLine(_preferences.RecentDatabaseFiles.Pop().ToString());
-			setCurrentDatabaseFile(_preferences.RecentDatabaseFiles.Pop().ToString());
+			string recentFile = _preferences.RecentDatabaseFiles.Pop().ToString();
+			Console.WriteLine(recentFile);
+			setCurrentDatabaseFile(recentFile);
 
 			sci.ReloadingDB = false;
 		}
@@ -457,6 +458,8 @@ namespace Programmer.Dialogs
 			IwCtrlMsg msg;
 			if(_retryConnectionInfo != null && _retryConnectionInfo.SystemType == ConnectionInformation.SystemTypes.Mbu8 && _retryConnectionInfo.ConnectionType == ConnectionInformation.ConnectionTypes.Ethernet)
 			{
+				try
+				{
 				if(!string.IsNullOrEmpty(_retryConnectionInfo.EntSvsAddressString))
 				{
 					int port = _retryConnectionInfo.EntSvsPort;
@@ -488,8 +491,6 @@ namespace Programmer.Dialogs
 				}
 				
 				string addr = _retryConnectionInfo.AddressString;
-				try
-				{
 					// Only letters, digits, dots, hyphens and colons are allowed, because the
 					// address is placed on the snmpUtil command line. Anything else jumps to the
 					// outer catch with no retry.
