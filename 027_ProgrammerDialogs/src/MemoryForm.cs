@@ -686,6 +686,11 @@ namespace Programmer.Dialogs
 						// read back new memory
 						_connection.BeginMemoryDownload(new MemoryDumpRequest(ByteArrays.BE.GetInt32(_address.Value, 0), _byteCount.Value, this.getCardType()), new AsyncCallback(onMemoryDump), null);
 					}
+					else
+					{
+						this.Cursor = Cursors.Default;
+						reportDumpError(this, EventArgs.Empty);
+					}
 					break;
 				}
 				case 2: // EVDOS Register
@@ -704,17 +709,28 @@ namespace Programmer.Dialogs
 						// read back new memory
 						_connection.BeginMemoryDownload(new MemoryDumpRequest(ByteArrays.BE.GetInt32(_address.Value, 0), _byteCount.Value, this.getCardType()), new AsyncCallback(onMemoryDump), null);
 					}
+					else
+					{
+						this.Cursor = Cursors.Default;
+						reportDumpError(this, EventArgs.Empty);
+					}
 					break;
 				}
 			}
 		}
 		private void loadMemoryButton_Click(object sender, EventArgs e)
 		{
+			if (_memory == null)
+			{
+				reportLoadError(this, EventArgs.Empty);
+				return;
+			}
+
 			// change the cursor to convey the fact that we're busy
 			this.Cursor = Cursors.WaitCursor;
 
 			// load memory back to the board
-			MemoryLoadRequest request = new MemoryLoadRequest(_memory.Address, CpuCard.CCSU, _data.Value);
+			MemoryLoadRequest request = new MemoryLoadRequest(_memory.Address, this.getCardType(), _data.Value);
 			// The write goes to the address of the last read, not to whatever is now typed in the
 			// address box.
 			_connection.BeginMemoryUpload(request, new AsyncCallback(onMemoryLoad), null);
