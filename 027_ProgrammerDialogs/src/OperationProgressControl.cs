@@ -136,10 +136,19 @@ namespace Programmer.Dialogs
 			graphics.FillRectangle(backgroundBrush, 1, 1, pixels + 1, height - 1);
 			// The fill is painted over the first text, and the text is then redrawn in highlight
 			// colour clipped to the fill, which inverts it there.
-			graphics.Clip = new Region(new RectangleF(0, 0, pixels + 2, height));
+			Region clipRegion = new Region(new RectangleF(0, 0, pixels + 2, height));
+			graphics.Clip = clipRegion;
 			graphics.DrawString(_status, this.Font, foregroundBrush, 2, 2, StringFormat.GenericTypographic);
 
 			e.Graphics.DrawImage(buffer, 0, 0);
+
+			clipRegion.Dispose();
+			borderPen.Dispose();
+			normalBrush.Dispose();
+			foregroundBrush.Dispose();
+			backgroundBrush.Dispose();
+			graphics.Dispose();
+			buffer.Dispose();
 		}
 	}
 }
