@@ -90,8 +90,14 @@ namespace Programmer.Dialogs
 
 			    // Setting this raises SystemTypeChanged, which resets _defaultIPPort and re-checks
 			    // rbDefault, so it must run before the port comparisons below.
-			    this.ecsSystemTypeButton.Checked = (value.SystemType == ConnectionInformation.SystemTypes.ECS);
-				this.networkConnectionTypeButton.Checked = (value.ConnectionType == ConnectionInformation.ConnectionTypes.Network);
+			    if (value.SystemType == ConnectionInformation.SystemTypes.ECS)
+			        this.ecsSystemTypeButton.Checked = true;
+			    else
+			        this.apsSystemTypeButton.Checked = true;
+				if (value.ConnectionType == ConnectionInformation.ConnectionTypes.Network)
+					this.networkConnectionTypeButton.Checked = true;
+				else
+					this.modemConnectionTypeButton.Checked = true;
 				if (value.Modem == null)
 				{
 					this.modemBox.SelectedItem = null;
@@ -263,7 +269,8 @@ namespace Programmer.Dialogs
 			{
 				return;
 			}
-			if (n.Text.IndexOf('-') >= 0)
+			long parsed;
+			if (n.Text.IndexOf('-') >= 0 || !System.Int64.TryParse(n.Text, out parsed))
 			{
 				n.Text = n.Minimum.ToString();
 			}
