@@ -267,7 +267,11 @@ namespace Programmer.Dialogs
 			if (destArray.Length > 1)
 			{
 				foreach(string strSeg in destArray)
-					hypenTextSelect(strSeg, ref newList);
+				{
+					string strPart = strSeg.Trim(new char[] {'-'});
+					if (strPart != "")
+						hypenTextSelect(strPart, ref newList);
+				}
 			}
 			else
 				hypenTextSelect(strTrim, ref newList);
@@ -290,7 +294,9 @@ namespace Programmer.Dialogs
 				if (hyphenText.Length == 2)
 				{
 					// Both bounds are inclusive, and a reversed range such as "9-3" adds nothing.
-					for (int i = int.Parse (hyphenText[0]); i <= int.Parse (hyphenText[1]); i++)
+					int lower = Math.Max(int.Parse (hyphenText[0]), (int)numericSource.Minimum);
+					int upper = Math.Min(int.Parse (hyphenText[1]), (int)numericSource.Maximum);
+					for (int i = lower; i <= upper; i++)
 					{
 						// Destinations reuse the source range of the selected type, so setFeatures
 						// must have run first. Numbers outside that range are dropped without
@@ -494,8 +500,14 @@ namespace Programmer.Dialogs
 			if (lTarget.Text.IndexOf('-') >= 0) lTarget.Text = lTarget.Minimum.ToString();
 
 			// if the number from the box is too large, set to current maximum
-			if (long.Parse(lTarget.Text) > lTarget.Maximum)
-				lTarget.Text = lTarget.Maximum.ToString();
+			try
+			{
+				if (long.Parse(lTarget.Text) > lTarget.Maximum)
+					lTarget.Text = lTarget.Maximum.ToString();
+			}
+			catch (FormatException)
+			{
+			}
 
 			// Check if the string has to be trimmed down because the length of the
 			// current maximum has been exceeded
