@@ -155,8 +155,8 @@ namespace Programmer.Dialogs
 		#endregion
 
 		/// <summary>
-		/// If a text is rejected by its element, the result is set to Cancel before rethrowing, so
-		/// the dialog does not close as OK.
+		/// If a text is rejected by its element, the reason is shown and the result is set to None,
+		/// so the dialog stays open and does not close as OK.
 		/// </summary>
 		private void accepter_Click(object sender, System.EventArgs e)
 		{
@@ -167,8 +167,8 @@ namespace Programmer.Dialogs
 			}
 			catch(Exception ex)
 			{
-				this.DialogResult = DialogResult.Cancel;
-				throw ex;
+				this.DialogResult = DialogResult.None;
+				MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 	}
