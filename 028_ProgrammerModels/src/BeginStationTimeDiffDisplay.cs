@@ -36,14 +36,14 @@ namespace Programmer.Models
 		private readonly TimeDiffDisplay[] _timeDiffDisplays;
 		
 		/// <summary>
-		/// The number of TimeDiffDisplay entries comes from the first dimension of metadata item 97
+		/// The number of TimeDiffDisplay entries comes from the second dimension of metadata item 97
 		/// in class 10, so every table has the same length.
 		/// </summary>
 		public BeginStationTimeDiffDisplay(int id, Database db)
 		{
 			_id = id;
 			var class10item97 = db.Metadata.Classes[10].Items[97];
-			int numItems = class10item97.Dimensions[0];
+			int numItems = class10item97.Dimensions[1];
 			_timeDiffDisplays = new TimeDiffDisplay[numItems];
 			for (int i = 0; i < numItems; i++)
 			{
