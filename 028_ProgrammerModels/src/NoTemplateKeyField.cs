@@ -73,6 +73,7 @@ namespace Programmer.Models
 		public string KeyParameter
 		{
 			get {
+				if (_values == null) updateValues();
 				if (_values.Length > 1)
 				{
 					if (needsExtensionConversion())
@@ -93,6 +94,7 @@ namespace Programmer.Models
 				}
 			}
 			set {
+				if (_values == null) updateValues();
 				if (_values.Length > 1)
 				{
 					if (needsExtensionConversion())
@@ -143,10 +145,10 @@ namespace Programmer.Models
 
 			_metadata[0] = _db[_keyName].Metadata.FirstField;
 
-			// Only two slots exist, so an element with more than two values overruns the array.
+			// Only two slots exist, so values beyond the second get no metadata.
 			_metadata[1] = null;
 			FieldMetadata prevMetadata = _metadata[0];
-			for (int i = 1; i < _values.Length; i++)
+			for (int i = 1; i < _values.Length && i < _metadata.Length; i++)
 			{
 				_db[_keyName].getNextField(ref prevMetadata);
 				_metadata[i] = prevMetadata;
