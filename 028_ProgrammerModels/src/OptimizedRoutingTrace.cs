@@ -831,9 +831,8 @@ namespace Programmer.Models
 
             for (int nStep = 1; nStep <= MAX_STEPS; nStep++)
             {
-                // Throws when fewer than 7 digits are dialed, even though the guard above allows
-                // 3.
-                finalDigits = dialedDigits.Substring(0, 7);
+                // Each step starts again from the unmodified digits, as in Do7DigitCalculation.
+                finalDigits = dialedDigits;
 
                 string s = _db[new Key(17, 6, routeTable, _RC, _TZ, nStep)][0];
 
