@@ -223,7 +223,7 @@ namespace Programmer.Models {
 			if (id <= 0 || id > _database.TrunkCount) {
 				return null;
 			}
-			return new Trunk(null, _database);
+			return new Trunk(new EcsPortDefinition(11, id, _database), _database);
 		}
 
 		public StationClass41GroupAssociation[,] GetStationClass41GroupAssociations() {
@@ -627,7 +627,9 @@ namespace Programmer.Models {
 				IPortDefinition p = new EcsPortDefinition(11, i, _database);
 				if (p.Defined) {
 					int index = p.TdmPortNumber;
-					ports[index - 1] = p;
+					if (0 < index && index <= tdmCount) {
+						ports[index - 1] = p;
+					}
 				}
 			}
 
