@@ -990,12 +990,12 @@ namespace Programmer.Models {
         }
         
         /// <summary>
-        /// This returns the first field's metadata, the same as HFlashTimingMetadata, not that of
-        /// field 1 read by HFlashGuardTime.
+        /// This returns the metadata of field 1 read by HFlashGuardTime, reached as the successor
+        /// of the first field.
         /// </summary>
         public FieldMetadata HFlashGuardTimeMetadata {
             get {
-                return this._db[this._hFlashTiming].Metadata.FirstField;
+                return this._db[this._hFlashTiming].Metadata.FirstField.Next;
             }
         }
         
