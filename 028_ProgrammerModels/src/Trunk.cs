@@ -352,7 +352,7 @@ public class Trunk : IObjectID, IComparable
       set { _db[_dtmfDialSpeed][(1)] = value; }
     }
     public FieldMetadata DTMFDialSpeedPauseMetadata
-      { get { return _db[_dtmfDialSpeed].Metadata.FirstField; } }
+      { get { return _db[_dtmfDialSpeed].Metadata.FirstField.Next; } }
     private readonly Key    _dtmfDialSpeed;
 
     public string DTMFDialAltDial {
@@ -367,7 +367,7 @@ public class Trunk : IObjectID, IComparable
       set { _db[_dtmfDialAlt][(1)] = value; }
     }
     public FieldMetadata DTMFDialAltPauseMetadata
-      { get { return _db[_dtmfDialAlt].Metadata.FirstField; } }
+      { get { return _db[_dtmfDialAlt].Metadata.FirstField.Next; } }
     private readonly Key    _dtmfDialAlt;
 
     public string DialPulseSpd {
@@ -534,7 +534,7 @@ public class Trunk : IObjectID, IComparable
       set { _db[_shortFlashTime][(1)] = value; }
     }
     public FieldMetadata ShortFlashGuardTimeMetadata
-      { get { return _db[_shortFlashTime].Metadata.FirstField; } }
+      { get { return _db[_shortFlashTime].Metadata.FirstField.Next; } }
     private readonly Key    _shortFlashTime;
       
     public string NetworkServiceClass {
