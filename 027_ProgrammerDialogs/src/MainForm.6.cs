@@ -102,7 +102,7 @@ namespace Programmer.Dialogs {
 									// Int32.Parse throws on anything else.
 									int iPort = Int32.Parse(conflictVal);
 									if(bECS)
-										conflictVal = "Card = " + iPort/10 + "\tCircuit = " + iPort%10;
+										conflictVal = "Card = " + iPort/1000 + "\tCircuit = " + iPort%1000;
 									else{
 										string sChannelType = "Station";
 										// Non-ECS ports put the type in the thousands digit. For

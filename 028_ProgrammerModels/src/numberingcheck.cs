@@ -82,9 +82,9 @@ namespace Programmer.Models {
 			int portEntryNumber = (int) element.Binary[2];
 			// Type 0 means the slot is unassigned and is not checked.
 			if (portTypeCode > 0) {
-				// Type is scaled by 10, so an entry number of 10 or more can collide with the next
-				// type. Example: type 1, entry 12 and type 2, entry 2 both give "22".
-				string portEntryName = ((portTypeCode * 10) + portEntryNumber).ToString();
+				// Type is scaled by 1000; the entry number is a single byte (max 255), so entries
+				// of different types never share a key. Example: type 1, entry 12 gives "1012".
+				string portEntryName = ((portTypeCode * 1000) + portEntryNumber).ToString();
 				if (portCheck.ContainsKey(portEntryName)) {
 					Hashtable ht = (Hashtable) portCheck[portEntryName];
 					ht.Add(key, portEntryName);
