@@ -179,6 +179,7 @@ namespace Programmer.Screens1
 				return null;
 			}
 			base.CaptionText = string.Format("E1 = {0}", this._pool.Class2Items[0].ID);
+			this._index = 0;
 			return this._pool.Class2Items[0].Items;
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
