@@ -159,7 +159,11 @@ namespace Programmer.Screens1
 				}
 				// Parsed as long so that a long run of digits does not overflow int before the
 				// comparison. With Maximum 64, typing 99 becomes 64.
-				if (long.Parse(nUpDown.Text) > nUpDown.Maximum) {
+				long typed;
+				if (!long.TryParse(nUpDown.Text, out typed)) {
+					return;
+				}
+				if (typed > nUpDown.Maximum) {
 					nUpDown.Text = nUpDown.Maximum.ToString();
 				}
 				// A text longer than Maximum's digit count, for example "0007" when Maximum is 64,
