@@ -178,9 +178,10 @@ namespace Programmer.Screens1
 					return;
 				if(nUpDown.Text.IndexOf('-')>=0)
 					nUpDown.Text=nUpDown.Minimum.ToString();
-				// long.Parse throws on non-digit text; the try block only resets the cursor and
-				// does not catch.
-				if(long.Parse(nUpDown.Text)>nUpDown.Maximum)
+				// Text that is not a whole number is not clamped by value here; the control
+				// rejects it when the value is committed.
+				long typed;
+				if(long.TryParse(nUpDown.Text, out typed) && typed>nUpDown.Maximum)
 					nUpDown.Text=nUpDown.Maximum.ToString();
 				if(nUpDown.Text.Length>nUpDown.Maximum.ToString().Length)
 					nUpDown.Text=nUpDown.Maximum.ToString();
