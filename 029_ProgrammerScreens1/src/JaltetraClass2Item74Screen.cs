@@ -43,6 +43,7 @@ namespace Programmer.Screens1
 			// Opens on the first E1 table. The caption shows its 1-based ID, so index 0 is shown
 			// as "E1 = 1".
 			CaptionText = string.Format("{0} E1 = {1}", database[new Key(2, 74)].Metadata.FirstField.Name, _pool.Tables[0].ID);
+			_index = 0;
 			return _pool.Tables[0].Class2Item74Tables;
 		}
 
