@@ -47,6 +47,7 @@ namespace Programmer.Screens1
 
             // The whole pool is rebuilt on every bind, and it starts on table 0.
             this._pool = new JaltetraClass2Item78Pool(database);
+            this._index = 0;
 
             // The constructor never yields null, so this check never returns here.
             if (_pool == null)return null;
