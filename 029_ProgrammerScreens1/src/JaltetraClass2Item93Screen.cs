@@ -40,6 +40,7 @@ namespace Programmer.Screens1
 			// The pool builds one table object for each E1 of item 2.93. Rebuilding it on each
 			// bind reflects the current database.
 			_pool = new JaltetraClass2Item93Pool(database);
+			_index = 0;
 
 			if ( _pool == null )
 				return null;
