@@ -58,6 +58,7 @@ namespace Programmer.Screens1
 		protected override IList GetDataSource(Pelbetro.DB.Database database)
 		{
 			_pool=new JaltetraClass9Item02TablePool(database);
+			_index=0;
 			if(_pool==null)
 				return null;
 
