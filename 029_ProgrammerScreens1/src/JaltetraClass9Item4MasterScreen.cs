@@ -141,7 +141,9 @@ namespace Programmer.Screens1
                 if (nUpDown.Text == "") return;
                 // Any minus sign resets the text to the minimum, since trunk numbers start at 1.
                 if (nUpDown.Text.IndexOf('-') >= 0) nUpDown.Text = nUpDown.Minimum.ToString();
-                if (long.Parse(nUpDown.Text) > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
+                long typed;
+                if (!long.TryParse(nUpDown.Text, out typed)) return;
+                if (typed > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
                 // Text longer than the maximum's digits is also capped. For a maximum of 64,
                 // "0064" becomes "64".
                 if (nUpDown.Text.Length > nUpDown.Maximum.ToString().Length) nUpDown.Text = nUpDown.Maximum.ToString();
