@@ -396,6 +396,7 @@ public class JaltetraGrid292Screen : AbstractGridScreen{
 			_pool = new Class2Item20Pool(database);
 			// The first table, E1 index 0, is shown until TableIndex is set.
 			CaptionText = string.Format("E1 = {0}", _pool.Class2Items[0].ID);
+			_index = 0;
 			return _pool.Class2Items[0].Items;
 		}
 		
@@ -679,7 +680,10 @@ public class JaltetraGrid292Screen : AbstractGridScreen{
 				// before parsing.
 				if(control.Text.IndexOf('-') >= 0)
 					control.Text = control.Minimum.ToString();
-				if(long.Parse(control.Text) > control.Maximum)
+				long parsed;
+				if(!long.TryParse(control.Text, out parsed))
+					return;
+				if(parsed > control.Maximum)
 					control.Text = control.Maximum.ToString();
 				// An over-long entry, such as one with leading zeros, is reset to the maximum.
 				if(control.Text.Length > control.Maximum.ToString().Length)
