@@ -136,8 +136,9 @@ namespace Programmer.Screens1
                 // input never reaches long.Parse as a negative station.
                 if (nUpDown.Text.IndexOf('-') >= 0) nUpDown.Text = nUpDown.Minimum.ToString();
                 // Clamps before the length check; input that is not numeric or is too long for a
-                // long makes long.Parse throw.
-                if (long.Parse(nUpDown.Text) > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
+                // long is skipped here and left to the length check.
+                long parsed;
+                if (long.TryParse(nUpDown.Text, out parsed) && parsed > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
                 // Keeps the text no longer than the maximum's digit count, e.g. Maximum 64 allows
                 // at most two digits.
                 if (nUpDown.Text.Length > nUpDown.Maximum.ToString().Length) nUpDown.Text = nUpDown.Maximum.ToString();
