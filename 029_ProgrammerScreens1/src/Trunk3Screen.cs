@@ -25,13 +25,12 @@ namespace Programmer.Screens1
 
 			Binders.Add(new ColumnBindingDescriptor(new Key(11, 16), "Item16").SetWidth(130));
             
-			// Items 17 and 18 each feed two columns from the same key, told apart only by the
-			// property name.
+			// Items 17 and 18 each feed two columns from the same key, field 0 and field 1.
 			Binders.Add(new ColumnBindingDescriptor(new Key(11, 17), "Item17_1").SetWidth(110));
-			Binders.Add(new ColumnBindingDescriptor(new Key(11, 17), "Item17_2").SetWidth(110));
+			Binders.Add(new ColumnBindingDescriptor(new Key(11, 17), "Item17_2").SetFieldNumber(1).SetWidth(110));
 
 			Binders.Add(new ColumnBindingDescriptor(new Key(11, 18), "Item18_1").SetWidth(110));
-			Binders.Add(new ColumnBindingDescriptor(new Key(11, 18), "Item18_2").SetWidth(110));
+			Binders.Add(new ColumnBindingDescriptor(new Key(11, 18), "Item18_2").SetFieldNumber(1).SetWidth(110));
 		}
 	}
 }
