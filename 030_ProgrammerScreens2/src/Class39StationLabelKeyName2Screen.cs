@@ -95,7 +95,7 @@ namespace Programmer.Screens2
 		{
 			// Keys for another station, or with no third element, fall back to row 0.
 			if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0)
-				return k.E3 - 1;
+				return (k.E3 - 1) / 2;
 			else
 				return 0;
 		}
