@@ -339,7 +339,8 @@ namespace Programmer.Screens2
 				updown.Text		= updown.Minimum.ToString();
 			}
 			// Insure entered value is not greater than maximum value.
-			if ((decimal)long.Parse(updown.Text) > updown.Maximum)
+			long	parsed;
+			if (long.TryParse(updown.Text, out parsed) && (decimal)parsed > updown.Maximum)
 			{
 				updown.Text		= updown.Maximum.ToString();
 			}
