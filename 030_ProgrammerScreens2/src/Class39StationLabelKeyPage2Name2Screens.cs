@@ -108,12 +108,11 @@ namespace Programmer.Screens2
 
         protected override int RowForKey( Key k )
         {
-            // Keys for other stations, or without a label, fall back to row 0. Row E3 - 1 only
-            // holds for the style with one label per row in order; the sets here hold only even
-            // label numbers.
+            // Keys for other stations, or without a label, fall back to row 0. The sets here hold
+            // only even label numbers, so label E3 sits in row E3 / 2 - 1.
             if ( k.E1 == _pool.Tables[ TableIndex ].ID && k.E3 > 0 )
             {
-                return k.E3 - 1;
+                return k.E3 / 2 - 1;
             }
 
             return 0;
