@@ -35,8 +35,7 @@ namespace Programmer.Screens2
                 int[] cards = new int[ vtrunks ];
 
                 // Maps each card slot to its physical slot number: when byte 0 of a slot record is
-                // VTRUNK, byte 1 is taken as the card index. Byte 1 must stay below vtrunks or the
-                // array write throws.
+                // VTRUNK, byte 1 is taken as the one-based card number, so card n uses index n - 1.
                 for ( int i = 0; i < db.Metadata.Classes[ 1 ].Items[ 8 ].Dimensions[ 0 ]; i++ )
                 {
                     byte[] bytes = db[ new Key( 1, 8, i + 1 ) ].Binary;
@@ -45,7 +44,7 @@ namespace Programmer.Screens2
                     {
                         // The stored value is the slot number plus one, so 0 means no card is in
                         // that index.
-                        cards[ bytes[ 1 ] ] = i + 1;
+                        cards[ bytes[ 1 ] - 1 ] = i + 1;
                     }
                 }
 
@@ -341,7 +340,7 @@ namespace Programmer.Screens2
                 int index = value - 1;
 
                 // An out-of-range card number clears the grid but is still stored. GetDataSource
-                // then indexes Tables with it and would throw if it is outside the range.
+                // then also shows no rows for it.
                 if ( index >= 0 && index < _pool.Tables.Length )
                 {
                     CaptionText = String.Format( "Virtual Trunk Card {0} Channels", _pool.Tables[ index ].ID );
@@ -378,6 +377,11 @@ namespace Programmer.Screens2
             if ( card > 0 && null != database.Metadata[ new Key( new ClassID( PelbetroBlock.PG1S, 1, 2 ), 6, 1, 1 ) ] )
             {
                 _pool = new VirtualTrunkSelectionPool( database );
+                if ( _index < 0 || _index >= _pool.Tables.Length )
+                {
+                    CaptionText = "Virtual Trunk Cards";
+                    return new VirtualTrunkSelectionPool[ 0 ];
+                }
                 CaptionText = String.Format( "Virtual Trunk Card {0} Channels", _pool.Tables[ _index ].ID );
                 return _pool.Tables[ _index ].Channels;
             }
