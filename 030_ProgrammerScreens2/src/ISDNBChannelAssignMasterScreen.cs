@@ -151,8 +151,8 @@ namespace Programmer.Screens2
         {
             NumericUpDown c = sender as NumericUpDown;
 
-            // Empty text happens while the user is editing, so return here before long.Parse is
-            // reached.
+            // Empty text happens while the user is editing, so return here before the text is
+            // parsed.
             if (c.Text == "")
             {
                 return;
@@ -164,7 +164,13 @@ namespace Programmer.Screens2
                 c.Text = c.Minimum.ToString();
             }
 
-            if ((decimal)long.Parse(c.Text) > c.Maximum)
+            long parsed;
+            if (!long.TryParse(c.Text, out parsed))
+            {
+                return;
+            }
+
+            if ((decimal)parsed > c.Maximum)
             {
                 c.Text = c.Maximum.ToString();
             }
