@@ -76,7 +76,7 @@ namespace Programmer.Screens2
             // so 11 slots give 5 rows.
             n = db.Metadata.Classes[39].Items[1].Dimensions[2];
             this._KeyNameGrps3 = new KeyPage2NameGrp[n / 2];
-            for (int i = 0, j = 0; i < n; i++ ) {
+            for (int i = 0, j = 0; i + 1 < n; i++ ) {
                 if ((i % 2) == 0) {
                     this._KeyNameGrps3[j++] = (new KeyPage2NameGrp(this, i + 1, db));
                 }
