@@ -847,8 +847,7 @@ namespace Programmer.Screens2
 		//
 		private void createHybrid3default()
 		{
-			// Keys 13-16 use System One-Touch parameters 0, 2, 2 and 3, so two keys share the same
-			// parameter value.
+			// Keys 13-16 use System One-Touch parameters 0, 1, 2 and 3.
 			hashHybrid3default.Add(1, new string[] {"Trunk Group Key", "OPT"});
 			hashHybrid3default.Add(2, new string[] {"Trunk Group Key", "OPT"});
 			hashHybrid3default.Add(3, new string[] {"Group Park Key", "11"});
@@ -862,7 +861,7 @@ namespace Programmer.Screens2
 			hashHybrid3default.Add(11, new string[] {"Intercom Line Call Back Key", "0"});
 			hashHybrid3default.Add(12, new string[] {"Intercom Line termination Key", "0"});
 			hashHybrid3default.Add(13, new string[] {"Speed Dial (System) One-Touch Key", "0"});
-			hashHybrid3default.Add(14, new string[] {"Speed Dial (System) One-Touch Key", "2"});
+			hashHybrid3default.Add(14, new string[] {"Speed Dial (System) One-Touch Key", "1"});
 			hashHybrid3default.Add(15, new string[] {"Speed Dial (System) One-Touch Key", "2"});
 			hashHybrid3default.Add(16, new string[] {"Speed Dial (System) One-Touch Key", "3"});
 			hashHybrid3default.Add(17, new string[] {"Speed Dial (Personal) One-Touch Key", "90"});
