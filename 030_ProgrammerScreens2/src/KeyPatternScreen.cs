@@ -1395,6 +1395,10 @@ namespace Programmer.Screens2
                 string defPattern = cmbPatternDefault.Text;
                 Hashtable keys = template.GetDefaultKeyPattern(defPattern);
                 Capacity cp = _database.Metadata.Capacity;
+                if (patternBox.Text.Length == 0)
+                {
+                    return;
+                }
                 int keyPatternNumber = Int32.Parse(patternBox.Text);
                 if (keyPatternNumber > cp.KeyTemplates)
                 {
