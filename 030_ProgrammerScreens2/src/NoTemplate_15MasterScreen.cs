@@ -126,7 +126,8 @@ namespace Programmer.Screens2 {
 			if( nud.Text.IndexOf('-') >= 0 ) nud.Text = nud.Minimum.ToString();
 			// Typing can put the text above Maximum before Value is committed. Clamping here keeps
 			// the grid on an existing pattern.
-			if( (Decimal)long.Parse(nud.Text) > nud.Maximum ) nud.Text = nud.Maximum.ToString();
+			long typed;
+			if( long.TryParse(nud.Text, out typed) && (Decimal)typed > nud.Maximum ) nud.Text = nud.Maximum.ToString();
 			if( nud.Text.Length > nud.Maximum.ToString().Length ) nud.Text = nud.Maximum.ToString();
 			nud.Select(nud.Text.Length, 1);
 			// Text edits do not raise ValueChanged until the control commits, so the grid index is
