@@ -167,7 +167,8 @@ namespace Programmer.Screens2
 				input.Text = input.Minimum.ToString();
 			}
 			// The text is clamped here because typing changes Text before Value is committed.
-			if (long.Parse(input.Text) > input.Maximum)
+			long typed;
+			if (long.TryParse(input.Text, out typed) && typed > input.Maximum)
 			{
 				input.Text = input.Maximum.ToString();
 			}
