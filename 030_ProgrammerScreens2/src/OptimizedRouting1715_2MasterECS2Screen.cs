@@ -198,7 +198,9 @@ namespace Programmer.Screens2 {
 			}
 			// Text has already passed the minus check; clamping here keeps a typed class within
 			// the table capacity.
-			if( (decimal)long.Parse(nUpDown_.Text) > nUpDown_.Maximum ) {
+			long typed_;
+			if( !long.TryParse(nUpDown_.Text, out typed_) ) return;
+			if( (decimal)typed_ > nUpDown_.Maximum ) {
 				nUpDown_.Text = nUpDown_.Maximum.ToString();
 			}
 			// A value with more digits than Maximum, such as leading zeros, is reset to Maximum.
