@@ -41,7 +41,7 @@ namespace Programmer.Screens2
 			_preferences = preferences;
 			_history = _preferences.OptimizedRoutingDialHistory;
 			OptimizedRoutingDialInformation[] infos = _history.GetInformationForSysNum( _sysNum );
-			_info = ( infos.Length > 0 ? infos[0] : null );
+			_info = null;
 			
 			foreach( OptimizedRoutingDialInformation info in infos )
 			{
@@ -264,16 +264,6 @@ namespace Programmer.Screens2
 						}
 					}
 				}
-				// A new entry leaves panel1 enabled; an entry being edited disabled it in
-				// btnEdit_Click, so it is not listed a second time.
-				if( panel1.Enabled )
-				{
-					ListViewItem item = new ListViewItem( textBox1.Text, 0 );
-					item.Tag = _info.RouteClassNumber;
-					listView1.Items.Add( item );
-					btnEdit.Enabled = true;
-					btnDelete.Enabled = true;
-				}
                 int choiceCount = ( ( values != null ) ? values.Length : 0 );
 				int[] COGroups = new int[choiceCount];
 				for( int k = 0; k < choiceCount; ++k )
@@ -462,6 +452,17 @@ namespace Programmer.Screens2
 				}
 				((PbxFile)(object)_database.DataSource).WriteOptRtPreferences();
 
+				// A new entry leaves panel1 enabled; an entry being edited disabled it in
+				// btnEdit_Click, so it is not listed a second time.
+				if( panel1.Enabled )
+				{
+					ListViewItem item = new ListViewItem( textBox1.Text, 0 );
+					item.Tag = _info.RouteClassNumber;
+					listView1.Items.Add( item );
+					btnEdit.Enabled = true;
+					btnDelete.Enabled = true;
+				}
+
 				if( InfoChanged != null )
 				{
 					InfoChanged( _info, values );
@@ -472,6 +473,7 @@ namespace Programmer.Screens2
 			catch(Exception exc)
 			{
 				Console.WriteLine( exc.ToString() );
+				MessageBox.Show( "Unable to save this dialed number.","Optimized Routing" );
 			}
 		}
 
