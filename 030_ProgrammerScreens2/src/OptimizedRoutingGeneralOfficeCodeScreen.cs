@@ -130,9 +130,10 @@ namespace Programmer.Screens2
                     // Column 0 is the route table column, because the office code is shown as the
                     // row header.
                     string code = this[rowNumber, 0].ToString();
-                    // Non-numeric cell text throws here, after the cursor has been restored.
-                    int tableID = Int32.Parse(code);
-                    RouteTableChanged(this, tableID);
+                    // Rows whose cell text is empty or non-numeric are ignored.
+                    int tableID;
+                    if (Int32.TryParse(code, out tableID))
+                        RouteTableChanged(this, tableID);
                 }
             }
             finally
