@@ -200,6 +200,8 @@ namespace Programmer.Screens2
         {
             // Each change appends an entry to the history and then writes the preferences, so
             // every edit is saved straight away.
+            if (_info == null)
+                return;
             _history = _preferences.OptimizedRoutingHistory;
             OptimizedRoutingLACInformation lacInfo = new OptimizedRoutingLACInformation();
             lacInfo.AreaCode = areaCode;
