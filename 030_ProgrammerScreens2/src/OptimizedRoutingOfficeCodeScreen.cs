@@ -383,11 +383,14 @@ namespace Programmer.Screens2
 				{
 					int row = this.CurrentCell.RowNumber;
 					// Column 0 holds the route table number of the current row. A value that isn't
-					// a whole number throws from int.Parse.
+					// a whole number raises no event.
 					string value = this[row, 0].ToString();
-					int tab1 = int.Parse( value );
+					int tab1;
 
-					_routeTableChanged( this, tab1 );
+					if ( int.TryParse( value, out tab1 ) )
+					{
+						_routeTableChanged( this, tab1 );
+					}
 				}
 			}
 			finally
