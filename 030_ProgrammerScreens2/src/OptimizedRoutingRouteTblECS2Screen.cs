@@ -50,12 +50,13 @@ namespace Programmer.Screens2 {
                 {
                     i = 0;
                 }
-                // Choosing a table always shows its first route class, but _classindex keeps its
-                // old value.
+                // Choosing a table always shows its first route class, and _classindex is reset
+                // to match.
                 CaptionText = string.Format("Route Table {0} Route Class {1}", 
                     _pool.Tables[i].ID, _pool.Tables[i].RouteClasses[0].ID);
                 DataSource = _pool.Tables[i].RouteClasses[0].TimeZone;
                 _index = i;
+                _classindex = 0;
             }
         }
 
@@ -83,10 +84,13 @@ namespace Programmer.Screens2 {
         protected override System.Collections.IList GetDataSource(Database database) 
         {
             _pool = new RouteTablePool(database);
-            // The pool is rebuilt on every database bind, and the caption is reset to table 1,
-            // class 1 to match.
-            CaptionText = "Route Table 1 Route Class 1";
-            return _pool.Tables[_index].RouteClasses[0].TimeZone;
+            // The pool is rebuilt on every database bind; the table and class shown stay, but go
+            // back to table 1, class 1 where the new database has fewer.
+            if (_pool.Tables.Length <= _index) _index = 0;
+            if (_pool.Tables[_index].RouteClasses.Length <= _classindex) _classindex = 0;
+            CaptionText = string.Format("Route Table {0} Route Class {1}",
+                _pool.Tables[_index].ID, _pool.Tables[_index].RouteClasses[_classindex].ID);
+            return _pool.Tables[_index].RouteClasses[_classindex].TimeZone;
         }
 
         public override Key[] GetSelectKeys() {
