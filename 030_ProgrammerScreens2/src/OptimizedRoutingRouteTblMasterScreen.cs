@@ -84,7 +84,8 @@ public class OptimizedRoutingRouteTblMasterScreen : Programmer.Controls.Abstract
 			// negative.
 			numericUpDown.Text = numericUpDown.Minimum.ToString();
 		}
-		if ((decimal)long.Parse(numericUpDown.Text) > numericUpDown.Maximum )
+		long typedNumber;
+		if (long.TryParse(numericUpDown.Text, out typedNumber) && (decimal)typedNumber > numericUpDown.Maximum )
 		{
 			numericUpDown.Text = numericUpDown.Maximum.ToString();
 		}
