@@ -74,14 +74,15 @@ namespace Programmer.Screens2
 			}
 			set
 			{
-				// An empty array shows every begin port definition and leaves the stored port
-				// numbers unchanged, so the getter keeps returning the previous selection.
+				// An empty array shows every begin port definition and clears the stored port
+				// numbers, so the getter returns the empty selection.
 				if (value.Length == 0) {
 
 					// Clearing the source first makes the grid rebind even when the new list holds
 					// the same rows.
 					this.DataSource				= null;
 					this.DataSource				= new MyBindingList(this._factory.MapBeginPortDefinitions());
+					_portNumbers				= value;
 				}
 				else {
 
@@ -208,7 +209,7 @@ namespace Programmer.Screens2
 			// number of an existing port.
 			foreach (IPortDefinition pd in this._factory.MapBeginPortDefinitions())
 			{
-				if (pd.DeviceClass	== data[0][0] && 
+				if (pd.DeviceClass	== data[0][0] && data[0].Length > 1 &&
 					pd.LogicalNumber== data[0][1])
 				{
 					same					= true;
