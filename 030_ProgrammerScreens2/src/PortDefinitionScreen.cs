@@ -302,7 +302,7 @@ namespace Programmer.Screens2
             {
                 // A row matches when both its type and its logical number equal those of an
                 // existing port.
-                if (cur.DeviceClass == table[0] && cur.LogicalNumber == table[1])
+                if (table.Length > 1 && cur.DeviceClass == table[0] && cur.LogicalNumber == table[1])
                 {
                     foundMatch = true;
                     break;
