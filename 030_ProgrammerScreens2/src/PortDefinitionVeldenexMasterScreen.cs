@@ -188,7 +188,8 @@ namespace Programmer.Screens2
 			}
 			// Text is clamped to 8 before the control commits it; for example, typing 12 becomes
 			// 8.
-			if (Int64.Parse(ud.Text) > ud.Maximum)
+			long typed;
+			if (Int64.TryParse(ud.Text, out typed) && typed > ud.Maximum)
 			{
 				ud.Text = ud.Maximum.ToString();
 			}
