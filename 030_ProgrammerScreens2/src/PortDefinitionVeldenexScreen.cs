@@ -417,7 +417,7 @@ namespace Programmer.Screens2
 
 				IPortDefinition[] sorted = new IPortDefinition[values.Length];
 				int index = 0;
-				IList undefinedGroup = null;
+				ArrayList undefinedGroup = new ArrayList(values.Length);
 				foreach (IList group in groups.Values)
 				{
 					if (((IPortDefinition) group[0]).Defined)
@@ -429,10 +429,9 @@ namespace Programmer.Screens2
 					}
 					else
 					{
-						// Only one undefined group is kept. If a second group has an undefined
-						// first member, the earlier one is replaced, and its ports leave the tail
-						// of the array as null entries.
-						undefinedGroup = group;
+						// Every group with an undefined first member is gathered into one
+						// undefined group.
+						undefinedGroup.AddRange(group);
 					}
 				}
 				// The undefined group goes after every defined group in both directions. For
@@ -440,6 +439,7 @@ namespace Programmer.Screens2
 				// circuit order.
 				if (undefinedGroup != null)
 				{
+					sortCircuit(undefinedGroup);
 					undefinedGroup.CopyTo(
 						sorted,
 						index);
