@@ -41,6 +41,12 @@ namespace Programmer.Screens2 {
 				this.layoutTab.SizeMode = TabSizeMode.Normal;
 			}
 
+			while (this.layoutTab.TabPages.Count > 0) {
+				TabPage oldTab = this.layoutTab.TabPages[0];
+				this.layoutTab.TabPages.Remove(oldTab);
+				oldTab.Dispose();
+			}
+
 			foreach(CabinetSet cabinet in _layouts) {
 				addLayout(cabinet);
 			}
