@@ -116,7 +116,7 @@ namespace Programmer.Screens2
         {
             // Keys for another station map to row 0, as do keys whose label element is zero or
             // less.
-            if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0) return k.E3 - 1;
+            if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0) return (k.E3 - 1) / 2;
             return 0;
         }
     }
