@@ -52,6 +52,7 @@ namespace Programmer.Screens2
 				new Key(10, 13), // 10-13; Permission of pre-ringing
 				new Key(10, 17), // 10-17; Basic Talk
 				new Key(10, 27), // 10-27; Auto Signal Alternative
+				new Key(10, 28), // 10-28; Dial on Conversation
 				new Key(10, 46), // 10-46; HS Flash
 				new Key(10, 61), // 10-61; Caller ID Info Mode
 				new Key(10, 70, 0, 8), // 10-70-08; SLT Disconnect Signal
