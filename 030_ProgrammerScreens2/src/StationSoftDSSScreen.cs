@@ -69,6 +69,7 @@ namespace Programmer.Screens2
 				if (_pool == null)
 					return;
 
+				if (value >= _pool.Tables.Length) value = _pool.Tables.Length - 1;
 				if (value < 0) value = 0;
 				DataSource = _pool.Tables[value].SoftDSSTables;
 				CaptionText = string.Format("Station {0}", _pool.Tables[value].ID);
@@ -83,6 +84,8 @@ namespace Programmer.Screens2
 			_pool = new StationSoftDSSTablePool(database, _extMode);
 			_ecs = database.IsECS();
 			// Always starts on the first station, unlike the speed dial screen.
+			_index = 0;
+			CaptionText = string.Format("Station {0}", _pool.Tables[0].ID);
 			return _pool.Tables[0].SoftDSSTables;
 		}
 
