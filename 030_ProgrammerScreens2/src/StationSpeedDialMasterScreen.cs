@@ -226,7 +226,13 @@ namespace Programmer.Screens2
 					senderControl.Text = senderControl.Minimum.ToString();
 				}
 
-				if(Convert.ToInt64(senderControl.Text) > senderControl.Maximum)
+				long typedValue;
+				if(!Int64.TryParse(senderControl.Text, out typedValue))
+				{
+					return;
+				}
+
+				if(typedValue > senderControl.Maximum)
 				{	
 					senderControl.Text = senderControl.Maximum.ToString();
 				}
