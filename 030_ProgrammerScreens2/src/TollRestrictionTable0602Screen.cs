@@ -94,7 +94,7 @@ namespace Programmer.Screens2
                 this.Cursor = Cursors.WaitCursor;
 
                 // Handlers are only called for columns after the first. The cell text has to parse
-                // as an integer; any other text throws before base editing starts, but the finally
+                // as an integer; any other text calls no handler, and the finally
                 // block still restores the cursor and starts the base editing.
                 if (this.f != null)
                 {
@@ -102,7 +102,9 @@ namespace Programmer.Screens2
 					                   
 					if (currCell.ColumnNumber > 0 )
 					{
-						int i = int.Parse(editingControl.Text);
+						int i;
+						if (!int.TryParse(editingControl.Text, out i))
+							return;
 						
 						f(this, i);
 					}
@@ -128,12 +130,13 @@ namespace Programmer.Screens2
                 {
                     DataGridCell currCell = base.CurrentCell;
                     // The check that DataSource is set guards the indexer read while no data is
-                    // bound. A null cell value or text that is not a number throws here.
+                    // bound. A null cell value or text that is not a number calls no handler.
                     if (currCell.ColumnNumber > 0 && base.DataSource != null)
                     {
                         Object value = base [base.CurrentCell];
-                        int intTable = int.Parse(value.ToString());
-                        f(this, intTable);
+                        int intTable;
+                        if (value != null && int.TryParse(value.ToString(), out intTable))
+                            f(this, intTable);
                     }
                 }
             }
