@@ -116,11 +116,15 @@ namespace Programmer.Screens2
         {
             _db = database;
 
-            // Metadata versions 2 and below use 10 instead of 47. The value is set once per load
-            // and never set back, so it only ever drops.
+            // Metadata versions 2 and below use 10 instead of 47. The value is set on every load
+            // to match the loaded metadata.
             if ( database.Metadata.Version.Major <= 2 )
             {
                 VM = 10;
+            }
+            else
+            {
+                VM = 47;
             }
 
             // The row is only built when item 2 exists and has at least VM entries.
