@@ -225,10 +225,10 @@ namespace Programmer.Screens5
 						if (_db != null)
 						{
 							DataSource = buildDataSource(value, _db);
+							// _db is only set once GetDataSource has run, so the caption is only
+							// updated once the data source has been bound.
+							CaptionText = string.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 						}
-						// _db is only set once GetDataSource has run, so this line needs the data
-						// source to be bound before the trunk number changes.
-						CaptionText = string.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 						// _trunk is updated after the rebuild, so a failure above leaves the old
 						// trunk in place and a later set with the same value is retried.
 						_trunk = value;
@@ -359,8 +359,8 @@ namespace Programmer.Screens5
 						if (_db != null)
 						{
 							DataSource = buildDataSource(value, _db);
+							CaptionText = string.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 						}
-						CaptionText = string.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 						_trunk = value;
 					}
 				}
@@ -499,7 +499,8 @@ namespace Programmer.Screens5
 				}
 				// A value over the maximum is clamped in the text itself, before the grids are
 				// switched to the new trunk.
-				if (long.Parse(nUpDown.Text) > nUpDown.Maximum)
+				long parsed;
+				if (long.TryParse(nUpDown.Text, out parsed) && parsed > nUpDown.Maximum)
 				{
 					nUpDown.Text = nUpDown.Maximum.ToString();
 				}
