@@ -179,7 +179,8 @@ namespace Programmer.Screens5 {
 			// Any minus sign resets the text to the minimum, which also keeps the parse below from
 			// seeing a negative number.
 			if (nUpDown.Text.IndexOf('-') >= 0) nUpDown.Text = nUpDown.Minimum.ToString();
-			if (long.Parse(nUpDown.Text) > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
+			long typed;
+			if (long.TryParse(nUpDown.Text, out typed) && typed > nUpDown.Maximum) nUpDown.Text = nUpDown.Maximum.ToString();
 			// Text longer than the maximum's digit count is capped, e.g. "007" with a maximum of
 			// 64.
 			if (nUpDown.Text.Length > nUpDown.Maximum.ToString().Length) nUpDown.Text = nUpDown.Maximum.ToString();
