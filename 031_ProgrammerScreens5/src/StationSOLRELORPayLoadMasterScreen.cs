@@ -244,7 +244,8 @@ namespace Programmer.Screens5
 			}
 			
 			// Disallow values too big.
-			if ((decimal) long.Parse(nupdown.Text) > nupdown.Maximum)
+			long typed;
+			if (long.TryParse(nupdown.Text, out typed) && (decimal) typed > nupdown.Maximum)
 			{
 				nupdown.Text = nupdown.Maximum.ToString();
 			}
