@@ -203,7 +203,8 @@ namespace Programmer.Screens5
 			if ( source.Text.IndexOf('-') >= 0 )
 				source.Text = source.Minimum.ToString();
 
-			if ( (decimal)(long.Parse(source.Text)) > source.Maximum )
+			long parsed;
+			if ( long.TryParse(source.Text, out parsed) && (decimal)parsed > source.Maximum )
 				source.Text = source.Maximum.ToString();
 
 			if ( source.Text.Length > source.Maximum.ToString().Length )
