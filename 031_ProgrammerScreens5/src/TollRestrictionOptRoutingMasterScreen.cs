@@ -178,9 +178,14 @@ namespace Programmer.Screens5
 				eventSender.Text = eventSender.Minimum.ToString();
 			}
 
-			// Example: with Maximum 8, typing 12 becomes "8". A non-numeric text still makes
-			// long.Parse throw here.
-			if (long.Parse(eventSender.Text) > eventSender.Maximum)
+			// Example: with Maximum 8, typing 12 becomes "8". A non-numeric text is left to the
+			// control's own validation.
+			long typed;
+			if (!long.TryParse(eventSender.Text, out typed))
+			{
+				return;
+			}
+			if (typed > eventSender.Maximum)
 			{
 				eventSender.Text = eventSender.Maximum.ToString();
 			}
