@@ -150,8 +150,9 @@ namespace Programmer.Screens5
             if (nud.Text.IndexOf('-')>=0)
                 nud.Text = nud.Minimum.ToString();
             // long.Parse runs after the minus sign is replaced, so "-5" becomes the minimum first;
-            // any other non-digit text would throw here.
-            if (long.Parse(nud.Text) > nud.Maximum)
+            // any other non-digit text is skipped here.
+            long typed;
+            if (long.TryParse(nud.Text, out typed) && typed > nud.Maximum)
                 nud.Text = nud.Maximum.ToString();
             // Caps typed input that has more digits than the maximum, so the box never grows past
             // its widest legal value.
