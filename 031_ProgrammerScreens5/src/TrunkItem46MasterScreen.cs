@@ -149,9 +149,13 @@ namespace Programmer.Screens5 {
 					picker.Text = picker.Minimum.ToString();
 				}
 
-				// Text with non-digit characters makes long.Parse throw here, since only empty
-				// text and '-' are screened out above.
-				if(long.Parse(picker.Text) > picker.Maximum) {
+				// Text that is not a whole number is left for the control's own validation,
+				// since only empty text and '-' are screened out above.
+				long typed;
+				if(!long.TryParse(picker.Text, out typed)) {
+					return;
+				}
+				if(typed > picker.Maximum) {
 					picker.Text = picker.Maximum.ToString();
 				}
 				// Caps length as well as value, e.g. with Maximum 64 a typed "007" becomes "64".
