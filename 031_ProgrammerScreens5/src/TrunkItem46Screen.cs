@@ -48,6 +48,8 @@ namespace Programmer.Screens5
             _db = database;
             _pool = new TrunkItem46Pool(_db);
             CaptionText = String.Format("{0} 1", _db.Metadata.Classes[11].Name);
+            if (_pool.Tables.Length == 0)
+                return new Item46[0];
             return _pool.Tables[_index].Item46Tables;
         }
 
