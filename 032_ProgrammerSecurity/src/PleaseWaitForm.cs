@@ -16,6 +16,7 @@ namespace Programmer.Security
         private static Form parent;
         private static PleaseWaitForm waitform;
         private static Thread pwfThread;
+        private static volatile bool closePending;
 
         public PleaseWaitForm()
         {
@@ -61,6 +62,7 @@ namespace Programmer.Security
             parent = form;
             if (waitform == null)
             {
+                closePending = false;
                 pwfThread = new Thread(new ThreadStart(PleaseWaitForm.ShowForm));
                 // A foreground thread keeps the process alive until the dialog closes.
                 pwfThread.IsBackground = false;
@@ -91,6 +93,10 @@ namespace Programmer.Security
                     parent = null;
                 }
             }
+            else
+            {
+                closePending = true;
+            }
         }
 
         /// <summary>
@@ -104,6 +110,13 @@ namespace Programmer.Security
                 if (parent.InvokeRequired)
                 {
                     parent.BeginInvoke(new SetCallback(PleaseWaitForm.ShowForm));
+                }
+                else if (closePending)
+                {
+                    closePending = false;
+                    parent.Close();
+                    pwfThread = null;
+                    parent = null;
                 }
                 else
                 {
