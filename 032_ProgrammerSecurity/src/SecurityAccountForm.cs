@@ -357,8 +357,8 @@ namespace Programmer.Security
 				{
 					// The password can be edited only for a level below the current user's, or by
 					// an installer-level session when CanInstallerModify allows it.
-					boxAcctPwd.Enabled = ((accools < (int)sci.Level) ||
-						(sci.Level == SecurityManager.SecurityLevel.NOPWMATCH &&
+					boxAcctPwd.Enabled = (((int)myLevel < (int)sci.Level) ||
+						(sci.Level == SecurityManager.SecurityLevel.Level_3 &&
 						sci.Data.CanInstallerModify));
 				}
 
