@@ -613,7 +613,7 @@ namespace Programmer.Security
 			{
 				a = catAccess["developer"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					catAccess.Add("developer", allCategories);
+					catAccess["developer"] = allCategories;
 			}
 
 			if(!catAccess.Contains("installer"))
@@ -622,7 +622,7 @@ namespace Programmer.Security
 			{
 				a = catAccess["installer"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					catAccess.Add("installer", allCategories);
+					catAccess["installer"] = allCategories;
 			}
 
 			ArrayList supAccess = brand.GetStationNodeList();
@@ -634,7 +634,7 @@ namespace Programmer.Security
 			{
 				a = catAccess["supervisor"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					catAccess.Add("supervisor", supAccess);
+					catAccess["supervisor"] = supAccess;
 			}
 		}
 
