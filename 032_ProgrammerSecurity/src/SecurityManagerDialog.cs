@@ -365,11 +365,15 @@ namespace Programmer.Security
         }
 
         /// <summary>
-        /// Needs a selected item, since Delete is enabled only after one is picked. The audit flag
-        /// and the changed mark are set even for the built-in accounts.
+        /// Does nothing when no item is selected, since Delete can stay enabled after the selection
+        /// is cleared. The audit flag and the changed mark are set even for the built-in accounts.
         /// </summary>
         private void btnDeleteAcct_Click(object sender, EventArgs e)
         {
+            if (this.AccountsListView.SelectedItems.Count == 0)
+            {
+                return;
+            }
             string account = this.AccountsListView.SelectedItems[0].Text;
             this.sci.Audit.SetAccountAuditFlags("D");
             this.sci.NewAcctData = true;
