@@ -51,9 +51,9 @@ namespace Programmer.Utilities {
       list.Sort(new LastAccessTimeComparer());
       int i = 0;
       foreach (ConnectionInformation ci in list) {
-        result[i] = ci;
-        if (++i == count)
+        if (i == count)
           break;
+        result[i++] = ci;
       }
 
       return result;
