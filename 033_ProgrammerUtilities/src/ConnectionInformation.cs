@@ -307,8 +307,8 @@ namespace Programmer.Utilities
 				switch (ConnectionType)
 				{
 					case ConnectionInformation.ConnectionTypes.Modem: return this.PhoneNumber;
-					// Throws when IPAddress is null for a network connection.
-					case ConnectionInformation.ConnectionTypes.Network: return this.IPAddress.ToString();
+					// Returns empty when IPAddress is null for a network connection.
+					case ConnectionInformation.ConnectionTypes.Network: return (this.IPAddress == null) ? String.Empty : this.IPAddress.ToString();
 					case ConnectionInformation.ConnectionTypes.Serial: return this.ComPortName;
 				}
 				return "";
@@ -425,12 +425,13 @@ namespace Programmer.Utilities
 		public override bool Equals(object o)
 		{
 			// Two instances are equal when system type, connection type and the active address
-			// match. The address is called on the other object, so a null address there throws.
+			// match. For modem and serial, the address is called on the other object, so a null
+			// address there throws.
 			if ( (o is ConnectionInformation) && 
 				((ConnectionInformation)o).SystemType == this.SystemType && 
 				((ConnectionInformation)o).ConnectionType == this.ConnectionType )
 				if ((this.ConnectionType == ConnectionTypes.Modem && ((ConnectionInformation)o).PhoneNumber.Equals(this.PhoneNumber))	||
-					(this.ConnectionType == ConnectionTypes.Network && ((ConnectionInformation)o).IPAddress.Equals(this.IPAddress))		||
+					(this.ConnectionType == ConnectionTypes.Network && object.Equals(((ConnectionInformation)o).IPAddress, this.IPAddress))		||
 					(this.ConnectionType == ConnectionTypes.Serial && ((ConnectionInformation)o).ComPortName.Equals(this.ComPortName)))
 					return true;
 			return false;
