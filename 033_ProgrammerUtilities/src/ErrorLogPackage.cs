@@ -33,7 +33,7 @@ namespace Programmer.Utilities
 			string outFilePath;
 			// Backslashes become slashes and doubled slashes are collapsed, so joining a directory
 			// that already ends in a separator yields one separator.
-			outFilePath = pathn + @"/" + zipfn;
+			outFilePath = (pathn == null) ? zipfn : pathn + @"/" + zipfn;
 			outFilePath = outFilePath.Replace(@"\", "/");
 			outFilePath = outFilePath.Replace("//", "/");
 			ZipOutputStream s =
