@@ -150,14 +150,15 @@ namespace Programmer.Utilities
 
 
 				trays = null;
-				// A printer whose trays cannot be listed gets no rows, but its name is still
-				// recorded as installed, so its stored offsets are dropped from both lists.
+				// A printer whose trays cannot be listed gets no rows and is not recorded as
+				// installed, so its stored offsets are kept with the missing printers.
 				try
 				{
 					trays = FENROREX.Win32.WinSpool.ListPrinterPaperTrays(printerName);
 				}
 				catch(System.Exception)
 				{
+					installedNames.Remove(printerName);
 					trays = new FENROREX.Win32.PrinterTrayInformation[0];
 				}
 
