@@ -15,7 +15,7 @@ namespace Programmer.Utilities {
       if (!File.Exists(filePath))
         return;
 
-      using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Open)) {
+      using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)) {
         ArrayList tokensFromLine = new ArrayList();
         StringBuilder tokenBuilder = new StringBuilder();
         int nextByte = fileStream.ReadByte();
