@@ -114,9 +114,13 @@ namespace FENROREX.DataExchange
 				return new IwPBEntry[0];
 		
 			int k = 0;
-			IwPBEntry[] retval = new IwPBEntry[_entries.Count];
+			IwPBEntry[] retval;
+			lock (_entries)
+			{
+			retval = new IwPBEntry[_entries.Count];
 			foreach ( DictionaryEntry e in _entries )
 				retval[k++] = (IwPBEntry) e.Value;
+			}
 			
 			return retval;
 		}
