@@ -159,12 +159,16 @@ namespace FENROREX.DataExchange
             {
                 Update(this.read(), true);
             }
-            IwPBEntry[] pb = new IwPBEntry[_entries.Count];
+            IwPBEntry[] pb;
 
             int i = 0;
-            foreach(DictionaryEntry entry in _entries)
+            lock ( typeof(IwPhoneBookDataGateway) )
             {
-                pb[i++]=(IwPBEntry)entry.Value;
+                pb = new IwPBEntry[_entries.Count];
+                foreach(DictionaryEntry entry in _entries)
+                {
+                    pb[i++]=(IwPBEntry)entry.Value;
+                }
             }
             // An empty book returns one blank entry rather than an empty array, so callers always
             // get at least one element.
