@@ -253,8 +253,8 @@ namespace FENROREX.DataExchange
 		}
 					
 		/// <summary>
-		/// Does nothing when there is no file name. CreateText truncates the file before
-		/// serializing, so a serializer failure leaves the file empty or partial.
+		/// Does nothing when there is no file name. The entries are serialized to memory first,
+		/// so a serializer failure leaves the file as it was.
 		/// </summary>
 		private void save()
 		{
@@ -264,7 +264,8 @@ namespace FENROREX.DataExchange
 				return;
 		
 			int k = 0;
-			StreamWriter sw = _fileInfo.CreateText();
+			MemoryStream buffer = new MemoryStream();
+			StreamWriter sw = new StreamWriter(buffer);
 			IwPBEntry[] pbEntries;
 			IwPBEntry pbe;
 			lock (_entries)
@@ -281,10 +282,12 @@ namespace FENROREX.DataExchange
 			try 
 			{
 				serializer().Serialize(sw, pbEntries);
+				sw.Flush();
 			} 
 			catch (Exception exception) 
 			{
 				Trace.WriteLine(" exception: " + exception.ToString());
+				return;
 			} 
 			finally 
 			{
@@ -292,6 +295,7 @@ namespace FENROREX.DataExchange
 				// This is stamped even when serialization failed.
 				this.IwPhoneBookInfo.LastUpdateTime = DateTime.Now;
 			}
+			File.WriteAllBytes(_fileInfo.FullName, buffer.ToArray());
 		}
 
 	    private void verboseTrace(String s)
