@@ -2089,7 +2089,10 @@ namespace lorrivio
 			if(current.Text.IndexOf('-') >= 0)
 				current.Text = current.Minimum.ToString();
 			
-			if(long.Parse(current.Text) > current.Maximum)
+			long typed;
+			if(!long.TryParse(current.Text, out typed))
+				return;
+			if(typed > current.Maximum)
 				current.Text = current.Maximum.ToString();
 
 			if(current.Text.Length > current.Maximum.ToString().Length)
