@@ -647,7 +647,7 @@ namespace Programmer.Security
 			{
 				a = dbCatAccess["developer"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					dbCatAccess.Add("developer", allCategories);
+					dbCatAccess["developer"] = allCategories;
 			}
 
 			if(!dbCatAccess.Contains("installer"))
@@ -656,7 +656,7 @@ namespace Programmer.Security
 			{
 				a = dbCatAccess["installer"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					dbCatAccess.Add("installer", allCategories);
+					dbCatAccess["installer"] = allCategories;
 			}
 
 			ArrayList supAccess = brand.GetStationNodeList();
@@ -668,7 +668,7 @@ namespace Programmer.Security
 			{
 				a = dbCatAccess["supervisor"] as ArrayList;
 				if((a == null) || (a.Count == 0))
-					dbCatAccess.Add("supervisor", supAccess);
+					dbCatAccess["supervisor"] = supAccess;
 			}
 
 		}
