@@ -325,8 +325,8 @@ namespace Programmer.Utilities
 				switch (ConnectionType)
 				{
 					case ConnectionInformation.ConnectionTypes.Modem: return this.PhoneNumber;
-					// Throws if no IP address is set.
-					case ConnectionInformation.ConnectionTypes.Network: return this.IPAddress.ToString();
+					// Returns empty if no IP address is set.
+					case ConnectionInformation.ConnectionTypes.Network: return (this.IPAddress == null) ? String.Empty : this.IPAddress.ToString();
 					case ConnectionInformation.ConnectionTypes.Serial: return this.ComPortName;
 				}
 				return "";
