@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Pelbetro.Data;
 using Pelbetro.DB;
@@ -32,6 +33,23 @@ namespace Programmer.Tests.Controls
 				box.Text = box.Max.ToString();
 				box.DataBindings[0].WriteValue();
 				Assert.Equal(box.Max.ToString(), db[new Key(2, 12)][0]);
+			}
+		}
+
+		[Fact]
+		public void ExtensionModeShowsTheStationsExtensionAtOnce()
+		{
+			Database db = new Database(new MemoryStore(new DbVersion(0xa03, 0, (CountryCode)2)));
+			db[new Key(10, 2, 3)][0] = "203";
+			db[new Key(18, 8)][0] = "3";
+			using (Form form = new Form())
+			{
+				AcdSystemGeneralScreen screen = new AcdSystemGeneralScreen();
+				form.Controls.Add(screen);
+				form.Show();
+				screen.BindDatabase(db);
+				screen.ChangeExtensionMode(true);
+				Assert.Contains(screen.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()), c => c.Text == "203");
 			}
 		}
 	}
