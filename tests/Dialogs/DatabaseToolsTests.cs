@@ -97,6 +97,22 @@ namespace Programmer.Tests.Dialogs
 			Assert.Equal("None", db[new Key(14, 1, 4, 1)][0]);
 		}
 
+		/// <summary>
+		/// An empty part of the destination list, as a doubled comma or a hyphen before a comma
+		/// leaves it, names no pattern.
+		/// </summary>
+		[Fact]
+		public void CopyRangeSkipsAnEmptyPartOfTheDestinations()
+		{
+			using (SpecialCopyDialog dlg = new SpecialCopyDialog(DefaultDatabase(0xa03, 0)))
+			{
+				dlg.Classes = new[] { new ClassID(14) };
+				dlg.Show();
+				dlg.Controls["stringDestination"].Text = "2-,,4";
+				Assert.Equal(new[] { 2, 4 }, dlg.GetDestinationE1());
+			}
+		}
+
 		[Fact]
 		public void FlipStationDataExchangesTheSettingsOfTwoStations()
 		{
