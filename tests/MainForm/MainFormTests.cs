@@ -302,6 +302,30 @@ namespace Programmer.Tests.MainForms
 			}
 		}
 
+		/// <summary>
+		/// The reload that follows the security data of a system opens the file that is open
+		/// again, and the recent files keep their order.
+		/// </summary>
+		[Fact]
+		public void AReloadOpensTheOpenFileAgain()
+		{
+			string other = NavigationTests.NewDatabaseFile(new DbVersion(2563, 0, CountryCode.USA));
+			Preferences preferences = get<Preferences>("_preferences");
+			preferences.RecentDatabaseFiles.Push(other);
+			preferences.RecentDatabaseFiles.Push(_path);
+			try
+			{
+				typeof(MainForm).GetMethod("beginDBReload", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(_form, new object[] { null, EventArgs.Empty });
+				Assert.Equal(_path, get<Database>("_database").DataSource.StoreName);
+				Assert.Equal(new object[] { _path, other }, preferences.RecentDatabaseFiles.ToArray());
+			}
+			finally
+			{
+				File.Delete(other);
+			}
+		}
+
 		[Fact]
 		public void HistoryListsTheChangedElementAndOpensItsScreen()
 		{
