@@ -182,7 +182,8 @@ namespace Programmer.Screens1
 				{
 					nUpDown.Text = nUpDown.Minimum.ToString();
 				}
-				if (long.Parse(nUpDown.Text) > nUpDown.Maximum)
+				long typed;
+				if (long.TryParse(nUpDown.Text, out typed) && typed > nUpDown.Maximum)
 				{
 					nUpDown.Text = nUpDown.Maximum.ToString();
 				}
