@@ -170,6 +170,7 @@ namespace Programmer.Screens1
 			}
 			// The grid always opens on the first table, which matches the default _index of 0.
 			CaptionText = string.Format("E1 = {0}",_pool.Class2Items[0].ID);
+			_index = 0;
 
 			return _pool.Class2Items[0].Items;
 		}
