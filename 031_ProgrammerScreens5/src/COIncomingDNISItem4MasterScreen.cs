@@ -250,9 +250,9 @@ namespace Programmer.Screens5
 				{
 					picker.Text = picker.Minimum.ToString();
 				}
-				// long.Parse throws on text that is not a number; only the minus case is handled
-				// above.
-				if (long.Parse(picker.Text) > picker.Maximum)
+				// Text that is not a whole number is not clamped by value here.
+				long typed;
+				if (long.TryParse(picker.Text, out typed) && typed > picker.Maximum)
 				{
 					picker.Text = picker.Maximum.ToString();
 				}
@@ -340,9 +340,8 @@ namespace Programmer.Screens5
 						if (_db != null)
 						{
 							this.DataSource = buildDataSource(value, _db);
+							CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 						}
-				
-						CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 
 						_trunk = value;
 					}
@@ -485,11 +484,8 @@ namespace Programmer.Screens1
 					if (_db != null)
 					{
 						this.DataSource = buildDataSource(value, _db);
+						CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 					}
-			
-					// _db is read even when it is null, so setting the trunk before a database
-					// is bound throws.
-					CaptionText = String.Format("{0} {1}", _db.Metadata.Classes[11].Name, value);
 
 					_trunk = value;
 				}
