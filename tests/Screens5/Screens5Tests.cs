@@ -114,6 +114,22 @@ namespace Programmer.Tests.Screens5
 			}
 		}
 
+		/// <summary>The number boxes of the master screens take a decimal separator as typing.</summary>
+		[Theory]
+		[InlineData(typeof(StationSpeedDialMasterScreen))]
+		[InlineData(typeof(StationSOLRELORPayLoadMasterScreen))]
+		public void NumberBoxTakesADecimalSeparator(Type type)
+		{
+			using (Control screen = open(type, create()))
+			{
+				NumericUpDown number = find<NumericUpDown>(screen);
+
+				number.Text = "1.";
+
+				Assert.Equal("1.", number.Text);
+			}
+		}
+
 		/// <summary>Class 2 and 4 items named through ClassTypeId.</summary>
 		[Fact]
 		public void SystemFormShowsTheValuesAndWritesAnEdit()
