@@ -669,10 +669,10 @@ namespace Pelbetro.Programming.ECS
       finally
       {
           localSocket_.Close();
-          receiveCB = null;
-          receiveCB += new ReceiveCallback(onFinishReceive);
-          receiveResponse();
       }
+      receiveCB = null;
+      receiveCB += new ReceiveCallback(onFinishReceive);
+      receiveResponse();
     }
 
     private void onDownloadBytes()
