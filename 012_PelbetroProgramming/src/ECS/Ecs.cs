@@ -586,6 +586,10 @@ namespace Pelbetro.Programming.ECS
     private void onUploadFile()
     {
         onReceive();
+        if (!passiveMode_ && response_.code == 150)
+        {
+            accepted_.WaitOne();
+        }
         int index = 0;
         System.IO.FileStream stream = new System.IO.FileStream(command_.Parameter, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
         byte[] buff = new byte[1024];
@@ -653,6 +657,10 @@ namespace Pelbetro.Programming.ECS
     private void onUploadBytes()
     {
       onReceive();
+      if (!passiveMode_ && response_.code == 150)
+      {
+        accepted_.WaitOne();
+      }
       byte[] buff = command_.Bytes;
       int index = 0;
       try
