@@ -55,6 +55,15 @@ namespace Programmer.Tests.Programming
 			Assert.Equal(noise, stored.UncompressedData);
 		}
 
+		[Fact]
+		public void MpuBlockOfTwoLiteralPacketsEndingInARunIsStored()
+		{
+			byte[] record = Enumerable.Range(0, 515).Select(i => (byte)(i < 510 ? i : 7)).ToArray();
+			MpuBuffer stored = MpuBuffer.CompressBytes(record, ByteArrays.BE);
+			Assert.Equal(record.Length, stored.CompressedDataLength);
+			Assert.Equal(record, stored.UncompressedData);
+		}
+
 		/// <summary>
 		/// The program's EVDOS link receives a record from a device on a loopback socket; the first
 		/// frame comes with a wrong checksum, and the link asks for it again.
