@@ -77,6 +77,21 @@ namespace Programmer.Tests.Dialogs
 		}
 
 		[Fact]
+		public void DefaultValueCheckerShowsTheDefaultOfAChangedKey()
+		{
+			Database db = DefaultDatabase(0xa03, 0);
+			db[new Key(14, 1, 1, 1)].Value = new[] { "Trunk Group Key", "OPT" };
+			using (DefaultValueChecker dlg = new DefaultValueChecker(db))
+			{
+				ComboBox classes = (ComboBox)dlg.Controls[0];
+				classes.SelectedIndex = classes.FindString(new ClassID(14) + ".");
+				StringBuilder report = new StringBuilder();
+				db.CheckAgainstDefault(dlg.GetClazz(), dlg.GetE1(), report);
+				Assert.Contains("Current: Trunk Group Key,OPT Default: None,0 ", report.ToString());
+			}
+		}
+
+		[Fact]
 		public void CopyRangeCopiesKeyPatternOneToPatternsTwoAndThree()
 		{
 			Database db = DefaultDatabase(0xa03, 0);
