@@ -315,7 +315,8 @@ namespace Programmer.Dialogs
 				nUD.Text = nUD.Minimum.ToString();
 			}
 
-			if( long.Parse( nUD.Text ) > nUD.Maximum )
+			long parsed;
+			if( long.TryParse( nUD.Text, out parsed ) && parsed > nUD.Maximum )
 			{
 				nUD.Text = nUD.Maximum.ToString();
 			}
