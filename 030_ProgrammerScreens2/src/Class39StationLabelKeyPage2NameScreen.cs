@@ -110,7 +110,7 @@ namespace Programmer.Screens2
         protected override int RowForKey(Key k) {
             // Keys for another station, or with E3 of 0, fall back to row 0.
             if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0)
-                return k.E3 - 1;
+                return (k.E3 - 1) / 2;
             else
                 return 0;
         }
