@@ -187,7 +187,7 @@ namespace Programmer.Screens2
             j = db.Metadata.Classes[39].Items[1].Dimensions[2];
             _KeyNameGrps3 = new KeyNameGrp[j/2];
             k = 0;
-            for (int i = 0; i < j; i++)
+            for (int i = 0; i + 1 < j; i++)
             {
                 if (i % 2 == 0)
                 {
