@@ -219,9 +219,9 @@ namespace Programmer.Screens2
             {
                 nUpDwn.Text = nUpDwn.Minimum.ToString();
             }
-            // Long.Parse throws on text that is not all digits, such as a letter or a space; only
-            // empty text and a minus sign are handled before it.
-            if (long.Parse(nUpDwn.Text) > nUpDwn.Maximum)
+            // Text that is not all digits, such as a decimal point, is left to the length check.
+            long typed;
+            if (long.TryParse(nUpDwn.Text, out typed) && typed > nUpDwn.Maximum)
             {
                 nUpDwn.Text = nUpDwn.Maximum.ToString();
             }
