@@ -152,7 +152,8 @@ namespace Programmer.Screens2
 			{
 				numericUpDown.Text = numericUpDown.Minimum.ToString();
 			}
-			if (long.Parse(numericUpDown.Text) > numericUpDown.Maximum)
+			long parsedValue;
+			if (long.TryParse(numericUpDown.Text, out parsedValue) && parsedValue > numericUpDown.Maximum)
 			{
 				numericUpDown.Text = numericUpDown.Maximum.ToString();
 			}
