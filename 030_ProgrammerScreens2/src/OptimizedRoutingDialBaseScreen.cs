@@ -646,7 +646,8 @@ namespace Programmer.Screens2
 			}
 			// Clamps typed text to the maximum before Value is read; a minus sign falls back to
 			// the minimum.
-			if( long.Parse( nUpDown.Text ) > nUpDown.Maximum )
+			long typed;
+			if( long.TryParse( nUpDown.Text, out typed ) && typed > nUpDown.Maximum )
 			{
 				nUpDown.Text = nUpDown.Maximum.ToString();
 			}
