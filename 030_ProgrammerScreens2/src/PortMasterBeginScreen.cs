@@ -43,6 +43,12 @@ namespace Programmer.Screens2
 
 			// Normal sizing lets each tab fit its set name; the designer had fixed-width tabs.
 			layoutTab.SizeMode = TabSizeMode.Normal;
+			while (layoutTab.TabPages.Count > 0)
+			{
+				TabPage oldTab = layoutTab.TabPages[0];
+				layoutTab.TabPages.Remove(oldTab);
+				oldTab.Dispose();
+			}
 			foreach (CabinetSet cabs in _layouts)
 			{
 				addLayout(cabs);
