@@ -314,6 +314,52 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// An extension of no station blanks the pattern number; Default then writes no pattern
+		/// and raises no error.
+		/// </summary>
+		[Fact]
+		public void DefaultAfterAnExtensionOfNoStationChangesNothing()
+		{
+			withScreen("KeyPatternScreen", delegate(Database db, IScreen screen, Form form)
+			{
+				string before = db[new Key(14, 1, 1, 3)][0];
+				all((Control) screen).First(c => c.Name == "extensionBox").Text = "999";
+				Assert.Equal("", all((Control) screen).First(c => c.Name == "patternBox").Text);
+				((Button) all((Control) screen).First(c => c.Name == "btnDefault")).PerformClick();
+				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+			});
+		}
+
+		/// <summary>
+		/// A decimal point typed into the number box of a master screen, which the box takes as
+		/// a keystroke, raises no error and leaves a number of the box's range.
+		/// </summary>
+		[Theory]
+		[InlineData(ECS, "NoTemplate_15MasterScreen")]
+		[InlineData(US, "StationSpeedDialMasterScreen")]
+		[InlineData(US, "ISDNBChannelAssignMasterScreen")]
+		public void ADecimalPointTypedIntoTheNumberBoxIsNoError(string which, string name)
+		{
+			string path;
+			Database db = open(which, out path);
+			IScreen screen = create(name);
+			Form form = show(screen, db);
+			try
+			{
+				NumericUpDown box = all((Control) screen).OfType<NumericUpDown>().First();
+				box.Text = box.Minimum + ".";
+				Application.DoEvents();
+				Assert.InRange(box.Value, box.Minimum, box.Maximum);
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
 		/// Shows the key pattern screen over a US database with the key type list open on key 3,
 		/// as a right-click on the focused key opens it, and hands them to check.
 		/// </summary>
@@ -401,6 +447,32 @@ namespace Programmer.Tests.Screens2
 			{
 				ListView numbers = all(form).OfType<ListView>().First(l => l.Name == "listView1");
 				Assert.Equal(new[] { "1312", "1415", "1415" }, numbers.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+			}
+			finally
+			{
+				form.Dispose();
+				db.DataSource.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		/// <summary>
+		/// A new dialed number typed on a wizard page that lists a saved one, and taken on with
+		/// Next, leaves the saved entry as it was.
+		/// </summary>
+		[Fact]
+		public void ANewDialedNumberLeavesTheSavedOneAsItWas()
+		{
+			string path;
+			Database db = open(ECS, out path);
+			OptimizedRoutingDialHistory history = ((PbxFile) db.DataSource).OptRtDialPreferences.OptimizedRoutingDialHistory;
+			history.Add(info(1, "1312", 1));
+			Form form = show(create("OptimizedRoutingMainRemote1"), db);
+			try
+			{
+				all(form).First(c => c.Name == "textBox1").Text = "1718";
+				((Button) all(form).First(c => c.Name == "save")).PerformClick();
+				Assert.Equal(new[] { "1312" }, history.GetInformationForSysNum(1).Select(i => i.DialedNumber));
 			}
 			finally
 			{
