@@ -1580,7 +1580,7 @@ namespace Programmer.Screens2
 
         private void btnNoTemplate_Click(object sender, EventArgs e)
         {
-            if (ScreenChanged != null)
+            if (ScreenChanged != null && patternBox.Text.Length > 0)
             {
                 // The value passed is the pattern number, even though it is named clazz.
                 Int32 clazz = Int32.Parse(patternBox.Text);
