@@ -114,9 +114,13 @@ namespace FENROREX.DataExchange
 				return new IwPBEntry[0];
 		
 			int k = 0;
-			IwPBEntry[] retval = new IwPBEntry[_entries.Count];
+			IwPBEntry[] retval;
+			lock (_entries)
+			{
+			retval = new IwPBEntry[_entries.Count];
 			foreach ( DictionaryEntry e in _entries )
 				retval[k++] = (IwPBEntry) e.Value;
+			}
 			
 			return retval;
 		}
@@ -132,11 +136,14 @@ namespace FENROREX.DataExchange
 			
 			List<IwPBEntry> retval = new List<IwPBEntry>();
 			IwPBEntry pbe;
+			lock (_entries)
+			{
 			foreach ( DictionaryEntry de in _entries ) 
 			{
 			    pbe = (IwPBEntry) de.Value;
 			    if ( thresh==0 || pbe.SeqNo > thresh )
 					retval.Add(pbe);
+			}
 			}
 		
 			return retval.ToArray();
@@ -246,8 +253,8 @@ namespace FENROREX.DataExchange
 		}
 					
 		/// <summary>
-		/// Does nothing when there is no file name. CreateText truncates the file before
-		/// serializing, so a serializer failure leaves the file empty or partial.
+		/// Does nothing when there is no file name. The entries are serialized to memory first,
+		/// so a serializer failure leaves the file as it was.
 		/// </summary>
 		private void save()
 		{
@@ -257,9 +264,13 @@ namespace FENROREX.DataExchange
 				return;
 		
 			int k = 0;
-			StreamWriter sw = _fileInfo.CreateText();
-			IwPBEntry[] pbEntries = new IwPBEntry[_entries.Count];
+			MemoryStream buffer = new MemoryStream();
+			StreamWriter sw = new StreamWriter(buffer);
+			IwPBEntry[] pbEntries;
 			IwPBEntry pbe;
+			lock (_entries)
+			{
+			pbEntries = new IwPBEntry[_entries.Count];
 			foreach ( DictionaryEntry de in _entries )
 			{
 			    pbe = (IwPBEntry) de.Value;
@@ -267,13 +278,16 @@ namespace FENROREX.DataExchange
 				if ( _seqno < pbe.SeqNo )
 					_seqno = pbe.SeqNo;
 			}
+			}
 			try 
 			{
 				serializer().Serialize(sw, pbEntries);
+				sw.Flush();
 			} 
 			catch (Exception exception) 
 			{
 				Trace.WriteLine(" exception: " + exception.ToString());
+				return;
 			} 
 			finally 
 			{
@@ -281,6 +295,7 @@ namespace FENROREX.DataExchange
 				// This is stamped even when serialization failed.
 				this.IwPhoneBookInfo.LastUpdateTime = DateTime.Now;
 			}
+			File.WriteAllBytes(_fileInfo.FullName, buffer.ToArray());
 		}
 
 	    private void verboseTrace(String s)

@@ -1395,6 +1395,10 @@ namespace Programmer.Screens2
                 string defPattern = cmbPatternDefault.Text;
                 Hashtable keys = template.GetDefaultKeyPattern(defPattern);
                 Capacity cp = _database.Metadata.Capacity;
+                if (patternBox.Text.Length == 0)
+                {
+                    return;
+                }
                 int keyPatternNumber = Int32.Parse(patternBox.Text);
                 if (keyPatternNumber > cp.KeyTemplates)
                 {
@@ -1576,7 +1580,7 @@ namespace Programmer.Screens2
 
         private void btnNoTemplate_Click(object sender, EventArgs e)
         {
-            if (ScreenChanged != null)
+            if (ScreenChanged != null && patternBox.Text.Length > 0)
             {
                 // The value passed is the pattern number, even though it is named clazz.
                 Int32 clazz = Int32.Parse(patternBox.Text);

@@ -116,7 +116,7 @@ namespace Programmer.Screens2
         {
             // Keys for another station map to row 0, as do keys whose label element is zero or
             // less.
-            if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0) return k.E3 - 1;
+            if (k.E1 == _pool.Tables[TableIndex].ID && k.E3 > 0) return (k.E3 - 1) / 2;
             return 0;
         }
     }
@@ -187,7 +187,7 @@ namespace Programmer.Screens2
             j = db.Metadata.Classes[39].Items[1].Dimensions[2];
             _KeyNameGrps3 = new KeyNameGrp[j/2];
             k = 0;
-            for (int i = 0; i < j; i++)
+            for (int i = 0; i + 1 < j; i++)
             {
                 if (i % 2 == 0)
                 {

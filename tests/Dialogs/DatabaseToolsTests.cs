@@ -77,6 +77,21 @@ namespace Programmer.Tests.Dialogs
 		}
 
 		[Fact]
+		public void DefaultValueCheckerShowsTheDefaultOfAChangedKey()
+		{
+			Database db = DefaultDatabase(0xa03, 0);
+			db[new Key(14, 1, 1, 1)].Value = new[] { "Trunk Group Key", "OPT" };
+			using (DefaultValueChecker dlg = new DefaultValueChecker(db))
+			{
+				ComboBox classes = (ComboBox)dlg.Controls[0];
+				classes.SelectedIndex = classes.FindString(new ClassID(14) + ".");
+				StringBuilder report = new StringBuilder();
+				db.CheckAgainstDefault(dlg.GetClazz(), dlg.GetE1(), report);
+				Assert.Contains("Current: Trunk Group Key,OPT Default: None,0 ", report.ToString());
+			}
+		}
+
+		[Fact]
 		public void CopyRangeCopiesKeyPatternOneToPatternsTwoAndThree()
 		{
 			Database db = DefaultDatabase(0xa03, 0);
@@ -95,6 +110,22 @@ namespace Programmer.Tests.Dialogs
 				Assert.Equal(new[] { "Hunt Group Key", "2" }, db[new Key(14, 1, pattern, 62)].Value);
 			}
 			Assert.Equal("None", db[new Key(14, 1, 4, 1)][0]);
+		}
+
+		/// <summary>
+		/// An empty part of the destination list, as a doubled comma or a hyphen before a comma
+		/// leaves it, names no pattern.
+		/// </summary>
+		[Fact]
+		public void CopyRangeSkipsAnEmptyPartOfTheDestinations()
+		{
+			using (SpecialCopyDialog dlg = new SpecialCopyDialog(DefaultDatabase(0xa03, 0)))
+			{
+				dlg.Classes = new[] { new ClassID(14) };
+				dlg.Show();
+				dlg.Controls["stringDestination"].Text = "2-,,4";
+				Assert.Equal(new[] { 2, 4 }, dlg.GetDestinationE1());
+			}
 		}
 
 		[Fact]
