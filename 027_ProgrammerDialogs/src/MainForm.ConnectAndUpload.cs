@@ -557,7 +557,6 @@ namespace Programmer.Dialogs
 			if (_connection != null && branding.IsTelnotecProgrammer)
 			{
 				//this is to disable pbxclock tree node for telnotec
-				//issue#   VPMSCMWAA00177010
 				string[] arr = _connection.SwVersion.Split(new char[] { '.' }, 2);
 				firstVer = Convert.ToInt32(arr[0]);
 				secondVer = Convert.ToInt32(arr[1]);
@@ -574,7 +573,6 @@ namespace Programmer.Dialogs
                         continue;
 
                     //remove "pbxclock" class for telnotec programmer 
-                    //issue#   VPMSCMWAA00177010
                     if (classData.ID.Equals(PelbetroClass._26) &&
                         branding.IsTelnotecProgrammer && _connection != null &&
                         firstVer <= 1 && secondVer <= 3)
