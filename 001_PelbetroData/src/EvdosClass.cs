@@ -140,9 +140,9 @@ namespace Pelbetro.Data
 
 			int target_offset = item.offset;
 			int target_size = item.size;
-			byte[] dummy = null;
+			byte[] value = null;
 			ReadBytesOperation rbo = null;
-			checkAllElements(item, k, ref target_offset, ref target_size, ref rbo, Mode.READ, dummy);
+			checkAllElements(item, k, ref target_offset, ref target_size, ref rbo, Mode.READ, value);
 
 			if (rbo != null)
 			{
@@ -153,21 +153,21 @@ namespace Pelbetro.Data
 			if (item.type == 1)
 			{
 				// Bit
-				dummy = readBit(target_offset, item.shiftCount);
+				value = readBit(target_offset, item.shiftCount);
 			}
 			else if (item.type == 2)
 			{
 				// Common
-				dummy = readCommon(target_offset, item.shiftCount, item.andData);
+				value = readCommon(target_offset, item.shiftCount, item.andData);
 			}
 			else if (item.type == 3)
 			{
 				// String
-				dummy = new byte[target_size];
-				Array.Copy(_bytes, target_offset, dummy, 0, target_size);
+				value = new byte[target_size];
+				Array.Copy(_bytes, target_offset, value, 0, target_size);
 			}
 
-			return dummy;
+			return value;
 		}
 
 		/// <summary>

@@ -1121,10 +1121,10 @@ namespace Pelbetro.Metadata._00000002_00000200_00000002
         {
             // The default data is read from a resource embedded in this assembly, named after this
             // version's namespace with a ".defaults.sdt" suffix.
-            Assembly callingAssembly = Assembly.GetExecutingAssembly();
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null when no resource of that name exists, so
             // callers receive null rather than an exception if the defaults are not embedded.
-            return callingAssembly.GetManifestResourceStream(
+            return executingAssembly.GetManifestResourceStream(
                 typeof(DatabaseMetadataFactory).Namespace + ".defaults.sdt"
                 );
         }

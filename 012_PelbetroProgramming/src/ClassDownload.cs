@@ -60,9 +60,9 @@ namespace Pelbetro.Programming
 			}
 
 			// The copy keeps the length prefix, so EvdosClass receives it as well.
-			byte[] foo = new byte[dataLength];
-			Array.Copy(m.Record, dataStart, foo, 0, dataLength);
-			_data = new EvdosClass(_dbClass, foo, streamer);
+			byte[] classData = new byte[dataLength];
+			Array.Copy(m.Record, dataStart, classData, 0, dataLength);
+			_data = new EvdosClass(_dbClass, classData, streamer);
 			return EvdosTransaction.TransactionStatus.Complete;
 		}
 
