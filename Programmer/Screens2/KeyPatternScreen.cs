@@ -239,6 +239,10 @@ namespace Programmer.Screens2
 
         public void RefreshBinding(Database database)
         {
+            if (patternBox.Text.Length == 0)
+            {
+                return;
+            }
             keyList.DisplayToolTipText = _toggleToolTipText;
             template.ClazzNumber = _clazz;
             template.ChangeExtensionMode(_extMode);

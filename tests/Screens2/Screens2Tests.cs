@@ -314,11 +314,11 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
-		/// An extension of no station blanks the pattern number; Default then writes no pattern
-		/// and raises no error.
+		/// An extension of no station blanks the pattern number; Default then writes no pattern,
+		/// and Default and View > Refresh raise no error.
 		/// </summary>
 		[Fact]
-		public void DefaultAfterAnExtensionOfNoStationChangesNothing()
+		public void DefaultAndRefreshAfterAnExtensionOfNoStationChangeNothing()
 		{
 			withScreen("KeyPatternScreen", delegate(Database db, IScreen screen, Form form)
 			{
@@ -327,6 +327,7 @@ namespace Programmer.Tests.Screens2
 				Assert.Equal("", all((Control) screen).First(c => c.Name == "patternBox").Text);
 				((Button) all((Control) screen).First(c => c.Name == "btnDefault")).PerformClick();
 				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+				screen.RefreshBinding(db);
 			});
 		}
 
