@@ -42,10 +42,11 @@ namespace Pelbetro.DB
 		
 		#region Methods
 
-		public void			getNextField(ref FieldMetadata f)
+		public void			getNextField(ref FieldMetadata f, byte[] bytes = null)
 		{
-			// A fixed successor wins; otherwise a Selectable field's current selection in Binary
-			// picks the next field, so the field chain depends on the data.
+			// A fixed successor wins; otherwise a Selectable field's selection in the given bytes,
+			// or else its current selection in Binary, picks the next field, so the field chain
+			// depends on the data.
 			if (f.Next != null)
 			{
 				f = f.Next;
@@ -56,26 +57,8 @@ namespace Pelbetro.DB
 			{
 				Selectable	s = f as Selectable;
 
-				f = s.ExtractSelection(Binary, 0).Dependant;
+				f = s.ExtractSelection(bytes ?? Binary, 0).Dependant;
 			
-				return;
-			}
-
-			f = null;
-		}
-
-		private void			getNextField(ref FieldMetadata f, byte[] bytes)
-		{
-			if (f.Next != null)
-			{
-				f = f.Next;
-				return;
-			}
-
-			if (f is Selectable)
-			{
-				Selectable	s = f as Selectable;
-				f = s.ExtractSelection(bytes, 0).Dependant;
 				return;
 			}
 
