@@ -57,7 +57,8 @@ namespace FENROREX.Office {
             {
                 // Keeps the first seven characters of the master's name, so "Quarterly.docx" is
                 // saved as "Quarter.docx". A shorter name is kept whole.
-                string fileName = System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(masterPath).Substring(0, Math.Min(7, System.IO.Path.GetFileNameWithoutExtension(masterPath).Length)) + System.IO.Path.GetExtension(masterPath);
+                string masterName = System.IO.Path.GetFileNameWithoutExtension(masterPath);
+                string fileName = System.IO.Path.DirectorySeparatorChar + masterName.Substring(0, Math.Min(7, masterName.Length)) + System.IO.Path.GetExtension(masterPath);
                 object path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + fileName;
                 wordDoc.SaveAs(ref path,
                     ref o, ref o, ref o, ref o, ref o,
