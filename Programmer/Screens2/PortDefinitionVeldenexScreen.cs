@@ -437,13 +437,10 @@ namespace Programmer.Screens2
 				// The undefined group goes after every defined group in both directions. For
 				// example, a descending sort gives classes B, A, then the undefined ports in
 				// circuit order.
-				if (undefinedGroup != null)
-				{
-					sortCircuit(undefinedGroup);
-					undefinedGroup.CopyTo(
-						sorted,
-						index);
-				}
+				sortCircuit(undefinedGroup);
+				undefinedGroup.CopyTo(
+					sorted,
+					index);
 
 				return sorted;
 			}
