@@ -341,23 +341,13 @@ namespace Programmer.Tests.Screens2
 		[InlineData(US, "ISDNBChannelAssignMasterScreen")]
 		public void ADecimalPointTypedIntoTheNumberBoxIsNoError(string which, string name)
 		{
-			string path;
-			Database db = open(which, out path);
-			IScreen screen = create(name);
-			Form form = show(screen, db);
-			try
+			withScreen(which, name, delegate(Database db, IScreen screen, Form form)
 			{
 				NumericUpDown box = all((Control) screen).OfType<NumericUpDown>().First();
 				box.Text = box.Minimum + ".";
 				Application.DoEvents();
 				Assert.InRange(box.Value, box.Minimum, box.Maximum);
-			}
-			finally
-			{
-				form.Dispose();
-				db.DataSource.Dispose();
-				File.Delete(path);
-			}
+			});
 		}
 
 		/// <summary>
@@ -384,8 +374,13 @@ namespace Programmer.Tests.Screens2
 		/// </summary>
 		static void withScreen(string name, Action<Database, IScreen, Form> check)
 		{
+			withScreen(US, name, check);
+		}
+
+		static void withScreen(string which, string name, Action<Database, IScreen, Form> check)
+		{
 			string path;
-			Database db = open(US, out path);
+			Database db = open(which, out path);
 			IScreen screen = create(name);
 			Form form = show(screen, db);
 			try
