@@ -312,12 +312,14 @@ namespace FENROREX.Win32 {
                 }
 
 				if(msg.dwMessageID == Tapi2Event.LINE_REPLY) {
-					// A LINE_REPLY moves the callback from its request id to the call handle in
-					// dwParam3, so later state messages keyed by hDevice find it.
+					// A LINE_REPLY carries the request id in dwParam1 and the result in dwParam2.
+					// It goes to the callback of that request, which registers itself under the
+					// call handle that later state messages carry in hDevice.
 					Tapi2Callback cb = (Tapi2Callback)callbacks[(int)msg.dwParam1];
 					if(cb != null) {
 						callbacks.Remove((int)msg.dwParam1);
-						callbacks[(IntPtr)msg.dwParam3] = cb;
+						cb(msg.hDevice, msg.dwMessageID, msg.dwCallbackInstance, 
+							msg.dwParam1, msg.dwParam2, msg.dwParam3);
 					}
 				} else {
 					Tapi2Callback cb = (Tapi2Callback)callbacks[msg.hDevice];

@@ -304,6 +304,15 @@ namespace FENROREX.Win32
 		private void onMessage(IntPtr dwDevice, Tapi2Event dwMessage, int dwInstance, 
 			uint dwParam1, uint dwParam2, uint dwParam3) 
 		{
+			// The reply to lineMakeCall: a zero result in dwParam2 means TAPI has written the call
+			// handle, under which the state messages come; a failed request leaves no call.
+			if(dwMessage == Tapi2Event.LINE_REPLY) {
+				if(dwParam2 == 0)
+					Tapi2App.Instance.registerCallback(Handle, new Tapi2Callback(onMessage));
+				else
+					idle = true;
+				return;
+			}
 			// Call state messages carry the state in dwParam1. Only IDLE changes this object's
 			// state, and every message is still forwarded to the subscriber.
 			switch((LineCallState)dwParam1) {
