@@ -235,9 +235,9 @@ namespace Programmer.Controls
 			// A leaf is an actual option. A node with children is a group header.
 			if (e.Node.GetNodeCount(false) == 0)
 			{
+				this.Text = e.Node.Text;
 				if (this.DisplayToolTipText)
 				{
-					this.Text = e.Node.Text;
 					string description = rm.GetString(this.Text + "!description");
 					// A missing "!description" resource leaves only the item name in the tooltip.
 					description = description!=null?ToolTipFormatter.FormatToolTip(rm.GetString(this.Text + "!description")):string.Empty;

@@ -332,6 +332,22 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// A name picked in the key name tree becomes the tree's value while tool tips are off,
+		/// as they are at the start.
+		/// </summary>
+		[Fact]
+		public void AKeyNamePickedInTheTreeIsItsValue()
+		{
+			withScreen("KeyPatternScreen", delegate(Database db, IScreen screen, Form form)
+			{
+				EnumFieldTreeView list = all((Control) screen).OfType<EnumFieldTreeView>().Single();
+				TreeNode leaf = all(list).OfType<TreeView>().Single().Nodes[0].Nodes[0];
+				leaf.TreeView.SelectedNode = leaf;
+				Assert.Equal(leaf.Text, list.Text);
+			});
+		}
+
+		/// <summary>
 		/// A decimal point typed into the number box of a master screen, which the box takes as
 		/// a keystroke, raises no error and leaves a number of the box's range.
 		/// </summary>
