@@ -33,8 +33,9 @@ namespace Programmer.Screens1
 			int pgc = database.Metadata[_08_06].Dimensions[0]/2;
 			int offset = 1 + pgc;
 
-			// This binder is added on every GetDataSource call, so calling it again adds another
-			// column.
+			// A rebind replaces the binder the last bind added.
+			if (Binders.Count > 0)
+				Binders.Remove(Binders[0]);
 			Binders.Add(
 				new ColumnBindingDescriptor(new Key(_08_06,offset,0),"Ports").
 				SetRepeated(ColumnRepetition.Vertical).SetWidth(40).

@@ -1,3 +1,5 @@
+using System.Collections;
+
 using Programmer.Controls;
 
 using Pelbetro.Data;
@@ -8,11 +10,13 @@ namespace Programmer.Screens2
 {
 	public class COIncomingPagingGroupMiscExtScreen : COIncomingPagingGroupMiscScreen
 	{
-		public COIncomingPagingGroupMiscExtScreen()
+		protected override IList GetDataSource(Database database)
 		{
             // This screen reuses the base layout and switches only the last column added, the
-            // repeated Ports column, to extension mode.
+            // repeated Ports column, to extension mode; the base adds it when it binds.
+            IList rows = base.GetDataSource(database);
             Binders[Binders.Count - 1].SetExtensionMode();
+            return rows;
         }
 	}
 }

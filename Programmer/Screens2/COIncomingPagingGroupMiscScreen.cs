@@ -27,7 +27,10 @@ namespace Programmer.Screens2
 			int offset = 1 + rowCount;
 
             // The Ports column repeats across columns, one per entry of the second dimension. Its
-            // entry numbers start at offset, the first row's ID.
+            // entry numbers start at offset, the first row's ID. A rebind replaces the binder the
+            // last bind added.
+            if (Binders.Count > 0)
+                Binders.Remove(Binders[0]);
             Binders.Add(new ColumnBindingDescriptor(
 				new Key(_08_04, offset, 0),
 				"Ports"

@@ -348,6 +348,25 @@ namespace Programmer.Tests.Screens2
 		}
 
 		/// <summary>
+		/// The zone paging group screens open, the extension one with its port columns in
+		/// extension mode, and keep their columns on View > Refresh.
+		/// </summary>
+		[Theory]
+		[InlineData("COIncomingPagingGroupMiscScreen")]
+		[InlineData("COIncomingPagingGroupMiscExtScreen")]
+		public void AZonePagingGroupScreenOpensAndRefreshes(string name)
+		{
+			withScreen(name, delegate(Database db, IScreen screen, Form form)
+			{
+				GridColumnStylesCollection columns = ((DataGrid) screen).TableStyles[0].GridColumnStyles;
+				int count = columns.Count;
+				Assert.Equal(name.EndsWith("ExtScreen"), columns[0] is DataGridExtensionModeColumn);
+				screen.RefreshBinding(db);
+				Assert.Equal(count, ((DataGrid) screen).TableStyles[0].GridColumnStyles.Count);
+			});
+		}
+
+		/// <summary>
 		/// A decimal point typed into the number box of a master screen, which the box takes as
 		/// a keystroke, raises no error and leaves a number of the box's range.
 		/// </summary>
