@@ -14,8 +14,8 @@ namespace Programmer.Screens1
   {
     public JaltetraGrid273Screen()
     {
-      // One binder with no repetition; the translation list supplies the values across the row.
-      Binders.Add(new ColumnBindingDescriptor(new ItemNumber(2, 73), "Translations").SetRepeated(ColumnRepetition.None).SetWidth(55).SetHeaderText("").SetAlignment(HorizontalAlignment.Center));
+      // One column per translation of the row's list.
+      Binders.Add(new ColumnBindingDescriptor(new ItemNumber(2, 73), "Translations").SetRepeated(ColumnRepetition.ArrayOneD).SetWidth(55).SetHeaderText("").SetAlignment(HorizontalAlignment.Center));
       RowHeaderStyle = new DataGridTextBoxColumn{MappingName="Index", HeaderText="#", Width=45, ReadOnly=true};
     }
 
