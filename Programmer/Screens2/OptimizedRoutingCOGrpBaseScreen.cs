@@ -327,18 +327,21 @@ namespace Programmer.Screens2
                     foreach (string range in ranges)
                     {
                         // Empty pieces from ",," or a trailing comma are skipped, as is a piece
-                        // such as "-4" that has no start.
+                        // such as "-4" that has no start, or one with a bound that is not a
+                        // number or is too large for an int.
                         if (range == string.Empty)
                             continue;
                         string[] bounds = range.Split(new char[] { '-' });
-                        if (bounds[0] == string.Empty)
+                        if (!int.TryParse(bounds[0], out first))
                             continue;
-                        first = int.Parse(bounds[0]) - 1;
+                        first -= 1;
                         // "3-" counts as just trunk 3. In "1-2-3" only the first two bounds are
                         // used.
                         if (bounds.Length > 1 && bounds[1] != string.Empty)
                         {
-                            last = int.Parse(bounds[1]) - 1;
+                            if (!int.TryParse(bounds[1], out last))
+                                continue;
+                            last -= 1;
                         }
                         else
                         {
