@@ -144,6 +144,10 @@ namespace Programmer.Screens5
 		/// </summary>
 		public void RefreshBinding(Database database)
 		{
+			if (patternBox.Text.Length == 0)
+			{
+				return;
+			}
 			template.ClazzNumber = _clazz;
 			template.ChangeExtensionMode(_extMode);
 			template.PatternNumber = int.Parse(patternBox.Text);
@@ -772,6 +776,11 @@ namespace Programmer.Screens5
 			// The class is worked out from the pattern number alone: numbers above KeyTemplates
 			// belong to class 15.
 			_clazz = 14;		// default
+			// handle blank
+			if (patternBox.Text == String.Empty)
+			{
+				patternBox.Text = "1";
+			}
 			int patternNumber = int.Parse(patternBox.Text);
 			if (patternNumber > capacity.KeyTemplates)
 			{
@@ -965,6 +974,10 @@ namespace Programmer.Screens5
 				string patternType = cmbPatternDefault.Text;
 				Hashtable defaults = template.GetDefaultKeyPattern(patternType);
 				Capacity c = _database.Metadata.Capacity;				
+				if (patternBox.Text.Length == 0)
+				{
+					return;
+				}
 				// The number is converted from the box numbering to the class's own numbering. For
 				// example, with KeyTemplates = 100, box value 103 becomes pattern 3 of class 15.
 				int patternNumber = int.Parse(patternBox.Text);

@@ -162,6 +162,29 @@ namespace Programmer.Tests.Screens5
 			}
 		}
 
+		/// <summary>
+		/// An extension of no station blanks the pattern number; Default and View > Refresh then
+		/// change nothing, and a view button starts again at pattern 1.
+		/// </summary>
+		[Fact]
+		public void KeyPatternScreenTakesABlankPatternNumber()
+		{
+			Database db = create();
+			using (Control screen = open(typeof(KeyPatternScreen), db))
+			{
+				string before = db[new Key(14, 1, 1, 3)][0];
+				screen.Controls.Find("extensionBox", true)[0].Text = "999";
+				Assert.Equal("", screen.Controls.Find("patternBox", true)[0].Text);
+				typeof(KeyPatternScreen).GetMethod("btnDefault_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(screen, new object[] { null, EventArgs.Empty });
+				((IScreen)screen).RefreshBinding(db);
+				Assert.Equal(before, db[new Key(14, 1, 1, 3)][0]);
+				typeof(KeyPatternScreen).GetMethod("setPatternTemplate", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(screen, new object[] { typeof(KeyPattern12KTScreen) });
+				Assert.Equal("1", screen.Controls.Find("patternBox", true)[0].Text);
+			}
+		}
+
 		/// <summary>The IP screens keep both entries of a setting equal through MultipleKeyEditor.</summary>
 		sealed class TwoKeyScreen : AbstractFormScreen
 		{
