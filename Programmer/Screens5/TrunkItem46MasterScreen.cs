@@ -33,9 +33,9 @@ namespace Programmer.Screens5 {
 		protected override void BindNavigationControls(Database database) {
 			lblLog.Text = database.Metadata.Classes[(int)BoardType.Trunk].Name;
 			// Trunk numbers shown to the user start at 1, while the grid's table index starts at
-			// 0.
+			// 0. The grid has a table for each configured trunk.
 			trunkLogicalPicker.Minimum = 1;
-			trunkLogicalPicker.Maximum = database.Metadata.Capacity.MaxTrunks;
+			trunkLogicalPicker.Maximum = database.TrunkCount;
 			trunkLogicalPicker.DecimalPlaces = 0;
 		}
 
