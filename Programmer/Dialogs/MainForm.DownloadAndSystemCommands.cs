@@ -986,6 +986,12 @@ namespace Programmer.Dialogs
 
 		private void ftpUploadedVMfile(IAsyncResult ar)
 		{
+			if(this.InvokeRequired)
+			{
+				this.BeginInvoke(new SetAsyncResultCallback(ftpUploadedVMfile),new object[]{ar});
+				return;
+			}
+
 			PelbetroConnection conn = _connection;
 			if(conn!=null)
 			{

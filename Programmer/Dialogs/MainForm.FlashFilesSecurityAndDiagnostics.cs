@@ -143,6 +143,12 @@ namespace Programmer.Dialogs
 
         private void ftpDownloadedVMfile(IAsyncResult ar)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new SetAsyncResultCallback(ftpDownloadedVMfile), new object[] { ar });
+                return;
+            }
+
             try
             {
                 Programmer.Utilities.PelbetroConnection pelbetro_connection = _connection;
@@ -178,8 +184,7 @@ namespace Programmer.Dialogs
                         GUIText.GetString("DownloadError"),
                         _ftp_errors);
                 }
-                // The refresh handler runs on the UI thread, because this callback runs on the
-                // async thread.
+                // The refresh handler runs once this callback has ended.
                 this.BeginInvoke(new EventHandler(menuEditRefresh_Click));
             }
         }
