@@ -292,10 +292,9 @@ namespace FENROREX.DataExchange
 			finally 
 			{
 				sw.Close();
-				// This is stamped even when serialization failed.
-				this.IwPhoneBookInfo.LastUpdateTime = DateTime.Now;
 			}
 			File.WriteAllBytes(_fileInfo.FullName, buffer.ToArray());
+			this.IwPhoneBookInfo.LastUpdateTime = DateTime.Now;
 		}
 
 	    private void verboseTrace(String s)
